@@ -1,0 +1,96 @@
+/// <summary>
+/// One row of symbols: up to 20 fields and 8 footers in fixed arrays; the counts mark how many
+/// slots are in use.
+/// </summary>
+public sealed class ItemGroup2
+{
+    private int fieldCount;
+    public bool bordered;
+    public bool collapsible;
+    public int width;
+    private int footerCount;
+    public bool locked;
+    public int rank;
+    public int span;
+    public int offset;
+    public int weight;
+    public int priority;
+    private ChordSymbol[] fields = new ChordSymbol[20];
+    public string title = string.Empty;
+    public bool visible = true;
+    public bool enabled = true;
+    private ChordSymbol[] footers = new ChordSymbol[8];
+    public ItemGroup2() { }
+    /// <summary>
+    /// No bounds check: a 21st field throws IndexOutOfRangeException from the array.
+    /// </summary>
+    public void AddField(ChordSymbol chord)
+    {
+        ChordSymbol[] target = fields;
+        int index;
+        fieldCount = (index = fieldCount) + 1;
+        target[index] = (chord);
+    }
+    public void ClearFields()
+    {
+        fieldCount = 0;
+        // Only the first ten field slots are nulled; fieldCount is reset, so slots beyond it are
+        // ignored by counts but keep their old references.
+        for (int i = 0; i < 10; ++i) fields[i] = null;
+        footerCount = 0;
+        for (int j = 0; j < footers.Length; ++j) footers[j] = null;
+    }
+    public ChordSymbol GetField(int index)
+    {
+        // Does not check against fieldCount; an index past it returns null or a leftover symbol.
+        return fields[index];
+    }
+    public int FieldCount()
+    {
+        return fieldCount;
+    }
+    public void AddFooter(ChordSymbol chord)
+    {
+        ChordSymbol[] target = footers;
+        int index;
+        footerCount = (index = footerCount) + 1;
+        target[index] = (chord);
+    }
+    public ChordSymbol GetFooter(int index)
+    {
+        return footers[index];
+    }
+    public int FooterCount()
+    {
+        return footerCount;
+    }
+    /// <summary>
+    /// Deep copies fields and footers through CloneChord, but rank, span, offset, weight, priority
+    /// and locked are not copied and stay at their defaults.
+    /// </summary>
+    public static ItemGroup2 Duplicate(ItemGroup2 source)
+    {
+        ItemGroup2 copy = new ItemGroup2();
+        copy.title = source.title;
+        copy.enabled = source.enabled;
+        copy.visible = source.visible;
+        copy.collapsible = source.collapsible;
+        copy.bordered = source.bordered;
+        copy.width = source.width;
+        for (int i = 0; i < source.fieldCount; ++i)
+        {
+            ChordSymbol chord = ChordSymbol.CloneChord(source.GetField(i));
+            copy.AddField(chord);
+        }
+        for (int i = 0; i < source.FooterCount(); ++i)
+        {
+            ChordSymbol chord = ChordSymbol.CloneChord(source.GetFooter(i));
+            copy.AddFooter(chord);
+        }
+        return copy;
+    }
+    public ItemGroup2 Clone()
+    {
+        return Duplicate(this);
+    }
+}

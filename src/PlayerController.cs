@@ -1,0 +1,1149 @@
+using System.Collections.Generic;
+using System.Threading;
+using System;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// Drives one exercise round at a time: picks items from the current card, plays them on the shared
+/// MIDI device, collects answers and reports the outcome to listeners.
+/// </summary>
+public sealed class PlayerController
+{
+	private int currentIndex;
+
+	private Thread workerThread;
+
+	private int restartCount;
+
+	private volatile int selectedIndex;
+
+	private volatile bool active;
+
+	private volatile bool busy;
+
+	private volatile bool started;
+
+	private volatile bool complete;
+
+	private volatile bool finishing;
+
+	private volatile int hintLevel;
+
+	private volatile bool stopRequested;
+
+	private volatile bool autoPlay;
+
+	private StatusHandler statusChanged;
+
+	private ProgressHandler progressChanged;
+
+	private NotificationHandler notificationRaised;
+
+	private List<ItemGroup2> activeEntries = new List<ItemGroup2>();
+
+	private List<ItemGroup2> completedEntries = new List<ItemGroup2>();
+
+	private volatile int requiredCount = 2;
+
+	private object turnLock = new object();
+
+	private object resultLock = new object();
+
+	private object finishLock = new object();
+
+	public static int ReverseMode = 1;
+
+	public static int DefaultSelection;
+
+	private static Choice mode = Choice.Sections;
+
+	private static IEngine engine = new SectionProvider();
+
+	public static MidiOutDevice device = new MidiOutDevice();
+
+	public static bool showHints = true;
+
+	public static bool enableSound = true;
+
+	public static bool autoAdvance = true;
+
+	private delegate void ActionHandler();
+
+	public delegate void ProgressHandler(string file, int changed);
+
+	public delegate void NotificationHandler(string tradeNo, int s, int pos, string info);
+
+	public delegate void StatusHandler(string file);
+
+	public PlayerController()
+	{
+	}
+
+	public static Choice GetMode()
+	{
+		return mode;
+	}
+
+	/// <summary>
+	/// Only a real switch between the two modes rebuilds the engine and clears the other provider's
+	/// state; setting the mode it already has does nothing.
+	/// </summary>
+	public static void SetMode(Choice asDensity)
+	{
+		if (asDensity == Choice.Sections && mode == Choice.Catalog)
+		{
+			mode = Choice.Sections;
+			engine = new SectionProvider();
+			QueryCatalog.ResetCache();
+			return;
+		}
+		if (asDensity == Choice.Catalog && mode == Choice.Sections)
+		{
+			mode = Choice.Catalog;
+			engine = new QueryCatalog();
+			SectionProvider.ClearCurrent();
+		}
+	}
+
+	public Player GetEntryAt(int index)
+	{
+		return engine.SelectSection(index);
+	}
+
+	public int GetEntryCount()
+	{
+		if (mode == Choice.Sections)
+		{
+			// The count comes from the static provider of the current mode, not from engine, so
+			// both must be switched together in SetMode.
+			return SectionProvider.items.Count;
+		}
+		return QueryCatalog.ColumnNames.Count;
+	}
+
+	public Player GetCurrentPage()
+	{
+		return engine.SelectSection(currentIndex);
+	}
+
+	public int GetCurrentIndex()
+	{
+		return currentIndex;
+	}
+
+	public void SetCurrentIndex(int tableId)
+	{
+		currentIndex = tableId;
+	}
+
+	public int GetCurrentCursor()
+	{
+		return GetCurrentPage().GetCurrentIndex();
+	}
+
+	public void SetCurrentCursor(int value)
+	{
+		GetCurrentPage().RemoveFromHand(value);
+	}
+
+	/// <summary>
+	/// The cursor stops at the last entry instead of wrapping; on an empty hand the index stays
+	/// where it was.
+	/// </summary>
+	public void MoveCursorForward()
+	{
+		int bju = GetCurrentPage().GetCurrentIndex();
+		if (bju < GetCurrentPage().GetHandCount() - 1)
+		{
+			bju++;
+		}
+		GetCurrentPage().RemoveFromHand(bju);
+	}
+
+	/// <summary>
+	/// The cursor stops at zero and never goes negative.
+	/// </summary>
+	public void MoveCursorBack()
+	{
+		int bju = GetCurrentPage().GetCurrentIndex();
+		if (bju > 0)
+		{
+			bju--;
+		}
+		GetCurrentPage().RemoveFromHand(bju);
+	}
+
+	public static void StartDevice()
+	{
+		device.Open();
+	}
+
+	public static void StopDevice()
+	{
+		device.Close();
+	}
+
+	public static void ReleaseDevice()
+	{
+		device.Dispose();
+	}
+	/// <summary>
+	/// Play one card.
+	/// </summary>
+	public void PlayEntry(int index)
+	{
+		ItemGroup2 batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(index);
+		List<ItemGroup2> battery = new List<ItemGroup2>();
+		battery.Add(batch);
+		PlayEntries(battery, 200);
+	}
+	/// <summary>
+	/// Play one batch.
+	/// </summary>
+	/// <param name="batchs">card data</param>
+	/// <param name="timer">time per one card.</param>
+	public void PlayEntries(List<ItemGroup2> batchs, int timer)
+	{
+		// Any failure while playing is written to the console and swallowed, so the caller never
+		// sees a playback error and the rest of the batch is skipped.
+		try
+		{
+			for (int i = 0; i < batchs.Count; i++)
+			{
+				ItemGroup2 battery = batchs[i];
+				// With ReverseMode set to -1 each item is reversed before it is played; any other
+				// value plays it as stored.
+				if (ReverseMode == -1)
+				{
+					battery = NodeHelpers.ReverseNode(battery);
+				}
+				device.PlayNotes(battery);
+				Thread.Sleep(timer);
+				// Each item's notes are silenced after the wait so the next one does not overlap
+				// it.
+				device.SilenceLastNote();
+			}
+		}
+		catch (Exception asE)
+		{
+			Console.WriteLine(StringTable.Get(-515982474) + asE.Message);
+		}
+	}
+
+	public void FlushDevice()
+	{
+		device.Cancel();
+		device.SilenceLastNote();
+	}
+
+	public int GetRestartCount()
+	{
+		return restartCount;
+	}
+
+	/// <summary>
+	/// selectedIndex -1 means no answer is selected; AdvanceHint and RetreatHint ignore input while
+	/// it holds.
+	/// </summary>
+	public void ResetState()
+	{
+		restartCount = 0;
+		busy = false;
+		selectedIndex = -1;
+		started = false;
+		stopRequested = false;
+		finishing = false;
+	}
+
+	public bool IsActive()
+	{
+		return active;
+	}
+
+	public void SetActive(bool value)
+	{
+		active = value;
+	}
+
+	public bool IsAutoPlay()
+	{
+		return autoPlay;
+	}
+
+	public void SetAutoPlay(bool value)
+	{
+		autoPlay = value;
+	}
+
+	public bool IsBusy()
+	{
+		return busy;
+	}
+
+	public void SetBusy(bool value)
+	{
+		busy = value;
+	}
+
+	public bool IsStarted()
+	{
+		return started;
+	}
+
+	public int GetHintLevel()
+	{
+		return hintLevel;
+	}
+
+	public void SetHintLevel(int value)
+	{
+		hintLevel = value;
+	}
+
+	public List<ItemGroup2> GetActiveEntries()
+	{
+		return activeEntries;
+	}
+
+	public void SetActiveEntries(List<ItemGroup2> value)
+	{
+		activeEntries = value;
+	}
+
+	public List<ItemGroup2> GetCompletedEntries()
+	{
+		return completedEntries;
+	}
+
+	public void SetCompletedEntries(List<ItemGroup2> value)
+	{
+		completedEntries = value;
+	}
+
+	public int GetSelectedIndex()
+	{
+		return selectedIndex;
+	}
+
+	public void SetSelectedIndex(int value)
+	{
+		selectedIndex = value;
+	}
+
+	public bool IsComplete()
+	{
+		return complete;
+	}
+
+	public int GetRequiredCount()
+	{
+		return requiredCount;
+	}
+
+	public void SetRequiredCount(int value)
+	{
+		requiredCount = value;
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddStatusChanged(StatusHandler listener)
+	{
+		statusChanged = (StatusHandler)Delegate.Combine(statusChanged, listener);
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveStatusChanged(StatusHandler listener)
+	{
+		statusChanged = (StatusHandler)Delegate.Remove(statusChanged, listener);
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddProgressChanged(ProgressHandler listener)
+	{
+		progressChanged = (ProgressHandler)Delegate.Combine(progressChanged, listener);
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveProgressChanged(ProgressHandler listener)
+	{
+		progressChanged = (ProgressHandler)Delegate.Remove(progressChanged, listener);
+	}
+
+	/// <summary>
+	/// Builds the learner's answer from the selected item. A single-note item is rebuilt with an
+	/// accidental suffix chosen by hintLevel; other items are returned as they are. Returns null on
+	/// any failure.
+	/// </summary>
+	private ItemGroup2 BuildAnswer()
+	{
+		try
+		{
+			ItemGroup2 asDatabatch2 = GetCurrentPage().GetCard(GetCurrentCursor()).GetSelectableItem(selectedIndex);
+			if (asDatabatch2.FieldCount() == 1)
+			{
+				ItemGroup2 databatch = new ItemGroup2();
+				if (asDatabatch2.FooterCount() > 0)
+				{
+					for (int j = 0; j < asDatabatch2.FooterCount(); j++)
+					{
+						databatch.AddFooter(asDatabatch2.GetFooter(j));
+					}
+				}
+				ChordSymbol rawDataInfo = asDatabatch2.GetField(0);
+				string text = rawDataInfo.GetSymbolWithOctave();
+				if (asDatabatch2.FooterCount() > 0)
+				{
+					// Only a plain natural note takes a suffix; a rest or a note already carrying
+					// an accidental keeps its own notation.
+					if (!rawDataInfo.isRest && !rawDataInfo.IsSharp() && !rawDataInfo.IsDoubleSharp() && !rawDataInfo.IsFlat() && !rawDataInfo.IsDiminished())
+					{
+						int num = 0;
+						// Looks for a footer that lies one semitone away from the note (a sharp
+						// footer one below, any other one above, in pitch class mod 12) to learn
+						// which way the accidental already leans: 1 for sharp, -1 for flat, 0 for
+						// none.
+						for (int k = 0; k < asDatabatch2.FooterCount(); k++)
+						{
+							// Example: a sharp footer at semitone 61 becomes 60, matching a note
+							// at 72 since both are 0 mod 12, so num becomes 1.
+							int num2 = asDatabatch2.GetFooter(k).GetSemitone();
+							if (asDatabatch2.GetFooter(k).IsSharp())
+							{
+								num2--;
+							}
+							else
+							{
+								num2++;
+							}
+							if (num2 % 12 == rawDataInfo.GetSemitone() % 12)
+							{
+								if (asDatabatch2.GetFooter(k).IsSharp())
+								{
+									num = 1;
+									break;
+								}
+								if (!asDatabatch2.GetFooter(k).IsFlat())
+								{
+									break;
+								}
+								num = -1;
+								break;
+							}
+						}
+						if (num != 0)
+						{
+							// hintLevel runs from -2 to 2; the suffix added depends on both
+							// hintLevel and num, so the same level can yield a different text when
+							// a footer already shifts the note.
+							if (hintLevel == 0)
+							{
+								if (num == 1)
+								{
+									text += StringTable.Get(-515976063);
+								}
+								else if (num == -1)
+								{
+									text += StringTable.Get(-515968752);
+								}
+							}
+							else if (hintLevel == 1)
+							{
+								if (num == 1)
+								{
+									text += StringTable.Get(-515983896);
+								}
+								else if (num == -1)
+								{
+									text += StringTable.Get(-515983912);
+								}
+							}
+							else if (hintLevel == 2)
+							{
+								if (num == -1)
+								{
+									text += StringTable.Get(-515976063);
+								}
+							}
+							else if (hintLevel == -1)
+							{
+								if (num == -1)
+								{
+									text += StringTable.Get(-515983904);
+								}
+								else if (num == 1)
+								{
+									text += StringTable.Get(-515983912);
+								}
+							}
+							else if (hintLevel == -2 && num == 1)
+							{
+								text += StringTable.Get(-515968752);
+							}
+						}
+						else if (hintLevel == 1)
+						{
+							text += StringTable.Get(-515976063);
+						}
+						else if (hintLevel == 2)
+						{
+							text += StringTable.Get(-515983896);
+						}
+						else if (hintLevel == -1)
+						{
+							text += StringTable.Get(-515968752);
+						}
+						else if (hintLevel == -2)
+						{
+							text += StringTable.Get(-515983904);
+						}
+					}
+					else
+					{
+						text = rawDataInfo.GetNotation();
+					}
+				}
+				else if (!rawDataInfo.isRest && !rawDataInfo.IsSharp() && !rawDataInfo.IsDoubleSharp() && !rawDataInfo.IsFlat() && !rawDataInfo.IsDiminished())
+				{
+					if (hintLevel == 1)
+					{
+						text += StringTable.Get(-515976063);
+					}
+					else if (hintLevel == 2)
+					{
+						text += StringTable.Get(-515983896);
+					}
+					else if (hintLevel == -1)
+					{
+						text += StringTable.Get(-515968752);
+					}
+					else if (hintLevel == -2)
+					{
+						text += StringTable.Get(-515983904);
+					}
+				}
+				else
+				{
+					text = rawDataInfo.GetNotation();
+				}
+				ChordSymbol aOldChange = new ChordSymbol(text, string.Empty, string.Empty);
+				databatch.AddField(aOldChange);
+				return databatch;
+			}
+			return asDatabatch2;
+		}
+		catch (Exception)
+		{
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Raises the accidental hint by one step. The ceiling depends on the selected note: 2 for
+	/// diminished, flat or downward notes, 1 for sharp or upward, 0 for double sharp.
+	/// </summary>
+	public void AdvanceHint()
+	{
+		// Only while a round runs on a locked card and an item is selected.
+		if (!started || !GetCurrentPage().GetCurrentCard().isLocked)
+		{
+			return;
+		}
+		if (selectedIndex == -1)
+		{
+			return;
+		}
+		ItemGroup2 batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
+		ChordSymbol rawDataInfo = batch.GetField(0);
+		if (rawDataInfo.IsDiminished())
+		{
+			if (hintLevel < 2)
+			{
+				hintLevel++;
+			}
+		}
+		else if (rawDataInfo.IsFlat())
+		{
+			if (hintLevel < 2)
+			{
+				hintLevel++;
+			}
+		}
+		else if (rawDataInfo.IsSharp())
+		{
+			if (hintLevel < 1)
+			{
+				hintLevel++;
+			}
+		}
+		else if (rawDataInfo.IsDoubleSharp())
+		{
+			if (hintLevel < 0)
+			{
+				hintLevel++;
+			}
+		}
+		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == 1)
+		{
+			if (hintLevel < 1)
+			{
+				hintLevel++;
+			}
+		}
+		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == -1)
+		{
+			if (hintLevel < 2)
+			{
+				hintLevel++;
+			}
+		}
+		else if (hintLevel < 2)
+		{
+			hintLevel++;
+		}
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 0, -1, string.Empty);
+		}
+	}
+
+	/// <summary>
+	/// Lowers the hint by one step. The floor is 0 for diminished, -1 for flat or downward notes,
+	/// and -2 otherwise.
+	/// </summary>
+	public void RetreatHint()
+	{
+		if (!started || !GetCurrentPage().GetCurrentCard().isLocked)
+		{
+			return;
+		}
+		if (selectedIndex == -1)
+		{
+			return;
+		}
+		ItemGroup2 batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
+		ChordSymbol rawDataInfo = batch.GetField(0);
+		if (rawDataInfo.IsDiminished())
+		{
+			if (hintLevel > 0)
+			{
+				hintLevel--;
+			}
+		}
+		else if (rawDataInfo.IsFlat())
+		{
+			if (hintLevel > -1)
+			{
+				hintLevel--;
+			}
+		}
+		else if (rawDataInfo.IsSharp())
+		{
+			if (hintLevel > -2)
+			{
+				hintLevel--;
+			}
+		}
+		else if (rawDataInfo.IsDoubleSharp())
+		{
+			if (hintLevel > -2)
+			{
+				hintLevel--;
+			}
+		}
+		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == 1)
+		{
+			if (hintLevel > -2)
+			{
+				hintLevel--;
+			}
+		}
+		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == -1)
+		{
+			if (hintLevel > -1)
+			{
+				hintLevel--;
+			}
+		}
+		else if (hintLevel > -2)
+		{
+			hintLevel--;
+		}
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 0, -1, string.Empty);
+		}
+	}
+
+	public void ReplayActive()
+	{
+		// The per-item delay is 1000 / tempo milliseconds; a tempo of 4 gives 250 ms, and a tempo
+		// of zero throws DivideByZeroException.
+		PlayEntries(activeEntries, 1000 / device.tempo);
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void AddNotificationRaised(NotificationHandler listener)
+	{
+		notificationRaised = (NotificationHandler)Delegate.Combine(notificationRaised, listener);
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	public void RemoveNotificationRaised(NotificationHandler listener)
+	{
+		notificationRaised = (NotificationHandler)Delegate.Remove(notificationRaised, listener);
+	}
+
+	/// <summary>
+	/// Starts a new round when none is running and returns true only if one was started. turnLock
+	/// keeps two callers from starting rounds at once.
+	/// </summary>
+	public bool ProcessTurn()
+	{
+		object obj;
+		Monitor.Enter(obj = turnLock);
+		try
+		{
+			if (!started)
+			{
+				Choice asDensity = GetMode();
+				ItemGroup asSingleTradeOfBatchs3 = GetCurrentPage().GetCurrentCard();
+				// An enabled card always gives a sequence round and a highlighted one a timed
+				// round, before the mode is consulted.
+				if (asSingleTradeOfBatchs3.IsEnabled())
+				{
+					StartSequenceRound(asSingleTradeOfBatchs3);
+				}
+				else if (asSingleTradeOfBatchs3.IsHighlighted())
+				{
+					StartTimedRound(asSingleTradeOfBatchs3);
+				}
+				else if (asDensity == Choice.Sections)
+				{
+					if (SectionProvider.GetSelection() == 1)
+					{
+						if (SectionProvider.GetKind() == 2)
+						{
+							StartReferenceRound();
+						}
+					}
+					else if (SectionProvider.GetSelection() == 0)
+					{
+						// Sequence rounds from selection 0 need exactly one answer; requiredCount
+						// stays 1 for later rounds until it is set again.
+						requiredCount = 1;
+						StartSequenceRound(asSingleTradeOfBatchs3);
+					}
+				}
+				else if (asDensity == Choice.Catalog)
+				{
+					if (QueryCatalog.GetCategory() == 1)
+					{
+						if (QueryCatalog.GetSubCategory() == 1)
+						{
+							StartPairRound();
+						}
+						else if (QueryCatalog.GetSubCategory() == 2)
+						{
+							StartChordRound(asSingleTradeOfBatchs3);
+						}
+					}
+					else if (QueryCatalog.GetCategory() == 0)
+					{
+						requiredCount = 1;
+						StartSequenceRound(asSingleTradeOfBatchs3);
+					}
+				}
+				if (started)
+				{
+					Console.WriteLine(StringTable.Get(-515982496));
+					return true;
+				}
+				return false;
+			}
+			return false;
+		}
+		finally
+		{
+			Monitor.Exit(obj);
+		}
+	}
+
+	private void StartPairRound()
+	{
+		TileSelector pokerGrade = new TileSelector(1);
+		List<ItemGroup2> batchs = pokerGrade.PickPair();
+		complete = false;
+		hintLevel = 0;
+		finishing = false;
+		completedEntries.Clear();
+		activeEntries.Clear();
+		NodeHelpers.CopyNodes(batchs, activeEntries);
+		Console.WriteLine(batchs[0].GetField(0).GetNotation() + StringTable.Get(-515982517) + batchs[1].GetField(0).GetNotation());
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 10, -1, string.Empty);
+		}
+		PlayEntries(activeEntries, 1000 / device.tempo);
+		started = true;
+	}
+
+	private void StartChordRound(ItemGroup asTradeOfBatchs1)
+	{
+		ItemGroup2 databatch = null;
+		int single = NodeHelpers.PickRandomStartNode(asTradeOfBatchs1);
+		if (single == -1)
+		{
+			return;
+		}
+		databatch = asTradeOfBatchs1.GetItem(single);
+		List<ItemGroup2> list = new List<ItemGroup2>();
+		for (int i = 0; i < databatch.FieldCount(); i++)
+		{
+			ItemGroup2 databatch2 = new ItemGroup2();
+			databatch2.AddField(databatch.GetField(i));
+			NodeHelpers.CopyChildren(databatch, databatch2);
+			list.Add(databatch2);
+		}
+		// A chord identical to the current round is dropped and no round starts, so ProcessTurn
+		// returns false and the caller may retry.
+		if (activeEntries.Count > 0 && NodeHelpers.AreListsEqual(list, activeEntries))
+		{
+			return;
+		}
+		complete = false;
+		hintLevel = 0;
+		finishing = false;
+		completedEntries.Clear();
+		activeEntries.Clear();
+		NodeHelpers.CopyNodes(list, activeEntries);
+		// In auto-play the first entry counts as already answered, so the learner supplies only
+		// the rest.
+		if (autoPlay)
+		{
+			completedEntries.Add(activeEntries[0]);
+		}
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 11, -1, string.Empty);
+		}
+		PlayEntries(activeEntries, 1000 / device.tempo);
+		started = true;
+	}
+
+	private void StartReferenceRound()
+	{
+		TileSelector pokerGrade = new TileSelector(0);
+		List<ItemGroup2> batchs = pokerGrade.PickPair();
+		complete = false;
+		hintLevel = 0;
+		finishing = false;
+		completedEntries.Clear();
+		activeEntries.Clear();
+		NodeHelpers.CopyNodes(batchs, activeEntries);
+		// The first of the pair is given as the reference, so only the second has to be answered.
+		completedEntries.Add(activeEntries[0]);
+		Console.WriteLine(activeEntries[0].GetField(0).GetNotation() + StringTable.Get(-515982517) + activeEntries[1].GetField(0).GetNotation());
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 12, -1, string.Empty);
+		}
+		PlayEntries(activeEntries, 1000 / device.tempo);
+		started = true;
+	}
+
+	private void StartSequenceRound(ItemGroup asTradeOfBatchs2)
+	{
+		List<ItemGroup2> data = new List<ItemGroup2>();
+		int num = 0;
+		int required = requiredCount;
+		// Draws items until requiredCount are collected; after 10000 draws, or if no item can be
+		// drawn, it gives up without starting a round.
+		while (data.Count < required)
+		{
+			num++;
+			if (num > 10000)
+			{
+				return;
+			}
+			int num2 = NodeHelpers.PickRandomStartNode(asTradeOfBatchs2);
+			if (num2 == -1)
+			{
+				return;
+			}
+			ItemGroup2 databatch = asTradeOfBatchs2.GetItem(num2);
+			if (data.Count > 0)
+			{
+				// Repeats are skipped while the card still has unused items, and the same item
+				// twice in a row is always skipped.
+				if ((NodeHelpers.ContainsEquivalentNode(databatch, data) && data.Count < asTradeOfBatchs2.ItemCount()) || NodeHelpers.AreNodesEqual(data[data.Count - 1], databatch))
+				{
+					continue;
+				}
+				if (databatch.FieldCount() == 1 && data[data.Count - 1].FieldCount() == 1)
+				{
+					ChordSymbol rawDataInfo = databatch.GetField(0);
+					ChordSymbol rawDataInfo2 = data[data.Count - 1].GetField(0);
+					// Consecutive single notes more than 13 semitones apart are redrawn, so each
+					// step stays within about an octave.
+					if (Math.Abs(rawDataInfo.GetSemitone() - rawDataInfo2.GetSemitone()) > 13)
+					{
+						continue;
+					}
+				}
+			}
+			data.Add(databatch);
+		}
+		// A sequence equal to the current one is dropped so the learner does not hear the same
+		// round twice.
+		if (NodeHelpers.AreListsEqual(data, activeEntries))
+		{
+			return;
+		}
+		Console.WriteLine(StringTable.Get(-515982526) + data[0].GetField(0).GetNotation());
+		finishing = false;
+		complete = false;
+		hintLevel = 0;
+		completedEntries.Clear();
+		activeEntries.Clear();
+		NodeHelpers.CopyNodes(data, activeEntries);
+		if (autoPlay)
+		{
+			completedEntries.Add(activeEntries[0]);
+		}
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 15, -1, string.Empty);
+		}
+		PlayEntries(activeEntries, 1000 / device.tempo);
+		started = true;
+	}
+
+	private void StartTimedRound(ItemGroup asTradeOfBatchs5)
+	{
+		ItemGroup2 databatch = null;
+		int single = -1;
+		bool flag = false;
+		int num;
+		// Up to 1000 draws to find an item not in the current round; if none is found the round
+		// does not start.
+		for (num = 0; num < 1000; num++)
+		{
+			single = NodeHelpers.PickRandomStartNode(asTradeOfBatchs5);
+			if (single == -1)
+			{
+				break;
+			}
+			databatch = asTradeOfBatchs5.GetItem(single);
+			if (activeEntries.Count == 0 || !NodeHelpers.ContainsEquivalentNode(databatch, activeEntries))
+			{
+				flag = true;
+				break;
+			}
+		}
+		if (!flag)
+		{
+			return;
+		}
+		// started is set before playback here, unlike other rounds, because WaitForAnswer stops as
+		// soon as IsStarted is false.
+		started = true;
+		complete = false;
+		hintLevel = 0;
+		activeEntries.Clear();
+		completedEntries.Clear();
+		List<ItemGroup2> list = new List<ItemGroup2>();
+		list.Add(databatch);
+		NodeHelpers.CopyNodes(list, activeEntries);
+		if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 17, -1, string.Empty);
+		}
+		PlayEntries(activeEntries, 1000 / device.tempo);
+		// Blocks the caller until the answer arrives, the round stops, or time runs out.
+		WaitForAnswer(asTradeOfBatchs5);
+	}
+
+	private void WaitForAnswer(ItemGroup asTradeOfBatchs2)
+	{
+		int bcc = device.tempo;
+		int @class = asTradeOfBatchs2.ItemCount();
+		// Time limit in ms is 1200 + items × 500 / tempo; 8 items at tempo 4 give 1200 + 1000 =
+		// 2200 ms.
+		int num = 1200 + @class * 500 / bcc;
+		DateTime now = DateTime.Now;
+		while (true)
+		{
+			double totalMilliseconds = (DateTime.Now - now).TotalMilliseconds;
+			if (totalMilliseconds >= (double)num)
+			{
+				break;
+			}
+			if (notificationRaised != null)
+			{
+				// Progress is sent asynchronously as a percent of the limit, so the 5 ms loop is
+				// not slowed by listeners.
+				notificationRaised.BeginInvoke(string.Empty, 18, (int)totalMilliseconds * 100 / num, string.Empty, null, null);
+			}
+			if (complete || !IsStarted() || stopRequested)
+			{
+				return;
+			}
+			Thread.Sleep(5);
+		}
+		// Checked again after the loop, so an answer that lands at the deadline is not also
+		// counted as a timeout.
+		if (stopRequested || !IsStarted() || complete)
+		{
+			return;
+		}
+		selectedIndex = -1;
+		HandleFailure(1);
+	}
+
+	/// <summary>
+	/// Adds the built answer; once as many answers as entries exist, the round is judged by
+	/// comparing both lists in order.
+	/// </summary>
+	public void HandleAnswer()
+	{
+		ItemGroup2 value = BuildAnswer();
+		if (value == null)
+		{
+			return;
+		}
+		if (completedEntries.Count < activeEntries.Count)
+		{
+			completedEntries.Add(value);
+		}
+		complete = completedEntries.Count == activeEntries.Count;
+		if (complete)
+		{
+			if (notificationRaised != null)
+			{
+				notificationRaised(string.Empty, 0, -1, string.Empty);
+			}
+			if (NodeHelpers.AreListsEqual(completedEntries, activeEntries))
+			{
+				HandleSuccess(0);
+			}
+			else
+			{
+				HandleFailure(0);
+			}
+			// Pause scaled to tempo so the result is heard before the next round; tempo 4 gives
+			// 300 ms.
+			Thread.Sleep(1200 / device.tempo);
+		}
+		else if (notificationRaised != null)
+		{
+			notificationRaised(string.Empty, 0, -1, string.Empty);
+		}
+	}
+
+	/// <summary>
+	/// finishLock lets only the first of competing success or failure calls finish the round; the
+	/// others return at once.
+	/// </summary>
+	private void HandleSuccess(int s)
+	{
+		object obj;
+		Monitor.Enter(obj = finishLock);
+		try
+		{
+			if (finishing)
+			{
+				return;
+			}
+			finishing = true;
+		}
+		finally
+		{
+			Monitor.Exit(obj);
+		}
+		object obj2;
+		Monitor.Enter(obj2 = resultLock);
+		try
+		{
+			// A round already stopped is not counted twice.
+			if (!started)
+			{
+				return;
+			}
+			this.restartCount++;
+			Thread.Sleep(100);
+			completedEntries.Clear();
+			started = false;
+			if (statusChanged != null)
+			{
+				statusChanged(string.Empty);
+			}
+			this.finishing = false;
+		}
+		finally
+		{
+			Monitor.Exit(obj2);
+		}
+		if (notificationRaised != null)
+		{
+			notificationRaised.BeginInvoke(string.Empty, 0, -1, string.Empty, null, null);
+		}
+	}
+
+	private void HandleFailure(int s)
+	{
+		object obj;
+		Monitor.Enter(obj = finishLock);
+		try
+		{
+			if (finishing)
+			{
+				return;
+			}
+			finishing = true;
+		}
+		finally
+		{
+			Monitor.Exit(obj);
+		}
+		object obj2;
+		Monitor.Enter(obj2 = resultLock);
+		try
+		{
+			if (!started)
+			{
+				return;
+			}
+			this.restartCount++;
+			Thread.Sleep(100);
+			if (progressChanged != null)
+			{
+				progressChanged(string.Empty, 0);
+			}
+			completedEntries.Clear();
+			started = false;
+			if (progressChanged != null)
+			{
+				progressChanged(string.Empty, 1);
+			}
+			this.finishing = false;
+		}
+		finally
+		{
+			Monitor.Exit(obj2);
+		}
+		if (notificationRaised != null)
+		{
+			notificationRaised.BeginInvoke(string.Empty, 0, -1, string.Empty, null, null);
+		}
+	}
+
+	public int GetDeviceRate()
+	{
+		return device.tempo;
+	}
+
+	public void SetDeviceRate(int delayTime)
+	{
+		device.tempo = delayTime;
+	}
+}

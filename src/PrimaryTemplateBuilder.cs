@@ -1,0 +1,450 @@
+/// <summary>
+/// Builds the main template as one locked group: fifteen disabled header rows followed by
+/// forty-eight hidden four-field rows. SecondaryTemplateBuilder copies this template's rows from
+/// index 15 on. Adding, removing or reordering header rows here therefore shifts which rows it
+/// takes.
+/// </summary>
+public sealed class PrimaryTemplateBuilder
+{
+	public PrimaryTemplateBuilder()
+	{
+	}
+
+	/// <summary>
+	/// Every call builds a new Player, group and set of rows, and nothing is cached. The secondary
+	/// builder calls this only to read rows 15 to 62, yet it still pays for all 63.
+	/// </summary>
+	public Player CreateMainTemplate()
+	{
+		// Name and title share one string id here, unlike the other two templates. The offset 37
+		// differs from the 38 of the tertiary template and the 39 of the secondary one.
+		Player player = new Player(StringTable.Get(-515970653), ThresholdHolder.Threshold + 37);
+		player.Rank = 1;
+		player.SetTitle(StringTable.Get(-515970653));
+		// Only rows are ever copied out of this group, never its settings. The secondary and
+		// tertiary builders repeat the same hint id, empty caption, sort order 2 and lock for
+		// their own groups, so a change made here is not carried into them.
+		ItemGroup group = new ItemGroup(string.Empty);
+		group.hint = StringTable.Get(-515968114);
+		group.caption = string.Empty;
+		group.sortOrder = 2;
+		group.isLocked = true;
+		// Header rows: exactly fifteen, each with one field, disabled but left visible. The count
+		// must stay at fifteen because the secondary builder skips headerCount = 15 rows of this
+		// template. With sixteen headers, one header row would be copied as data. With fourteen,
+		// the first data row would be dropped.
+		ItemGroup2 row = new ItemGroup2();
+		row.enabled = false;
+		// Every field passes string.Empty for the second and third arguments. Only the first
+		// argument, taken from the string table, differs between fields.
+		row.AddField(new ChordSymbol(StringTable.Get(-515968239), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968016), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968946), string.Empty, string.Empty));
+		group.AddItem(row);
+		// Fifteenth and last header row. The next row lands at index 15, the first index the
+		// copying loops in the other builders read.
+		row = new ItemGroup2();
+		row.enabled = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968955), string.Empty, string.Empty));
+		group.AddItem(row);
+		// Data rows: forty-eight, each with exactly four fields, hidden rather than disabled. With
+		// the headers before them they sit at indices 15 to 62, 63 rows in all. The order of
+		// fields within a row is kept as written. A field may reuse a header id or use an id that
+		// no header row has, such as the one third in this row.
+		row = new ItemGroup2();
+		// Only visible is set here, and enabled keeps whatever value a new ItemGroup2 starts with.
+		// This is the reverse of the header rows, which set only enabled. Every data row follows
+		// the same pattern.
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968607), string.Empty, string.Empty));
+		// Each use of an id makes a new lookup and a new ChordSymbol. That is how one id can
+		// appear in many rows and at different positions.
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968762), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968016), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968752), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967200), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968760), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968946), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515967150), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968016), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968760), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968752), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968762), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515967200), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968607), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968760), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968016), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968752), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967200), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968760), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968762), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515967150), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968752), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967200), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968016), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968752), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968760), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515967200), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty));
+		group.AddItem(row);
+		row = new ItemGroup2();
+		row.visible = false;
+		row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
+		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
+		group.AddItem(row);
+		// The group is added to the hand only after all 63 rows are in it. It is the only group
+		// this template adds.
+		player.Hand.Add(group);
+		return player;
+	}
+}
