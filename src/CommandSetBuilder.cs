@@ -18,7 +18,7 @@ public sealed class CommandSetBuilder
     public Player CreateCommandSet(Int32 mode)
     {
         DocumentFactory2 factory = new DocumentFactory2();
-        Player source = factory.CreateDocument(mode);
+        Player source = factory.Create(mode);
 
         // These five symbols are passed to the matcher in every mode. The same five keys appear in
         // ListViewBuilder and ModeMenuBuilder, so a change here should be made there too.

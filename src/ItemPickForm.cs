@@ -28,7 +28,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
         InitializeComponent();
 
         // The attribute must be set before FillColumnNames so the list is built for this picker.
-        QueryCatalog.SetPrepareAttribute(1);
+        QueryCatalog.SetParentIndex(1);
         QueryCatalog.SetFilterType(0);
         QueryCatalog.FillColumnNames();
 

@@ -40,7 +40,7 @@ public sealed class ItemPickerForm : Form
 		// list index equal to a mapping index, which the click handlers rely on.
 		for (int i = 0; i < MidiOutDevice.noteNameMappings.Count; i++)
 		{
-			ListViewItem item = new ListViewItem((i + 1).ToString() + StringTable.Get(-515974185) + MidiOutDevice.noteNameMappings[i].Name);
+			ListViewItem item = new ListViewItem((i + 1).ToString() + StringTable.Get(-515974185) + MidiOutDevice.noteNameMappings[i].Label);
 			// Numbering is 1-based: entries 1-8 go to the first group, 9-16 to the second, and so
 			// on. For example, i = 8 is entry 9 and goes to Groups[1].
 			if (i + 1 >= 1 && i + 1 <= 8)
@@ -81,7 +81,7 @@ public sealed class ItemPickerForm : Form
 		// handler instead does nothing in that case.
 		if (this.listView.SelectedIndices.Count > 0)
 		{
-			this.device.SetProgram(MidiOutDevice.noteNameMappings[this.listView.SelectedIndices[0]].ProgramNumber);
+			this.device.SetProgram(MidiOutDevice.noteNameMappings[this.listView.SelectedIndices[0]].Weight);
 			// Because items are never sorted, the item Index here equals the selected index used
 			// for SetProgram on the line above.
 			this.device.delayOffset = this.listView.SelectedItems[0].Index;
@@ -97,7 +97,7 @@ public sealed class ItemPickerForm : Form
 	{
 		if (this.listView.SelectedIndices.Count > 0)
 		{
-			this.device.SetProgram(MidiOutDevice.noteNameMappings[this.listView.SelectedIndices[0]].ProgramNumber);
+			this.device.SetProgram(MidiOutDevice.noteNameMappings[this.listView.SelectedIndices[0]].Weight);
 			this.device.delayOffset = this.listView.SelectedItems[0].Index;
 			this.Close();
 		}

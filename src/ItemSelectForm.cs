@@ -31,7 +31,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
 
         // The catalog settings must be in place before FillColumnNames, because the list built by
         // View reads ColumnNames.
-        QueryCatalog.SetPrepareAttribute(2);
+        QueryCatalog.SetParentIndex(2);
         QueryCatalog.SetFilterType(0);
         QueryCatalog.FillColumnNames();
 
@@ -138,12 +138,12 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         {
             case 0:
                 {
-                    QueryCatalog.SetSearchScope(0);
+                    QueryCatalog.SetVariantIndex(0);
                 }
                 break;
             case 1:
                 {
-                    QueryCatalog.SetSearchScope(1);
+                    QueryCatalog.SetVariantIndex(1);
                 }
                 break;
         }

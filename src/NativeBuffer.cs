@@ -2,6 +2,15 @@ using System;
 using System.Runtime.InteropServices;
 public sealed partial class NativeBuffer {
 	/// <summary>
+	/// The status byte of a system-exclusive message: a start is copied whole, a continuation
+	/// without its first byte.
+	/// </summary>
+	public enum MessageKind {
+		SystemExclusive = 0xF0,
+		Continuation = 0xF7
+	}
+
+	/// <summary>
 	/// Always at least 1, because Resize rejects zero and negatives and the constructor starts at
 	/// 1.
 	/// </summary>

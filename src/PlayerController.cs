@@ -736,18 +736,18 @@ public sealed class PlayerController
 				}
 				else if (asDensity == Choice.Catalog)
 				{
-					if (QueryCatalog.GetCategory() == 1)
+					if (QueryCatalog.GetCategoryIndex() == 1)
 					{
-						if (QueryCatalog.GetSubCategory() == 1)
+						if (QueryCatalog.GetParentIndex() == 1)
 						{
 							StartPairRound();
 						}
-						else if (QueryCatalog.GetSubCategory() == 2)
+						else if (QueryCatalog.GetParentIndex() == 2)
 						{
 							StartChordRound(asSingleTradeOfBatchs3);
 						}
 					}
-					else if (QueryCatalog.GetCategory() == 0)
+					else if (QueryCatalog.GetCategoryIndex() == 0)
 					{
 						requiredCount = 1;
 						StartSequenceRound(asSingleTradeOfBatchs3);

@@ -55,6 +55,11 @@ public sealed class QueryCatalog : IEngine
     return QueryCatalog.categoryIndex;
   }
 
+  public static void SetFilterType(int _IndexNo)
+  {
+    QueryCatalog.SetCategoryIndex(_IndexNo);
+  }
+
   public static void SetVariantIndex(int _IndexNo)
   {
     QueryCatalog.variantIndex = _IndexNo;
@@ -650,6 +655,11 @@ public sealed class QueryCatalog : IEngine
   /// <summary>
   /// Reads the static list, so every instance reports the count from the last FillColumnNames call.
   /// </summary>
+  public Player SelectSection(int _Index)
+  {
+    return this.LoadResult(_Index);
+  }
+
   public int ColumnCount()
   {
     return QueryCatalog.ColumnNames.Count;

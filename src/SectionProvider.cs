@@ -9,7 +9,7 @@ public sealed class SectionProvider : IEngine
 {
     private ItemFactory itemFactory;
     private RequestFactory requestFactory;
-    private RequestBuilder requestBuilder;
+    private StageFactory requestBuilder;
 
     public SectionProvider()
         : base()
@@ -19,7 +19,7 @@ public sealed class SectionProvider : IEngine
 
     /// <summary>
     /// kind picks the family: 0 builds through ItemFactory, 1 through RequestFactory, 2 through
-    /// RequestBuilder; any other value makes LoadItems produce an empty list and SelectSection
+    /// StageFactory; any other value makes LoadItems produce an empty list and SelectSection
     /// return null.
     /// </summary>
     private static int kind = 0;
@@ -355,66 +355,66 @@ public sealed class SectionProvider : IEngine
             {
                 if (requestBuilder == null)
                 {
-                    requestBuilder = new RequestBuilder();
+                    requestBuilder = new StageFactory();
                 }
 
                 // Indexes 0 to 3 use secondary builds with TileSelector variant 0, 4 to 7 primary
                 // builds with variant 1; modes run 1, 2, 3, 0 in both halves.
                 if (idx == 0)
                 {
-                    currentSection = requestBuilder.BuildSecondaryRequest(StringTable.Get(-515967354), StringTable.Get(-515965396));
+                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967354), StringTable.Get(-515965396));
                     // Levels run BaseId + 1 to BaseId + 8 for idx 0 to 7, so idx 5 gets BaseId +
                     // 6.
-                    currentSection.SetLevel(RequestBuilder.BaseId + 1);
+                    currentSection.SetLevel(StageFactory.BaseId + 1);
                     TileSelector.SetMode(1);
                     TileSelector.SetVariant(0);
                 }
                 else if (idx == 1)
                 {
-                    currentSection = requestBuilder.BuildSecondaryRequest(StringTable.Get(-515967259), StringTable.Get(-515965428));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 2);
+                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967259), StringTable.Get(-515965428));
+                    currentSection.SetLevel(StageFactory.BaseId + 2);
                     TileSelector.SetMode(2);
                     TileSelector.SetVariant(0);
                 }
                 else if (idx == 2)
                 {
-                    currentSection = requestBuilder.BuildSecondaryRequest(StringTable.Get(-515967292), StringTable.Get(-515965332));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 3);
+                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967292), StringTable.Get(-515965332));
+                    currentSection.SetLevel(StageFactory.BaseId + 3);
                     TileSelector.SetMode(3);
                     TileSelector.SetVariant(0);
                 }
                 else if (idx == 3)
                 {
-                    currentSection = requestBuilder.BuildSecondaryRequest(StringTable.Get(-515967717), StringTable.Get(-515988737));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 4);
+                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967717), StringTable.Get(-515988737));
+                    currentSection.SetLevel(StageFactory.BaseId + 4);
                     TileSelector.SetMode(0);
                     TileSelector.SetVariant(0);
                 }
                 else if (idx == 4)
                 {
-                    currentSection = requestBuilder.BuildPrimaryRequest(StringTable.Get(-515967621), StringTable.Get(-515965364));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 5);
+                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967621), StringTable.Get(-515965364));
+                    currentSection.SetLevel(StageFactory.BaseId + 5);
                     TileSelector.SetMode(1);
                     TileSelector.SetVariant(1);
                 }
                 else if (idx == 5)
                 {
-                    currentSection = requestBuilder.BuildPrimaryRequest(StringTable.Get(-515967644), StringTable.Get(-515965266));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 6);
+                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967644), StringTable.Get(-515965266));
+                    currentSection.SetLevel(StageFactory.BaseId + 6);
                     TileSelector.SetMode(2);
                     TileSelector.SetVariant(1);
                 }
                 else if (idx == 6)
                 {
-                    currentSection = requestBuilder.BuildPrimaryRequest(StringTable.Get(-515967675), StringTable.Get(-515965304));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 7);
+                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967675), StringTable.Get(-515965304));
+                    currentSection.SetLevel(StageFactory.BaseId + 7);
                     TileSelector.SetMode(3);
                     TileSelector.SetVariant(1);
                 }
                 else if (idx == 7)
                 {
-                    currentSection = requestBuilder.BuildPrimaryRequest(StringTable.Get(-515967578), StringTable.Get(-515988776));
-                    currentSection.SetLevel(RequestBuilder.BaseId + 8);
+                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967578), StringTable.Get(-515988776));
+                    currentSection.SetLevel(StageFactory.BaseId + 8);
                     TileSelector.SetMode(0);
                     TileSelector.SetVariant(1);
                 }

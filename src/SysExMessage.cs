@@ -144,9 +144,9 @@ public sealed class SysExMessage : IEnumerable, ISysExData
     /// 傳回 sysex 訊息的 status byte。
     /// </summary>
     /// <returns>sysex 訊息的 status byte。</returns>
-    public NativeBuffer.MessageStatus GetSubKind()
+    public NativeBuffer.MessageKind GetSubKind()
     {
-        return (NativeBuffer.MessageStatus)this.data[0];
+        return (NativeBuffer.MessageKind)this.data[0];
     }
 
 

@@ -9,7 +9,7 @@ public sealed class TableViewFactory
     public Player CreateTable(int char_job)
     {
         DocumentFactory2 chr = new DocumentFactory2();
-        Player Core = chr.CreatePlayer(char_job);
+        Player Core = chr.Create(char_job);
         // Six entries here, one more than the five used by LayoutBuilder and ColumnLayoutFactory.
         ChordSymbol[] Coordinates = new ChordSymbol[6];
         Coordinates[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);

@@ -7,7 +7,7 @@ public sealed class VariantReports {
     /// and 1. An i outside 0 to 2 reaches SetName with report still null and throws.
     /// </summary>
     public Player CreateVariantReport(int i) {
-        Player document = new DocumentFactory2().CreateDocument(i);
+        Player document = new DocumentFactory2().Create(i);
         ChordSymbol symbol = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
         ChordSymbol symbol2 = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
         ChordSymbol symbol3 = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);

@@ -645,7 +645,7 @@ public sealed class ResultFactory
 		DocumentFactory2 documentFactory = new DocumentFactory2();
 		// The same index selects the source document and is also passed to
 		// ApplyRuleToDocumentLimited, so both must use the same index range.
-		Player source = documentFactory.CreateDocument(index);
+		Player source = documentFactory.Create(index);
 		ChordSymbol[] markers = new ChordSymbol[4];
 		markers[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
 		markers[1] = new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);

@@ -1,0 +1,18 @@
+/// <summary>
+/// Stands for an exercise source that these sources do not hold: its notes are behind hidden keys
+/// that are not here. Every member throws BoardException naming it, which SectionProvider and
+/// QueryCatalog catch and log.
+/// </summary>
+public sealed class ColumnContext
+{
+    private const string Absent = "ColumnContext: exercise source absent";
+
+    public ColumnContext()
+    {
+    }
+
+    public Player CreatePlayer(int index)
+    {
+        throw new BoardException(Absent);
+    }
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// The two shapes of MIDI message.
+/// </summary>
+public enum Flag
+{
+    ShortMessage,
+    SystemExclusive
+}

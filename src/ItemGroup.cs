@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// One card: a named list of rows. Selectable rows share the index space of all rows, so the
+/// selectable names read the same rows as the plain ones.
+/// </summary>
+public sealed class ItemGroup
+{
+    private string name;
+    private bool enabled;
+    private bool highlighted;
+    private List<ItemGroup2> items = new List<ItemGroup2>();
+    public string hint = string.Empty;
+    public string caption = string.Empty;
+    public int sortOrder;
+    /// <summary>
+    /// Hint and answer actions work only on a locked card.
+    /// </summary>
+    public bool isLocked = false;
+    public string ShortcutKey = string.Empty;
+    public string TargetRow = string.Empty;
+
+    public ItemGroup(string name)
+    {
+        this.name = name;
+    }
+
+    public string GetName()
+    {
+        return this.name;
+    }
+
+    public void AddItem(ItemGroup2 item)
+    {
+        this.items.Add(item);
+    }
+
+    public int ItemCount()
+    {
+        return this.items.Count;
+    }
+
+    public int GetCount() { return ItemCount(); }
+    public int xy() { return ItemCount(); }
+    public int SelectableCount() { return ItemCount(); }
+
+    public ItemGroup2 GetItem(int index)
+    {
+        return this.items[index];
+    }
+
+    public ItemGroup2 xx(int index) { return GetItem(index); }
+    public ItemGroup2 GetSelectableItem(int index) { return GetItem(index); }
+
+    /// <summary>
+    /// Replaces row index in place; the count stays the same.
+    /// </summary>
+    public void SetItem(ItemGroup2 item, int index)
+    {
+        this.items[index] = item;
+    }
+
+    public void xx(ItemGroup2 item, int index) { SetItem(item, index); }
+    public void ReplaceSelectableItem(ItemGroup2 item, int index) { SetItem(item, index); }
+
+    /// <summary>
+    /// An enabled card plays a sequence round.
+    /// </summary>
+    public bool IsEnabled()
+    {
+        return this.enabled;
+    }
+
+    public void SetEnabled(bool value)
+    {
+        this.enabled = value;
+    }
+
+    /// <summary>
+    /// A highlighted card plays a timed round.
+    /// </summary>
+    public bool IsHighlighted()
+    {
+        return this.highlighted;
+    }
+
+    public void SetHighlighted(bool value)
+    {
+        this.highlighted = value;
+    }
+}

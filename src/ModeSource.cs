@@ -1,0 +1,23 @@
+/// <summary>
+/// Stands for an exercise source that these sources do not hold: its notes are behind hidden keys
+/// that are not here. Every member throws BoardException naming it, which SectionProvider and
+/// QueryCatalog catch and log.
+/// </summary>
+public sealed class ModeSource
+{
+    private const string Absent = "ModeSource: exercise source absent";
+
+    public ModeSource()
+    {
+    }
+
+    public Player Create(int index)
+    {
+        throw new BoardException(Absent);
+    }
+
+    public Player GetModeDocument(int index)
+    {
+        return Create(index);
+    }
+}
