@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using Xunit;
+
+public class ModelTests
+{
+    [Fact]
+    public void ChordSymbolParsesGoodNotationAndRefusesBad()
+    {
+        ChordSymbol c1 = new ChordSymbol("c1", string.Empty, string.Empty);
+        Assert.Equal(1, c1.GetOctave());
+        Assert.False(c1.IsSharp() || c1.IsFlat() || c1.isRest);
+        ChordSymbol fSharp = new ChordSymbol("f#", string.Empty, string.Empty);
+        Assert.Equal(0, fSharp.GetOctave());
+        Assert.True(fSharp.IsSharp());
+        Assert.True(new ChordSymbol("b", string.Empty, string.Empty).IsFlat());
+        Assert.Equal(-3, new ChordSymbol("C2", string.Empty, string.Empty).GetOctave());
+        Assert.True(new ChordSymbol("d3x", string.Empty, string.Empty).IsDoubleSharp());
+        Assert.True(new ChordSymbol("e2o", string.Empty, string.Empty).IsDiminished());
+        Assert.True(new ChordSymbol("a1r", string.Empty, string.Empty).isRest);
+        Assert.Equal(24, new ChordSymbol("g2", string.Empty, string.Empty).GetSemitone() - new ChordSymbol("g", string.Empty, string.Empty).GetSemitone());
+        foreach (string bad in new[] { "c5", "z1", "c1q", "cq", "c1#x" })
+        {
+            Assert.Throws<BoardException>(() => new ChordSymbol(bad, string.Empty, string.Empty));
+        }
+    }
+
+    [Fact]
+    public void MatchesTokensFollowsItsAnchor()
+    {
+        ItemGroup2 row = Notes.Row("c", "e", "g", "c");
+        Assert.True(SequenceMatcher.MatchesTokens(row, new[] { "e", "g" }, MatchMode.Beginning));
+        Assert.False(SequenceMatcher.MatchesTokens(row, new[] { "e", "g" }, MatchMode.OverallBeginning));
+        Assert.True(SequenceMatcher.MatchesTokens(row, new[] { "c", "e" }, MatchMode.OverallBeginning));
+        Assert.True(SequenceMatcher.MatchesTokens(row, new[] { "g", "c" }, MatchMode.OverallEnding));
+        Assert.False(SequenceMatcher.MatchesTokens(row, new[] { "c", "e" }, MatchMode.OverallEnding));
+        Assert.False(SequenceMatcher.MatchesTokens(row, new[] { "c", "e", "g", "c", "e" }, MatchMode.Beginning));
+        row.GetField(1).isLocked = true;
+        Assert.False(SequenceMatcher.MatchesTokens(row, new[] { "e", "g" }, MatchMode.Beginning));
+    }
+
+    [Fact]
+    public void ShiftIndicesMovesEveryFieldByOctaves()
+    {
+        ItemGroup2 shifted = new SequenceMatcher().ShiftIndices(Notes.Row("c1", "g"), 1);
+        Assert.Equal("c2", shifted.GetField(0).GetNotation());
+        Assert.Equal("g1", shifted.GetField(1).GetNotation());
+    }
+
+    [Fact]
+    public void NodeComparisonsCarryAnEarlierSignAndCompareInOrder()
+    {
+        ItemGroup2 carried = Notes.Row("c1#", "c1");
+        ItemGroup2 plain = Notes.Row("c1", "c1");
+        Assert.Equal(NodeHelpers.GetPitchValue(plain, 1) + 1, NodeHelpers.GetPitchValue(carried, 1));
+        Assert.False(NodeHelpers.AreNodesEqual(carried, plain));
+        Assert.True(NodeHelpers.AreNodesEqual(plain, Notes.Row("c1", "c1")));
+
+        List<ItemGroup2> round = new List<ItemGroup2> { Notes.Row("c1", "c2"), Notes.Row("c3") };
+        Assert.True(NodeHelpers.AreListsEqual(round, new List<ItemGroup2> { Notes.Row("c1", "c2"), Notes.Row("c3") }));
+        Assert.False(NodeHelpers.AreListsEqual(round, new List<ItemGroup2> { Notes.Row("c3"), Notes.Row("c1", "c2") }));
+        Assert.False(NodeHelpers.AreListsEqual(round, new List<ItemGroup2> { Notes.Row("c1", "c2") }));
+        Assert.False(NodeHelpers.AreListsEqual(new List<ItemGroup2>(), new List<ItemGroup2>()));
+        Assert.True(NodeHelpers.ContainsEquivalentNode(Notes.Row("c3"), round));
+        Assert.False(NodeHelpers.ContainsEquivalentNode(Notes.Row("c2"), round));
+    }
+}
