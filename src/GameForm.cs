@@ -1,12 +1,14 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
 
 /// <summary>
 /// The main window: the falling-blocks board of GameBoard and Tetromino, the next piece in a
-/// StepIndicator and the rows removed in a CounterLabel.
+/// StepIndicator and the rows removed in a CounterLabel; beside it the exercise view of the
+/// controller's current card, and a menu that opens the other windows.
 /// </summary>
 public sealed class GameForm : Form
 {
@@ -22,14 +24,37 @@ public sealed class GameForm : Form
     internal int rowsRemoved;
     internal bool gameOver;
     private Random random = new Random();
-    private Timer dropTimer;
+    private System.Windows.Forms.Timer dropTimer;
     private DoubleBufferedPanel boardPanel;
     private StepIndicator nextIndicator;
     private CounterLabel rowsCounter;
 
+    public PlayerController deck = new PlayerController();
+    /// <summary>
+    /// Results counted from the controller's success and failure events, shown by ScoreForm.
+    /// </summary>
+    internal int rightAnswers;
+    internal int wrongAnswers;
+    internal string verdict = string.Empty;
+    internal int timeUsed = -1;
+    private DoubleBufferedPanel exercisePanel;
+    private MenuStrip menuStrip;
+    private bool splashShown;
+
     public GameForm()
     {
         this.InitializeComponent();
+        try
+        {
+            PlayerController.device.tempo = RegistrySettings.GetCounter(PlayerController.device.tempo);
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine(e.Message);
+        }
+        this.deck.AddStatusChanged(this.OnRoundWon);
+        this.deck.AddProgressChanged(this.OnRoundLost);
+        this.deck.AddNotificationRaised(this.OnNotification);
         this.nextIndicator = new StepIndicator(10 * CellSize + 10, 0, 120, 120, Color.Gray.ToArgb(), (int)ArgbColors.DarkSlate, (int)ArgbColors.DarkSlate);
         this.rowsCounter = new CounterLabel(10 * CellSize + 10, 130, 120, 60, (int)ArgbColors.DarkSlate, (int)ArgbColors.Black, Color.White.ToArgb(), this.Font, "Rows", 0);
         this.NewGame();
@@ -37,22 +62,47 @@ public sealed class GameForm : Form
 
     private void InitializeComponent()
     {
-        this.dropTimer = new Timer();
+        this.dropTimer = new System.Windows.Forms.Timer();
         this.boardPanel = new DoubleBufferedPanel();
+        this.exercisePanel = new DoubleBufferedPanel();
+        this.menuStrip = new MenuStrip();
         this.SuspendLayout();
         this.dropTimer.Interval = 500;
         this.dropTimer.Tick += this.DropTimerTick;
         this.boardPanel.BackColor = Color.Black;
-        this.boardPanel.Location = new Point(10, 10);
+        this.boardPanel.Location = new Point(10, 34);
         this.boardPanel.Size = new Size(10 * CellSize + 140, 20 * CellSize + 1);
         this.boardPanel.Paint += this.BoardPanelPaint;
-        this.ClientSize = new Size(10 * CellSize + 160, 20 * CellSize + 20);
+        this.exercisePanel.BackColor = Color.FromArgb(171, 190, 231);
+        this.exercisePanel.BorderStyle = BorderStyle.Fixed3D;
+        this.exercisePanel.Location = new Point(this.boardPanel.Right + 10, 34);
+        this.exercisePanel.Size = new Size(300, 20 * CellSize + 1);
+        this.exercisePanel.Paint += this.ExercisePanelPaint;
+        this.exercisePanel.MouseClick += this.ExercisePanelMouseClick;
+        this.menuStrip.Items.Add(new ToolStripMenuItem("Menu", null,
+            new ToolStripMenuItem("Title screen", null, (s, e) => new TitleForm(this).ShowDialog(this)),
+            new ToolStripMenuItem("Settings", null, (s, e) => new SettingsForm(this.deck).ShowDialog(this)),
+            new ToolStripMenuItem("Tempo", null, (s, e) => new LevelPickerDialog(PlayerController.device).ShowDialog(this)),
+            new ToolStripMenuItem("Instrument", null, (s, e) => new ItemPickerForm(PlayerController.device).ShowDialog(this)),
+            new ToolStripMenuItem("Cards", null, this.CardsMenuClick),
+            new ToolStripMenuItem("Scores", null, (s, e) => new ScoreForm(this).ShowDialog(this)),
+            new ToolStripMenuItem("Hint", null, (s, e) => new AboutForm2().ShowDialog(this)),
+            new ToolStripMenuItem("Quit", null, (s, e) => this.Close())));
+        this.ClientSize = new Size(this.exercisePanel.Right + 10, this.boardPanel.Bottom + 10);
         this.Controls.Add(this.boardPanel);
+        this.Controls.Add(this.exercisePanel);
+        this.Controls.Add(this.menuStrip);
+        this.MainMenuStrip = this.menuStrip;
         this.FormBorderStyle = FormBorderStyle.FixedSingle;
         this.MaximizeBox = false;
         this.Name = "GameForm";
         this.Text = Launcher.BaseTitle;
+        this.Load += this.GameFormLoad;
+        this.Shown += this.GameFormShown;
+        this.FormClosing += this.GameFormClosing;
+        this.FormClosed += this.GameFormClosed;
         this.ResumeLayout(false);
+        this.PerformLayout();
     }
 
     /// <summary>
@@ -180,7 +230,7 @@ public sealed class GameForm : Form
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-        if (this.HandleBoardKey(keyData))
+        if (this.HandleBoardKey(keyData) || this.HandleExerciseKey(keyData))
         {
             return true;
         }
@@ -218,6 +268,322 @@ public sealed class GameForm : Form
         if (this.gameOver)
         {
             e.Graphics.DrawString("Game over - Enter", this.Font, Brushes.White, 10, 10 * CellSize);
+        }
+    }
+
+    /// <summary>
+    /// The controller's page and card, or null when no page is loaded or it holds no card.
+    /// </summary>
+    internal ItemGroup CurrentCard()
+    {
+        Player page = this.deck.GetCurrentPage();
+        if (page == null || page.GetHandCount() == 0)
+        {
+            return null;
+        }
+        return page.GetCurrentCard();
+    }
+
+    /// <summary>
+    /// Stops playback, resets the round and redraws.
+    /// </summary>
+    public void ResetView()
+    {
+        try
+        {
+            this.deck.FlushDevice();
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine(e.Message);
+        }
+        this.deck.ResetState();
+        this.verdict = string.Empty;
+        this.timeUsed = -1;
+        this.exercisePanel.Invalidate();
+    }
+
+    /// <summary>
+    /// Runs a controller call off the UI thread: rounds and answers sleep while notes play, and a
+    /// timed round waits there for its answer.
+    /// </summary>
+    private void RunOffView(ThreadStart call)
+    {
+        ThreadPool.QueueUserWorkItem(state =>
+        {
+            try
+            {
+                call();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+        });
+    }
+
+    /// <summary>
+    /// Exercise keys: 1 to 9 pick an item, Space answers, S starts a round, R replays it, + and -
+    /// move the hint, Page Down and Page Up go to the next and previous card.
+    /// </summary>
+    internal bool HandleExerciseKey(Keys key)
+    {
+        if (key >= Keys.D1 && key <= Keys.D9)
+        {
+            return this.PickItem(key - Keys.D1);
+        }
+        switch (key)
+        {
+        case Keys.Space:
+        case Keys.S:
+        case Keys.R:
+        case Keys.Oemplus:
+        case Keys.Add:
+        case Keys.OemMinus:
+        case Keys.Subtract:
+        case Keys.PageDown:
+        case Keys.PageUp:
+            break;
+        default:
+            return false;
+        }
+        if (this.CurrentCard() == null)
+        {
+            return true;
+        }
+        switch (key)
+        {
+        case Keys.Space:
+            this.RunOffView(this.deck.HandleAnswer);
+            break;
+        case Keys.S:
+            this.RunOffView(() => this.deck.ProcessTurn());
+            break;
+        case Keys.R:
+            this.RunOffView(this.deck.ReplayActive);
+            break;
+        case Keys.Oemplus:
+        case Keys.Add:
+            this.deck.AdvanceHint();
+            break;
+        case Keys.OemMinus:
+        case Keys.Subtract:
+            this.deck.RetreatHint();
+            break;
+        case Keys.PageDown:
+            this.deck.MoveCursorForward();
+            this.ResetView();
+            break;
+        case Keys.PageUp:
+            this.deck.MoveCursorBack();
+            this.ResetView();
+            break;
+        }
+        this.exercisePanel.Invalidate();
+        return true;
+    }
+
+    /// <summary>
+    /// Selects item index of the current card and plays it.
+    /// </summary>
+    internal bool PickItem(int index)
+    {
+        ItemGroup card = this.CurrentCard();
+        if (card == null || index >= card.SelectableCount())
+        {
+            return card == null;
+        }
+        this.deck.SetSelectedIndex(index);
+        this.RunOffView(() => this.deck.PlayEntry(index));
+        this.exercisePanel.Invalidate();
+        return true;
+    }
+
+    private void ExercisePanelMouseClick(object sender, MouseEventArgs e)
+    {
+        int row = (e.Y - ItemsTop) / this.Font.Height;
+        if (e.Y >= ItemsTop && row < VisibleItems)
+        {
+            this.PickItem(this.FirstVisibleItem() + row);
+        }
+    }
+
+    private const int ItemsTop = 60;
+    private const int VisibleItems = 14;
+
+    private int FirstVisibleItem()
+    {
+        return Math.Max(0, this.deck.GetSelectedIndex() - VisibleItems + 1);
+    }
+
+    private void ExercisePanelPaint(object sender, PaintEventArgs e)
+    {
+        Graphics g = e.Graphics;
+        int line = this.Font.Height;
+        ItemGroup card = this.CurrentCard();
+        if (card == null)
+        {
+            g.DrawString("No exercise loaded: pick one from the title screen (Menu).", this.Font, Brushes.Black, new RectangleF(5, 5, 285, 60));
+            return;
+        }
+        Player page = this.deck.GetCurrentPage();
+        g.DrawString(page.GetName(), this.Font, Brushes.Black, 5, 5);
+        g.DrawString("Card " + (page.GetCurrentIndex() + 1) + "/" + page.GetHandCount() + ": " + card.GetName(), this.Font, Brushes.Black, 5, 5 + line);
+        int first = this.FirstVisibleItem();
+        for (int i = first; i < card.SelectableCount() && i < first + VisibleItems; i++)
+        {
+            ItemGroup2 item = card.GetSelectableItem(i);
+            string text = (i == this.deck.GetSelectedIndex() ? "> " : "  ") + (i + 1) + ". ";
+            for (int f = 0; f < item.FieldCount(); f++)
+            {
+                text += item.GetField(f).GetNotation() + " ";
+            }
+            g.DrawString(text, this.Font, i == this.deck.GetSelectedIndex() ? Brushes.DarkRed : Brushes.Black, 5, ItemsTop + (i - first) * line);
+        }
+        int bottom = ItemsTop + VisibleItems * line + 10;
+        g.DrawString("Hint", this.Font, Brushes.Black, 5, bottom);
+        using (Image glyph = HintGlyph(this.deck.GetHintLevel()))
+        {
+            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+            g.DrawImage(glyph, 50, bottom, glyph.Width * 2, glyph.Height * 2);
+        }
+        bottom += 40;
+        g.DrawString("Answered " + this.deck.GetCompletedEntries().Count + " of " + this.deck.GetActiveEntries().Count + (this.deck.IsStarted() ? " (round running)" : string.Empty), this.Font, Brushes.Black, 5, bottom);
+        g.DrawString("Last: " + this.verdict + "   Right " + this.rightAnswers + "  Wrong " + this.wrongAnswers, this.Font, Brushes.Black, 5, bottom + line);
+        if (this.timeUsed >= 0)
+        {
+            g.DrawString("Time used: " + this.timeUsed + "%", this.Font, Brushes.Black, 5, bottom + 2 * line);
+        }
+    }
+
+    /// <summary>
+    /// The accidental glyph of a hint level: double flat, flat, natural, sharp, double sharp.
+    /// </summary>
+    internal static Image HintGlyph(int level)
+    {
+        switch (level)
+        {
+        case -2:
+            return PixelIcons.CreateBitmap8x14();
+        case -1:
+            return PixelIcons.CreateBitmap6x14();
+        case 1:
+            return PixelIcons.CreateBitmap6x16();
+        case 2:
+            return PixelIcons.CreateBitmap7x7();
+        default:
+            return PixelIcons.CreateBitmap5x16();
+        }
+    }
+
+    /// <summary>
+    /// The controller raises its events on its own threads; each is handled on the UI thread.
+    /// </summary>
+    private void OnView(MethodInvoker action)
+    {
+        if (this.IsHandleCreated && !this.IsDisposed)
+        {
+            this.BeginInvoke(action);
+        }
+    }
+
+    private void OnRoundWon(string file)
+    {
+        this.OnView(() =>
+        {
+            this.rightAnswers++;
+            this.verdict = "right";
+            this.exercisePanel.Invalidate();
+        });
+    }
+
+    private void OnRoundLost(string file, int step)
+    {
+        if (step != 1)
+        {
+            return;
+        }
+        this.OnView(() =>
+        {
+            this.wrongAnswers++;
+            this.verdict = "wrong";
+            this.exercisePanel.Invalidate();
+        });
+    }
+
+    private void OnNotification(string tradeNo, int s, int pos, string info)
+    {
+        this.OnView(() =>
+        {
+            if (s == 18)
+            {
+                this.timeUsed = pos;
+            }
+            else if (s == 17)
+            {
+                this.timeUsed = 0;
+            }
+            this.exercisePanel.Invalidate();
+        });
+    }
+
+    private void CardsMenuClick(object sender, EventArgs e)
+    {
+        if (this.CurrentCard() != null)
+        {
+            new ResultListForm(this.deck, this).ShowDialog(this);
+            this.ResetView();
+        }
+    }
+
+    private void GameFormLoad(object sender, EventArgs e)
+    {
+        try
+        {
+            PlayerController.StartDevice();
+        }
+        catch (Exception ex)
+        {
+            new WindowHost(ex.Message).GetForm().ShowDialog(this);
+        }
+    }
+
+    /// <summary>
+    /// The splash comes up once, when the window first shows; its Start button leads on to the
+    /// title screen.
+    /// </summary>
+    private void GameFormShown(object sender, EventArgs e)
+    {
+        if (!this.splashShown)
+        {
+            this.splashShown = true;
+            new AboutDialog(this).ShowDialog(this);
+        }
+    }
+
+    private void GameFormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (e.CloseReason == CloseReason.UserClosing)
+        {
+            using (ConfirmDialog confirm = new ConfirmDialog(Launcher.BaseTitle, "Quit?"))
+            {
+                e.Cancel = confirm.ShowDialog(this) != DialogResult.Yes;
+            }
+        }
+    }
+
+    private void GameFormClosed(object sender, FormClosedEventArgs e)
+    {
+        this.dropTimer.Stop();
+        try
+        {
+            this.deck.FlushDevice();
+            PlayerController.StopDevice();
+            PlayerController.ReleaseDevice();
+        }
+        catch (Exception ex)
+        {
+            Console.WriteLine(ex.Message);
         }
     }
 }

@@ -188,7 +188,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
     private void SearchModeAll()
     {
         par.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
-        ItemListForm f = new ItemListForm(par);
+        ResultListForm f = new ResultListForm(par.deck, par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
     }

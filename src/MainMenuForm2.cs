@@ -82,7 +82,7 @@ public sealed class MainMenuForm2 : Form {
    }
 
    private void ShowCredits() {
-      CreditsForm form = new CreditsForm(this.gameForm);
+      AboutDialog form = new AboutDialog(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog();
    }
