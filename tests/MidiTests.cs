@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Xunit;
 
 public class MidiTests
@@ -34,12 +35,17 @@ public class MidiTests
     }
 
     [Fact]
-    public void RowPlaysTheChosenProgramThenEachNote()
+    public void RowPlaysTheInstrumentChosenThenEachNote()
     {
         string[] log = LogOf(device =>
         {
             device.Open();
-            device.SetProgram(41);
+            using (ItemPickerForm instruments = new ItemPickerForm(device))
+            {
+                instruments.Show();
+                ((ListView)instruments.Controls.Find(StringTable.Get(-515975772), true)[0]).Items[40].Selected = true;
+                ((Button)instruments.Controls.Find(StringTable.Get(-515965550), true)[0]).PerformClick();
+            }
             device.PlayNotes(Notes.Row("c1", "c2", "c3"));
             device.SilenceLastNote();
             device.Close();
