@@ -67,6 +67,20 @@ public class ExerciseViewTests
     }
 
     [Fact]
+    public void TimedRoundShowsTheTimeUsedAndFailsWhenNoAnswerComes()
+    {
+        using (GameForm game = Window())
+        {
+            Player page = Notes.HandIn(Notes.Row("c1", "c2"), Notes.Row("c2", "c3"));
+            page.GetCard(0).SetHighlighted(true);
+            game.HandleExerciseKey(Keys.S);
+            Assert.True(Within(5000, () => game.timeUsed > 50));
+            Assert.True(Within(5000, () => game.wrongAnswers == 1));
+            Assert.False(game.deck.IsStarted());
+        }
+    }
+
+    [Fact]
     public void HintKeysMoveTheHintWithinBoundsOnlyOnALockedCard()
     {
         using (GameForm game = Window())
