@@ -24,6 +24,7 @@ public sealed class GameForm : Form
     internal int rowsRemoved;
     internal bool gameOver;
     private Random random = new Random();
+    private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Timer dropTimer;
     private DoubleBufferedPanel boardPanel;
     private StepIndicator nextIndicator;
@@ -62,7 +63,8 @@ public sealed class GameForm : Form
 
     private void InitializeComponent()
     {
-        this.dropTimer = new System.Windows.Forms.Timer();
+        this.components = new System.ComponentModel.Container();
+        this.dropTimer = new System.Windows.Forms.Timer(this.components);
         this.boardPanel = new DoubleBufferedPanel();
         this.exercisePanel = new DoubleBufferedPanel();
         this.menuStrip = new MenuStrip();
@@ -103,6 +105,17 @@ public sealed class GameForm : Form
         this.FormClosed += this.GameFormClosed;
         this.ResumeLayout(false);
         this.PerformLayout();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && this.components != null)
+        {
+            this.components.Dispose();
+            this.nextIndicator.Dispose();
+            this.rowsCounter.Dispose();
+        }
+        base.Dispose(disposing);
     }
 
     /// <summary>

@@ -169,12 +169,12 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
     {
         if (lv_Data.SelectedIndices.Count > 0)
         {
-            // Index 0 closes the form and opens ItemListForm through the parent, and index 1 jumps
+            // Index 0 closes the form and opens the card list through the parent, and index 1 jumps
             // in place. Other values do nothing.
             if (cb_Value.SelectedIndex == 0)
             {
                 this.Close();
-                // Deferring through the parent lets this modal dialog close before ItemListForm is
+                // Deferring through the parent lets this modal dialog close before the card list is
                 // shown over the same owner.
                 par.BeginInvoke(new DeferredAction(SearchModeAll));
             }
