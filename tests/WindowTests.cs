@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,7 +23,7 @@ public class WindowTests
             closer.Interval = 50;
             closer.Tick += (sender, e) =>
             {
-                foreach (Form form in ToArray(Application.OpenForms))
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (form != game)
                     {
@@ -39,13 +40,6 @@ public class WindowTests
             }
         }
         return opened;
-    }
-
-    private static Form[] ToArray(FormCollection forms)
-    {
-        Form[] all = new Form[forms.Count];
-        for (int i = 0; i < all.Length; i++) all[i] = forms[i];
-        return all;
     }
 
     [Fact]
