@@ -318,7 +318,7 @@ public sealed class GameForm : Form
 
     /// <summary>
     /// Runs a controller call off the UI thread: rounds and answers sleep while notes play, and a
-    /// timed round waits there for its answer.
+    /// timed round waits there for its answer. The view is redrawn once the call ends.
     /// </summary>
     private void RunOffView(ThreadStart call)
     {
@@ -332,15 +332,17 @@ public sealed class GameForm : Form
             {
                 Console.WriteLine(e.Message);
             }
+            this.OnView(this.exercisePanel.Invalidate);
         });
     }
 
     /// <summary>
-    /// Exercise keys: 1 to 9 pick an item, Space answers, S starts a round, R replays it, + and -
-    /// move the hint, Page Down and Page Up go to the next and previous card.
+    /// Exercise keys, as typed whatever the modifiers: 1 to 9 pick an item, Space answers, S starts a
+    /// round, R replays it, + and - move the hint, Page Down and Page Up go to the next and previous card.
     /// </summary>
     internal bool HandleExerciseKey(Keys key)
     {
+        key &= Keys.KeyCode;
         if (key >= Keys.D1 && key <= Keys.D9)
         {
             return this.PickItem(key - Keys.D1);

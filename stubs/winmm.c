@@ -1,5 +1,6 @@
 /*
- * Stand-in for Windows' winmm.dll (MIDI output, MCI and sound calls), which this machine lacks.
+ * Stand-in for Windows' winmm.dll, which this machine lacks: the MIDI output calls that
+ * MidiOutDevice makes.
  * It makes no sound: it hands out handles for device 0 (and the MIDI mapper, -1), refuses bad
  * handles and device ids with winmm's error numbers, calls the MIDI callback for open, close and
  * done where winmm would, and writes one line per call to a log: the file named by WINMM_LOG, else
@@ -195,37 +196,4 @@ int midiOutLongMsg(int handle, midi_header *header, int size)
     header->flags |= MHDR_DONE;
     notify(handle, MOM_DONE, (int)(long)header);
     return MMSYSERR_NOERROR;
-}
-
-int midiStreamOpen(void **handle, int *deviceId, int count, midi_callback callback, void *instance, int flags)
-{
-    int result, h;
-    if (!handle || !deviceId) {
-        log_line("midiStreamOpen result=%d", MMSYSERR_INVALPARAM);
-        return MMSYSERR_INVALPARAM;
-    }
-    h = open_port("midiStreamOpen", *deviceId, callback, (int)(long)instance, flags, &result);
-    if (h)
-        *handle = (void *)(long)h;
-    return result;
-}
-
-int mciSendString(const char *command, char *buffer, int bufferSize, void *callback)
-{
-    if (buffer && bufferSize > 0)
-        buffer[0] = '\0';
-    log_line("mciSendString command=%s result=0", command ? command : "");
-    return MMSYSERR_NOERROR;
-}
-
-int PlaySound(const void *sound, void *module, unsigned int flags)
-{
-    log_line("PlaySound flags=0x%X result=1", flags);
-    return 1;
-}
-
-int sndPlaySound(const void *sound, unsigned int flags)
-{
-    log_line("sndPlaySound flags=0x%X result=1", flags);
-    return 1;
 }

@@ -88,7 +88,7 @@ public class ExerciseViewTests
             Player page = Notes.HandIn(Notes.Row("c1", "c2"), Notes.Row("c2", "c3"));
             StartRound(game);
             game.HandleExerciseKey(Keys.D1);
-            for (int i = 0; i < 4; i++) game.HandleExerciseKey(Keys.Oemplus);
+            for (int i = 0; i < 4; i++) game.HandleExerciseKey(Keys.Oemplus | Keys.Shift);
             Assert.Equal(2, game.deck.GetHintLevel());
             page.GetCard(0).isLocked = false;
             game.HandleExerciseKey(Keys.OemMinus);
