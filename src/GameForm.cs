@@ -40,7 +40,6 @@ public sealed class GameForm : Form
     internal int timeUsed = -1;
     private DoubleBufferedPanel exercisePanel;
     private MenuStrip menuStrip;
-    private bool splashShown;
 
     public GameForm()
     {
@@ -564,16 +563,12 @@ public sealed class GameForm : Form
     }
 
     /// <summary>
-    /// The splash comes up once, when the window first shows; its Start button leads on to the
-    /// title screen.
+    /// The splash comes up once, when the window first shows (Shown is raised only then); its Start
+    /// button leads on to the title screen.
     /// </summary>
     private void GameFormShown(object sender, EventArgs e)
     {
-        if (!this.splashShown)
-        {
-            this.splashShown = true;
-            new AboutDialog(this).ShowDialog(this);
-        }
+        new AboutDialog(this).ShowDialog(this);
     }
 
     private void GameFormClosing(object sender, FormClosingEventArgs e)

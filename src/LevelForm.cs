@@ -27,8 +27,8 @@ public sealed class LevelForm : Form {
       this.kindBox.SelectedIndex = SectionProvider.GetKind();
       this.variantBox.SelectedIndex = secondVariant ? 1 : 0;
       this.sourceBox.Value = SectionProvider.GetSourceIndex();
+      // The last choice set lists the sections, through SettingChanged.
       this.selectionBox.SelectedIndex = SectionProvider.GetSelection();
-      this.LoadList();
    }
 
    /// <summary>

@@ -652,14 +652,14 @@ public sealed class QueryCatalog : IEngine
     return QueryCatalog.CachedResult;
   }
 
-  /// <summary>
-  /// Reads the static list, so every instance reports the count from the last FillColumnNames call.
-  /// </summary>
   public Player SelectSection(int _Index)
   {
     return this.LoadResult(_Index);
   }
 
+  /// <summary>
+  /// Reads the static list, so every instance reports the count from the last FillColumnNames call.
+  /// </summary>
   public int ColumnCount()
   {
     return QueryCatalog.ColumnNames.Count;
