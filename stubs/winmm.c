@@ -76,40 +76,29 @@ static void notify(int handle, int message, int param1)
         port->callback(handle, message, port->instance, param1, 0);
 }
 
-/* Opens a port on device 0 or the mapper (-1); returns its handle, or 0 with *result set. */
-static int open_port(const char *call, int deviceId, midi_callback callback, int instance, int flags, int *result)
+/* Opens a port on device 0 or the mapper (-1). */
+int midiOutOpen(int *handle, int deviceId, midi_callback callback, int instance, int flags)
 {
-    int h;
-    *result = MMSYSERR_NOERROR;
-    if (deviceId != 0 && deviceId != -1)
-        *result = MMSYSERR_BADDEVICEID;
-    for (h = 1; *result == MMSYSERR_NOERROR && h <= MAX_HANDLES && ports[h].open; h++)
+    int h, result = MMSYSERR_NOERROR;
+    if (!handle)
+        result = MMSYSERR_INVALPARAM;
+    else if (deviceId != 0 && deviceId != -1)
+        result = MMSYSERR_BADDEVICEID;
+    for (h = 1; h <= MAX_HANDLES && ports[h].open; h++)
         ;
-    if (*result == MMSYSERR_NOERROR && h > MAX_HANDLES)
-        *result = MMSYSERR_INVALHANDLE;
-    if (*result != MMSYSERR_NOERROR) {
-        log_line("%s device=%d result=%d", call, deviceId, *result);
-        return 0;
+    if (result == MMSYSERR_NOERROR && h > MAX_HANDLES)
+        result = MMSYSERR_INVALHANDLE;
+    if (result != MMSYSERR_NOERROR) {
+        log_line("midiOutOpen device=%d result=%d", deviceId, result);
+        return result;
     }
     ports[h].open = 1;
     ports[h].callback = (flags & CALLBACK_TYPEMASK) == CALLBACK_FUNCTION ? callback : NULL;
     ports[h].instance = instance;
-    log_line("%s device=%d handle=%d result=0", call, deviceId, h);
+    log_line("midiOutOpen device=%d handle=%d result=0", deviceId, h);
     notify(h, MOM_OPEN, 0);
-    return h;
-}
-
-int midiOutOpen(int *handle, int deviceId, midi_callback callback, int instance, int flags)
-{
-    int result, h;
-    if (!handle) {
-        log_line("midiOutOpen device=%d result=%d", deviceId, MMSYSERR_INVALPARAM);
-        return MMSYSERR_INVALPARAM;
-    }
-    h = open_port("midiOutOpen", deviceId, callback, instance, flags, &result);
-    if (h)
-        *handle = h;
-    return result;
+    *handle = h;
+    return MMSYSERR_NOERROR;
 }
 
 int midiOutClose(int handle)
