@@ -73,10 +73,9 @@ public sealed class MidiOutDevice : IDisposable
 
     #endregion
     #region Constructor
-    public MidiOutDevice()
+    static MidiOutDevice()
     {
-        // The list is static, but it is filled in the instance constructor, so each new
-        // MidiOutDevice appends another full set of entries.
+        // The list is static and filled once, however many MidiOutDevice instances are made.
         noteNameMappings.Add(new NamedValue(StringTable.pw(-515984721), 1));
         noteNameMappings.Add(new NamedValue(StringTable.pw(-515984748), 2));
         noteNameMappings.Add(new NamedValue(StringTable.pw(-515984656), 3));
@@ -221,6 +220,10 @@ public sealed class MidiOutDevice : IDisposable
                 myMidiMessage = new PackedTile(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
                 this.SendMessage(myMidiMessage);
             }
+            // Tempo is forced to at least 1 before any wait, so 1000 / tempo does not divide by
+            // zero.
+            if (this.tempo == 0)
+                this.tempo = 1;
             for (currentKey = 0; currentKey < m.FieldCount(); currentKey++)
             {
                 // bSTOP is set by Cancel without the lock, so another thread can stop playback. It
@@ -244,10 +247,6 @@ public sealed class MidiOutDevice : IDisposable
 
                     myMidiMessage = new PackedTile(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
-                    // Tempo is forced to at least 1 before the note waits, so 1000 / tempo does
-                    // not divide by zero there.
-                    if (this.tempo == 0)
-                        this.tempo = 1;
                     // Each note lasts 1000 / tempo ms plus notelength. With tempo 4 and notelength
                     // 50, that is 300 ms. A field with tag > 0 adds another 1000 / tempo.
                     WaitRemainder(1000 / this.tempo + notelength);
@@ -309,6 +308,8 @@ public sealed class MidiOutDevice : IDisposable
                 myMidiMessage = new PackedTile(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
                 this.SendMessage(myMidiMessage);
             }
+            if (this.tempo == 0)
+                this.tempo = 1;
             for (currentNote = 0; currentNote < m.FieldCount(); currentNote++)
             {
                 if (bSTOP) break;
@@ -327,8 +328,6 @@ public sealed class MidiOutDevice : IDisposable
                     lastNote = value;
                     myMidiMessage = new PackedTile(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
-                    if (this.tempo == 0)
-                        this.tempo = 1;
                     waittimems = (1000 / this.tempo);
                     WaitRemainder(waittimems);
                     if (m.GetField(currentNote).tag > 0)
@@ -517,12 +516,12 @@ public sealed class MidiOutDevice : IDisposable
     }
     /// <summary>
     /// Builds a single track chunk, with no file header, from either m or track. m is used when
-    /// both are given. With both null, no notes are written. The fixed 250-byte buffer fits at most
-    /// 15 notes: 113 bytes of fixed data plus 9 per note.
+    /// both are given. With both null, no notes are written. The buffer holds 113 bytes of fixed
+    /// data plus 9 per note.
     /// </summary>
     public byte[] BuildMidiFile(ItemGroup2 m, ChordSymbol[] track, long timeInm)
     {
-        byte[] bMsg = new Byte[250];
+        byte[] bMsg = new Byte[113 + 9 * (m != null ? m.FieldCount() : track != null ? track.Length : 0)];
         bMsg[0] = (byte)MThd;
         bMsg[1] = (byte)tHd;
         bMsg[2] = (byte)r_k;
@@ -707,7 +706,7 @@ public sealed class MidiOutDevice : IDisposable
 
     private byte[] BuildTwoTrackMidiFile(ItemGroup2 m, long timeInm)
     {
-        byte[] bMsg = new Byte[800];
+        byte[] bMsg = new Byte[148 + 9 * m.FieldCount()];
         bMsg[0] = (byte)MThd;
         bMsg[1] = (byte)tHd;
         bMsg[2] = (byte)r_k;
@@ -837,8 +836,8 @@ public sealed class MidiOutDevice : IDisposable
         int trk = 0;
         int noteL = 0;
         int pt = 0;
-        // The per-note layout matches BuildMidiFile: 9 bytes per note in an 800-byte buffer, which
-        // fits roughly 70 notes.
+        // The per-note layout matches BuildMidiFile: 9 bytes per note after 148 bytes of fixed
+        // data.
         for (trk = 0; trk < m.FieldCount(); trk++)
         {
             noteL = 0;

@@ -67,7 +67,7 @@ public sealed partial class NativeBuffer {
 		allocated = true;
 	}
 	/// <summary>
-	/// Throws when Allocate has not completed; this method does not reset the allocated flag.
+	/// Throws when Allocate has not completed since the last Release.
 	/// </summary>
 	public void Release() {
 		if (!allocated)
@@ -77,6 +77,7 @@ public sealed partial class NativeBuffer {
 		else
 		{
 			Free(headerPointer);
+			allocated = false;
 		}
 	}
 	public void Free(IntPtr headerPointer) {

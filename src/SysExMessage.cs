@@ -93,9 +93,11 @@ public sealed class SysExMessage : IEnumerable, ISysExData
     /// <returns>32 位元的資料碼。</returns>
     public override Int32 GetHashCode()
     {
-        // This hash comes from the array reference, not its contents, so two messages that Equals
-        // calls equal can have different hash codes.
-        return this.data.GetHashCode();
+        // The hash comes from the bytes, so messages that Equals calls equal share it.
+        int hash = 0;
+        foreach (byte value in this.data)
+            hash = hash * 31 + value;
+        return hash;
     }
 
     /// <summary>

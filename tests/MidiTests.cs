@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
@@ -73,6 +74,15 @@ public class MidiTests
         Assert.Equal(new byte[] { 0x42, 0x12, 0xF7 }, Prepared(new byte[] { 0xF7, 0x42, 0x12, 0xF7 }));
     }
 
+    [Fact]
+    public void FileOfSixteenNotesHoldsEveryNoteAndItsChunkLength()
+    {
+        byte[] file = new MidiOutDevice().BuildMidiFile(Notes.Row(Enumerable.Repeat("c1", 16).ToArray()), 500000);
+        Assert.Equal(113 + 16 * 9, file.Length);
+        Assert.Equal(MidiOutDevice.ToUInt32Bytes(file.Length - 8), file.Skip(4).Take(4).ToArray());
+        Assert.Equal(new byte[] { 0xFF, 0x2F, 0 }, file.Skip(file.Length - 3).ToArray());
+    }
+
     private static byte[] Prepared(byte[] message)
     {
         NativeBuffer buffer = new NativeBuffer();
@@ -82,6 +92,7 @@ public class MidiTests
         byte[] data = new byte[header.bufferLength];
         Marshal.Copy(header.dataPointer, data, 0, data.Length);
         buffer.Release();
+        Assert.Throws<InvalidOperationException>(() => buffer.Release());
         return data;
     }
 }
