@@ -65,8 +65,7 @@ public sealed class ItemGroup2
         return footerCount;
     }
     /// <summary>
-    /// Deep copies fields and footers through CloneChord, but rank, span, offset, weight, priority
-    /// and locked are not copied and stay at their defaults.
+    /// Deep copies fields and footers through CloneChord, and copies every flag and value.
     /// </summary>
     public static ItemGroup2 Duplicate(ItemGroup2 source)
     {
@@ -77,6 +76,12 @@ public sealed class ItemGroup2
         copy.collapsible = source.collapsible;
         copy.bordered = source.bordered;
         copy.width = source.width;
+        copy.locked = source.locked;
+        copy.rank = source.rank;
+        copy.span = source.span;
+        copy.offset = source.offset;
+        copy.weight = source.weight;
+        copy.priority = source.priority;
         for (int i = 0; i < source.fieldCount; ++i)
         {
             ChordSymbol chord = ChordSymbol.CloneChord(source.GetField(i));

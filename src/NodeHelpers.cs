@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 public sealed class NodeHelpers
 {
@@ -282,7 +283,7 @@ public sealed class NodeHelpers
         {
             return_val = -1;
         }
-        else if ( pa.GetField( idx ).isRest == true && pa.FooterCount() > 0 )
+        else if ( pa.GetField( idx ).isRest == false && pa.FooterCount() > 0 )
         {
             int del_piece_idx = -1;
             for ( int i = 0; i < pa.FooterCount(); ++i )
@@ -310,11 +311,11 @@ public sealed class NodeHelpers
                 {
                     if ( pa.GetFooter( del_piece_idx ).IsSharp() == true )
                     {
-                        return_val = -1;
+                        return_val = 1;
                     }
                     else
                     {
-                        return_val = 1;
+                        return_val = -1;
                     }
                 }
             }
@@ -439,7 +440,8 @@ public sealed class NodeHelpers
     }
 
     /// <summary>
-    /// This picks a random enabled item index and returns -1 on any exception.
+    /// This picks a random enabled item index and returns -1 when no item is enabled or on any
+    /// exception.
     /// </summary>
     public static int PickRandomStartNode( ItemGroup ref_ck )
     {
@@ -448,6 +450,10 @@ public sealed class NodeHelpers
         try
         {
             n_listcount = ref_ck.ItemCount();
+            if ( !Enumerable.Range( 0, n_listcount ).Any( i => ref_ck.GetItem( i ).enabled ) )
+            {
+                return ( -1 );
+            }
             random = new Random( ( Environment.TickCount + DateTime.Now.Millisecond + m_first_random + m_counter ) );
 
             int n_temp;
@@ -459,9 +465,7 @@ public sealed class NodeHelpers
                 m_first_random += 17;
                 ++m_counter;
 
-                // If TickCount % 749 is 0, the modulo below throws and the method returns -1. An
-                // empty list also gives -1, through the modulo by zero.
-                n_temp = Math.Abs( Environment.TickCount % 749 );
+                n_temp = Math.Abs( Environment.TickCount % 749 ) + 1;
                 m_first_random %= n_temp;
                 m_counter %= n_temp;
                 n_counter2 = m_first_random + m_counter + random.Next();

@@ -949,6 +949,7 @@ public sealed class PlayerController
 		started = true;
 		complete = false;
 		hintLevel = 0;
+		finishing = false;
 		activeEntries.Clear();
 		completedEntries.Clear();
 		List<ItemGroup2> list = new List<ItemGroup2>();

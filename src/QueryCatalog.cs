@@ -247,9 +247,8 @@ public sealed class QueryCatalog : IEngine
       // they are built again on next use.
       this.stageFactory = (StageFactory) null;
       this.thresholdHolder = (ThresholdHolder) null;
-      // In this mode, four fixed cells are marked as not rests. If lb() failed and CachedResult is
-      // null, this throws.
-      if (PlayerController.ReverseMode == -1)
+      // In this mode, four fixed cells are marked as not rests, when a table is there.
+      if (PlayerController.ReverseMode == -1 && QueryCatalog.CachedResult != null)
       {
         QueryCatalog.CachedResult.GetCard(18).xx(0).GetField(1).isRest = false;
         QueryCatalog.CachedResult.GetCard(19).xx(1).GetField(1).isRest = false;
@@ -381,11 +380,12 @@ public sealed class QueryCatalog : IEngine
       catch (BoardException ex)
       {
         Console.WriteLine(ex.Message);
+        QueryCatalog.CachedResult = (Player) null;
       }
       this.limitHolder = (LimitHolder) null;
       this.thresholdHolder = (ThresholdHolder) null;
-      // The cache key is set even after an exception, so a failed build is not retried for this
-      // index until the cache is cleared.
+      // The cache key is set even after an exception, so a failed build (no table) is not retried
+      // for this index until the cache is cleared.
       QueryCatalog.CachedIndex = _Index;
     }
     else if (QueryCatalog.parentIndex == 2)
@@ -644,6 +644,7 @@ public sealed class QueryCatalog : IEngine
       catch (BoardException ex)
       {
         Console.WriteLine(ex.Message);
+        QueryCatalog.CachedResult = (Player) null;
       }
       this.limitHolder = (LimitHolder) null;
       this.stageFactory = (StageFactory) null;

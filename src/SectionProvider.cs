@@ -190,8 +190,7 @@ public sealed class SectionProvider : IEngine
             {
                 return currentSection;
             }
-            // A BoardException is only logged; currentSection then keeps whatever it held before,
-            // and idx is still cached below.
+            // A BoardException is only logged and leaves no section; idx is still cached below.
             try
             {
                 // The factory is created lazily and kept across calls while kind stays 0.
@@ -336,6 +335,7 @@ public sealed class SectionProvider : IEngine
             catch (BoardException ex)
             {
                 Console.WriteLine(ex.Message);
+                currentSection = null;
             }
 
             // Set even after a failure, so the same idx is not retried until a setter or
@@ -422,6 +422,7 @@ public sealed class SectionProvider : IEngine
             catch (BoardException e)
             {
                 Console.WriteLine(e.Message);
+                currentSection = null;
             }
             // Unlike the other kinds, this release runs even when the build threw.
             itemFactory = null;
@@ -820,6 +821,7 @@ public sealed class SectionProvider : IEngine
             catch (BoardException ex)
             {
                 Console.WriteLine(ex.Message);
+                currentSection = null;
             }
             currentIndex = idx;
             return currentSection;

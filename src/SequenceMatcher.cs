@@ -343,11 +343,12 @@ public sealed class SequenceMatcher
             }
             else
             {
-                // Otherwise each sign is appended in turn until the shift fits. Each try builds on
-                // the previous newElem, not on the plain letter.
+                // Otherwise each sign is appended in turn to the plain letter until the shift fits;
+                // when none fits, the plain letter is kept so that no field is lost.
+                ChordSymbol plain = newElem;
                 for (int k = 0; k < signs.Length; k++)
                 {
-                    s = newElem.GetSymbolWithOctave() + signs[k];
+                    s = plain.GetSymbolWithOctave() + signs[k];
                     try
                     {
                         newElem = new ChordSymbol(s, source.GetDescription(), String.Empty);
@@ -363,9 +364,14 @@ public sealed class SequenceMatcher
                         break;
                     }
                 }
+                if (retRow.FieldCount() == i)
+                {
+                    newElem = plain;
+                    newElem.tag = source.tag;
+                    newElem.isSelected = source.isSelected;
+                    retRow.AddField(newElem);
+                }
             }
-            // Locked state and level are copied even if no try matched and the field was not
-            // added.
             newElem.isLocked = source.isLocked;
             newElem.level = source.level;
         }
@@ -537,10 +543,10 @@ public sealed class SequenceMatcher
     {
         ItemGroup2 retRow = new ItemGroup2();
         int j = 0;
-        // Holds at most 10 segments, each ending at a locked field or at the row end.
-        int[] cutsLines = new int[10];
-        bool[] movements = new bool[10];
-        bool[] movements2 = new bool[10];
+        // One segment more than the fields at most, each ending at a locked field or at the row end.
+        int[] cutsLines = new int[row.FieldCount() + 1];
+        bool[] movements = new bool[row.FieldCount() + 1];
+        bool[] movements2 = new bool[row.FieldCount() + 1];
         // -1000 marks a missing marker, so a missing item never causes a move.
         int item1Loc = -1000;
         int item2Loc = -1000;
@@ -574,10 +580,10 @@ public sealed class SequenceMatcher
                 // next segment, which starts at pos.
                 cutsLines[j] = i; j++;
             }
-            else if (i == row.FieldCount() - 1)
+            if (i == row.FieldCount() - 1)
             {
-                // The last field closes the final segment when it is unlocked, so trailing fields
-                // are included.
+                // The last field closes the final segment, locked or not, so trailing fields are
+                // included.
                 cutsLines[j] = row.FieldCount(); j++;
             }
         }

@@ -249,9 +249,7 @@ public sealed class TileSelector
                 }
                 else if (secondLetter.Equals(StringTable.pw(-515968752)))
                 {
-                    // Here the shared letter maps to 15 rather than 14, unlike the first-note
-                    // table, so a pair involving it can come out one step apart from its partner.
-                    secondStep = 15;
+                    secondStep = 14;
                 }
             }
             else
@@ -883,9 +881,8 @@ public sealed class TileSelector
         }
         if (upperCase)
         {
-            // string.ToUpper returns a new string, and its result is discarded here, so the case
-            // of spelling never changes.
-            spelling.ToUpper();
+            // Only the letter is raised; the octave digit and the sign keep their case.
+            spelling = spelling.Substring(0, 1).ToUpper() + spelling.Substring(1);
         }
         Console.WriteLine(StringTable.pw(-515984406) + spelling);
         return spelling;
@@ -938,9 +935,7 @@ public sealed class TileSelector
         }
         if (upperCase)
         {
-            // The ToUpper result is discarded here too, so the returned spelling keeps its
-            // original case.
-            spelling.ToUpper();
+            spelling = spelling.Substring(0, 1).ToUpper() + spelling.Substring(1);
         }
         Console.WriteLine(StringTable.pw(-515984448) + spelling);
         return spelling;

@@ -700,7 +700,6 @@ public sealed class ChordSymbol
 	{
 		this.notation = notation;
 		this.label = label;
-		this.letterIndex = this.ComputeLetterIndex();
 		if (description != null && description.Length > 0)
 		{
 			this.description = description;
@@ -712,6 +711,7 @@ public sealed class ChordSymbol
 		{
 			throw new BoardException(StringTable.Get(-515984029));
 		}
+		this.letterIndex = this.ComputeLetterIndex();
 		// Parse only sets the flags it finds and never clears them. These resets keep values from
 		// the previous symbol from leaking into this one.
 		ChordSymbol.parsedOctave = 1;

@@ -45,6 +45,11 @@ public class ControllerTests
         Assert.Equal(1, wrong);
         Assert.Equal(2, steps);
         Assert.False(deck.IsStarted());
+
+        for (int i = 0; i < page.GetCard(0).ItemCount(); i++) page.GetCard(0).GetItem(i).enabled = false;
+        System.Threading.Tasks.Task<bool> turn = System.Threading.Tasks.Task.Run(() => deck.ProcessTurn());
+        Assert.True(turn.Wait(5000));
+        Assert.False(turn.Result);
     }
 
     [Fact]

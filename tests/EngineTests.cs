@@ -64,6 +64,7 @@ public class EngineTests
 
         Player page = Notes.HandIn(Notes.Row("c1", "c2"));
         Assert.Same(page, provider.SelectSection(0));
+        Logged(() => Assert.Null(provider.SelectSection(1)));
         SectionProvider.SetSourceIndex(0);
         Assert.Null(SectionProvider.currentSection);
         Assert.Equal(-1, SectionProvider.currentIndex);
@@ -103,5 +104,25 @@ public class EngineTests
         QueryCatalog.SetVariantIndex(0);
         Assert.Contains("ThresholdHolder.iw: exercise source absent", Logged(() => Assert.Null(catalog.SelectSection(0))));
         Assert.Equal(string.Empty, Logged(() => catalog.SelectSection(0)));
+
+        // A build that fails after another index was loaded returns no table, not the old one.
+        Player page = new Player("loaded", 1);
+        foreach (int parent in new[] { 2, 1 })
+        {
+            QueryCatalog.SetParentIndex(parent);
+            QueryCatalog.CachedResult = page;
+            QueryCatalog.CachedIndex = 0;
+            Logged(() => Assert.Null(catalog.SelectSection(1)));
+        }
+        QueryCatalog.SetParentIndex(0);
+        PlayerController.ReverseMode = -1;
+        try
+        {
+            Logged(() => Assert.Null(catalog.SelectSection(0)));
+        }
+        finally
+        {
+            PlayerController.ReverseMode = 1;
+        }
     }
 }

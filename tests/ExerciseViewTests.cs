@@ -77,6 +77,13 @@ public class ExerciseViewTests
             Assert.True(Within(5000, () => game.timeUsed > 50));
             Assert.True(Within(5000, () => game.wrongAnswers == 1));
             Assert.False(game.deck.IsStarted());
+
+            // An answer after the round has ended leaves the next timed round able to time out.
+            game.deck.SetSelectedIndex(0);
+            game.deck.HandleAnswer();
+            game.HandleExerciseKey(Keys.S);
+            Assert.True(Within(5000, () => game.wrongAnswers == 2));
+            Assert.False(game.deck.IsStarted());
         }
     }
 

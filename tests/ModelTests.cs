@@ -62,5 +62,22 @@ public class ModelTests
         Assert.False(NodeHelpers.AreListsEqual(new List<ItemGroup2>(), new List<ItemGroup2>()));
         Assert.True(NodeHelpers.ContainsEquivalentNode(Notes.Row("c3"), round));
         Assert.False(NodeHelpers.ContainsEquivalentNode(Notes.Row("c2"), round));
+
+        ItemGroup2 keyed = Notes.Row("f1");
+        keyed.locked = true;
+        keyed.rank = 3;
+        List<ItemGroup2> copies = new List<ItemGroup2>();
+        NodeHelpers.CopyNodes(new List<ItemGroup2> { keyed }, copies);
+        Assert.True(copies[0].locked);
+        Assert.Equal(3, copies[0].rank);
+    }
+
+    [Fact]
+    public void MovedRowsKeepEveryField()
+    {
+        Assert.Equal(2, SequenceMatcher.ApplyRule(Notes.Row("c1", "d1"), 1, 0, new ChordSymbol[0]).FieldCount());
+        ItemGroup2 locked = Notes.Row("c1", "d1", "e1", "f1", "g1", "a1", "c2", "d2", "e2", "f2", "g2");
+        for (int i = 1; i < locked.FieldCount(); i++) locked.GetField(i).isLocked = true;
+        Assert.Equal(11, new SequenceMatcher().InsertAroundMarkers(locked, null, null).FieldCount());
     }
 }
