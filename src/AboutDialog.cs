@@ -37,6 +37,7 @@ public sealed class AboutDialog : Form
 		};
 		// Shown modally over gameForm, so the game window is blocked until the title form closes.
 		titleForm.ShowDialog(gameForm);
+		titleForm.Dispose();
 	}
 
 	private void OnParentChanged(object sender, EventArgs e)

@@ -160,7 +160,12 @@ public sealed class ConvertUtil
                 new System.Drawing.Rectangle(sourceX, sourceY, phWidth, phHeight),
                 System.Drawing.GraphicsUnit.Pixel);
         }
-        catch { }
+        catch
+        {
+            // A failed drawing is passed on, not returned as an empty image.
+            bmPhoto.Dispose();
+            throw;
+        }
         finally
         {
             if (grPhoto != null)

@@ -43,12 +43,18 @@ public sealed class CounterLabel : PaintedCell, IDisposable
 		int x = X + Width / 2;
 		SizeF sizeF = graphics.MeasureString (caption, font);
 		// The caption starts 5 pixels below the top and is centred by its measured width.
-		graphics.DrawString (caption, font, captionPen.Brush, x - sizeF.Width / 2f, Y + 5);
+		using (Brush brush = captionPen.Brush)
+		{
+			graphics.DrawString (caption, font, brush, x - sizeF.Width / 2f, Y + 5);
+		}
 		string text = string.Concat (count);
 		SizeF sizeF2 = graphics.MeasureString (text, font);
 		// The number sits one font size below an offset of 10 pixels, which places it under the
 		// caption; for a 12-point font it starts at Y + 22.
-		graphics.DrawString (text, font, valuePen.Brush, x - sizeF2.Width / 2f, Y + 10 + font.Size);
+		using (Brush brush = valuePen.Brush)
+		{
+			graphics.DrawString (text, font, brush, x - sizeF2.Width / 2f, Y + 10 + font.Size);
+		}
 	}
 
 	public override void Dispose ()

@@ -81,13 +81,13 @@ public sealed class GameForm : Form
         this.exercisePanel.Paint += this.ExercisePanelPaint;
         this.exercisePanel.MouseClick += this.ExercisePanelMouseClick;
         this.menuStrip.Items.Add(new ToolStripMenuItem("Menu", null,
-            new ToolStripMenuItem("Title screen", null, (s, e) => new TitleForm(this).ShowDialog(this)),
-            new ToolStripMenuItem("Settings", null, (s, e) => new SettingsForm(this.deck).ShowDialog(this)),
-            new ToolStripMenuItem("Tempo", null, (s, e) => new LevelPickerDialog(PlayerController.device).ShowDialog(this)),
-            new ToolStripMenuItem("Instrument", null, (s, e) => new ItemPickerForm(PlayerController.device).ShowDialog(this)),
+            new ToolStripMenuItem("Title screen", null, (s, e) => this.ShowModal(new TitleForm(this))),
+            new ToolStripMenuItem("Settings", null, (s, e) => this.ShowModal(new SettingsForm(this.deck))),
+            new ToolStripMenuItem("Tempo", null, (s, e) => this.ShowModal(new LevelPickerDialog(PlayerController.device))),
+            new ToolStripMenuItem("Instrument", null, (s, e) => this.ShowModal(new ItemPickerForm(PlayerController.device))),
             new ToolStripMenuItem("Cards", null, this.CardsMenuClick),
-            new ToolStripMenuItem("Scores", null, (s, e) => new ScoreForm(this).ShowDialog(this)),
-            new ToolStripMenuItem("Hint", null, (s, e) => new AboutForm2().ShowDialog(this)),
+            new ToolStripMenuItem("Scores", null, (s, e) => this.ShowModal(new ScoreForm(this))),
+            new ToolStripMenuItem("Hint", null, (s, e) => this.ShowModal(new AboutForm2())),
             new ToolStripMenuItem("Quit", null, (s, e) => this.Close())));
         this.ClientSize = new Size(this.exercisePanel.Right + 10, this.boardPanel.Bottom + 10);
         this.Controls.Add(this.boardPanel);
@@ -541,11 +541,22 @@ public sealed class GameForm : Form
         });
     }
 
+    /// <summary>
+    /// Shows a form modally over the main window and releases it once it closes.
+    /// </summary>
+    private void ShowModal(Form form)
+    {
+        using (form)
+        {
+            form.ShowDialog(this);
+        }
+    }
+
     private void CardsMenuClick(object sender, EventArgs e)
     {
         if (this.CurrentCard() != null)
         {
-            new ResultListForm(this.deck, this).ShowDialog(this);
+            this.ShowModal(new ResultListForm(this.deck, this));
             this.ResetView();
         }
     }
@@ -558,7 +569,7 @@ public sealed class GameForm : Form
         }
         catch (Exception ex)
         {
-            new WindowHost(ex.Message).GetForm().ShowDialog(this);
+            this.ShowModal(new WindowHost(ex.Message).GetForm());
         }
     }
 
@@ -568,7 +579,7 @@ public sealed class GameForm : Form
     /// </summary>
     private void GameFormShown(object sender, EventArgs e)
     {
-        new AboutDialog(this).ShowDialog(this);
+        this.ShowModal(new AboutDialog(this));
     }
 
     private void GameFormClosing(object sender, FormClosingEventArgs e)

@@ -191,6 +191,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
         ResultListForm f = new ResultListForm(par.deck, par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
+        f.Dispose();
     }
 
     private void SearchModeSingle()
@@ -221,6 +222,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
         MainMenuForm f = new MainMenuForm(par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
+        f.Dispose();
     }
 
     private void cb_Value_SelectedIndexChanged(object sender, EventArgs e)

@@ -79,6 +79,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         MainMenuForm f = new MainMenuForm(par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
+        f.Dispose();
     }
 
     private void bt_Exit_Click(object sender, EventArgs e)
@@ -130,6 +131,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         ResultListForm f = new ResultListForm(par.deck, par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
+        f.Dispose();
     }
 
     private void cb_Value_SelectedIndexChanged(object sender, EventArgs e)

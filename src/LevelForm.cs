@@ -83,6 +83,7 @@ public sealed class LevelForm : Form {
       MainMenuForm2 form = new MainMenuForm2(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog(this.gameForm);
+      form.Dispose();
    }
 
    private void MainPanelPaint(object sender, PaintEventArgs e) {

@@ -39,6 +39,7 @@ public sealed class MainMenuForm : Form {
       TitleForm form = new TitleForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog(this.gameForm);
+      form.Dispose();
    }
 
    private void PickButtonClick(object sender, EventArgs e) {
@@ -50,6 +51,7 @@ public sealed class MainMenuForm : Form {
       ItemPickForm form = new ItemPickForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog(this.gameForm);
+      form.Dispose();
    }
 
    private void SelectButtonClick(object sender, EventArgs e) {
@@ -61,6 +63,7 @@ public sealed class MainMenuForm : Form {
       ItemSelectForm form = new ItemSelectForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog(this.gameForm);
+      form.Dispose();
    }
 
    private void MainPanelPaint(object sender, PaintEventArgs e) {

@@ -47,6 +47,7 @@ public sealed class MainMenuForm2 : Form {
       TitleForm form = new TitleForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog();
+      form.Dispose();
    }
 
    /// <summary>
@@ -63,6 +64,7 @@ public sealed class MainMenuForm2 : Form {
       LevelForm form = new LevelForm(this.gameForm, false);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog();
+      form.Dispose();
    }
 
    private void ScoreButtonClick(object sender, EventArgs e) {
@@ -74,6 +76,7 @@ public sealed class MainMenuForm2 : Form {
       ScoreForm form = new ScoreForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog();
+      form.Dispose();
    }
 
    private void CreditsButtonClick(object sender, EventArgs e) {
@@ -85,6 +88,7 @@ public sealed class MainMenuForm2 : Form {
       AboutDialog form = new AboutDialog(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog();
+      form.Dispose();
    }
 
    /// <summary>

@@ -39,12 +39,15 @@ public abstract class PaintedCell : IDisposable
     public void Draw( Graphics g )
     {
         // The fill goes first so the border stays visible on top, and DrawContent then paints over
-        // both.
-        g.FillRectangle( m_pen.Brush, 
-            X, 
-            Y, 
-            Width, 
-            Height );
+        // both. Pen.Brush makes a new brush on each call, so it is released here.
+        using ( Brush fill = m_pen.Brush )
+        {
+            g.FillRectangle( fill, 
+                X, 
+                Y, 
+                Width, 
+                Height );
+        }
         // DrawRectangle covers Width + 1 by Height + 1 pixels, so the border reaches one pixel
         // past the filled area on the right and bottom.
         g.DrawRectangle( m_pen2,

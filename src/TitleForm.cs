@@ -148,12 +148,14 @@ public sealed class TitleForm : Form {
       MainMenuForm2 menu = new MainMenuForm2(this.gameForm);
       menu.StartPosition = FormStartPosition.CenterParent;
       menu.ShowDialog(this.gameForm);
+      menu.Dispose();
    }
 
    private void ShowMainMenu() {
       MainMenuForm menu = new MainMenuForm(this.gameForm);
       menu.StartPosition = FormStartPosition.CenterParent;
       menu.ShowDialog(this.gameForm);
+      menu.Dispose();
    }
 
    /// <summary>

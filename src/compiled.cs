@@ -510,7 +510,10 @@ public sealed class StepIndicator : PaintedCell, System.IDisposable
 		this.pen.Color = System.Drawing.Color.FromArgb(this.BorderColor);
 		// The title is centred on centerX from its measured width and sits 5 pixels below the top
 		// edge.
-		graphics.DrawString(StringTable.Get(-515984010), this.font, this.pen.Brush, (float)centerX - sizeF.Width / 2f, (float)(this.Y + 5));
+		using (System.Drawing.Brush brush = this.pen.Brush)
+		{
+			graphics.DrawString(StringTable.Get(-515984010), this.font, brush, (float)centerX - sizeF.Width / 2f, (float)(this.Y + 5));
+		}
 		switch (this.step)
 		{
 		case 1:
@@ -544,10 +547,17 @@ public sealed class StepIndicator : PaintedCell, System.IDisposable
 	/// </summary>
 	private void DrawBlock(int x, int y, int size, int color, System.Drawing.Graphics graphics)
 	{
+		// Pen.Brush makes a new brush on each call, so each one is released after its fill.
 		this.pen.Color = System.Drawing.Color.FromArgb((int)ArgbColors.Black);
-		graphics.FillRectangle(this.pen.Brush, x + 1, y + 1, size - 1, size - 1);
+		using (System.Drawing.Brush shadow = this.pen.Brush)
+		{
+			graphics.FillRectangle(shadow, x + 1, y + 1, size - 1, size - 1);
+		}
 		this.pen.Color = System.Drawing.Color.FromArgb(color);
-		graphics.FillRectangle(this.pen.Brush, x, y, size - 1, size - 1);
+		using (System.Drawing.Brush fill = this.pen.Brush)
+		{
+			graphics.FillRectangle(fill, x, y, size - 1, size - 1);
+		}
 	}
 	private void DrawIShape(System.Drawing.Graphics graphics)
 	{
