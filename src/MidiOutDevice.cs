@@ -200,7 +200,7 @@ public sealed class MidiOutDevice : IDisposable
             isPlaying = true;
             bSTOP = false;
 
-            PackedTile myMidiMessage = new PackedTile(Kind.ProgramChange, this.PERCUSSSION_CHANNEL, this.GetProgram());
+            ChannelMessage myMidiMessage = new ChannelMessage(Kind.ProgramChange, this.PERCUSSSION_CHANNEL, this.GetProgram());
             this.SendMessage(myMidiMessage);
             val = CURRENT_PITCH;
             // CURRENT_PITCH is masked to 14 bits and split into two 7-bit halves. For example,
@@ -217,7 +217,7 @@ public sealed class MidiOutDevice : IDisposable
 
             if (lastNote != -1)
             {
-                myMidiMessage = new PackedTile(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
+                myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
                 this.SendMessage(myMidiMessage);
             }
             // Tempo is forced to at least 1 before any wait, so 1000 / tempo does not divide by
@@ -245,7 +245,7 @@ public sealed class MidiOutDevice : IDisposable
                     value = (byte)(thisNote.GetSemitone() + 48);
                     lastNote = value;
 
-                    myMidiMessage = new PackedTile(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
+                    myMidiMessage = new ChannelMessage(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
                     // Each note lasts 1000 / tempo ms plus notelength. With tempo 4 and notelength
                     // 50, that is 300 ms. A field with tag > 0 adds another 1000 / tempo.
@@ -259,7 +259,7 @@ public sealed class MidiOutDevice : IDisposable
                     // next PlayNotes call or SilenceLastNote sends the NoteOff for lastNote.
                     if ((currentKey < m.FieldCount() - 1))
                     {
-                        myMidiMessage = new PackedTile(Kind.NoteOff, this.PERCUSSSION_CHANNEL, value, 0);
+                        myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, value, 0);
                         this.SendMessage(myMidiMessage);
                     }
                 }
@@ -291,7 +291,7 @@ public sealed class MidiOutDevice : IDisposable
             isPlaying = true;
             bSTOP = false;
 
-            PackedTile myMidiMessage = new PackedTile(Kind.ProgramChange, this.PERCUSSSION_CHANNEL, this.GetProgram());
+            ChannelMessage myMidiMessage = new ChannelMessage(Kind.ProgramChange, this.PERCUSSSION_CHANNEL, this.GetProgram());
 
             this.SendMessage(myMidiMessage);
 
@@ -305,7 +305,7 @@ public sealed class MidiOutDevice : IDisposable
 
             if (lastNote != -1)
             {
-                myMidiMessage = new PackedTile(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
+                myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
                 this.SendMessage(myMidiMessage);
             }
             if (this.tempo == 0)
@@ -326,7 +326,7 @@ public sealed class MidiOutDevice : IDisposable
                     // group's accidentals and the octave selection apply.
                     value = (byte)getNoteValue(m, currentNote);
                     lastNote = value;
-                    myMidiMessage = new PackedTile(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
+                    myMidiMessage = new ChannelMessage(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
                     waittimems = (1000 / this.tempo);
                     WaitRemainder(waittimems);
@@ -336,7 +336,7 @@ public sealed class MidiOutDevice : IDisposable
                     }
                     if ((currentNote < m.FieldCount() - 1))
                     {
-                        myMidiMessage = new PackedTile(Kind.NoteOff, this.PERCUSSSION_CHANNEL, value, 0);
+                        myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, value, 0);
                         this.SendMessage(myMidiMessage);
                     }
                 }
@@ -353,7 +353,7 @@ public sealed class MidiOutDevice : IDisposable
     {
         if (lastNote != -1)
         {
-            PackedTile myMidiMessage = new PackedTile(Kind.NoteOff, PERCUSSSION_CHANNEL, lastNote, 0);
+            ChannelMessage myMidiMessage = new ChannelMessage(Kind.NoteOff, PERCUSSSION_CHANNEL, lastNote, 0);
             this.SendMessage(myMidiMessage);
         }
     }
@@ -393,7 +393,7 @@ public sealed class MidiOutDevice : IDisposable
             Monitor.Exit(m_lock);
         }
     }
-    public void SendMessage(PackedTile myMidiMessage)
+    public void SendMessage(ChannelMessage myMidiMessage)
     {
         int retval;
         Monitor.Enter(m_lock);

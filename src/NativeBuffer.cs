@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-public sealed partial class NativeBuffer {
+public sealed class NativeBuffer {
 	/// <summary>
 	/// The status byte of a system-exclusive message: a start is copied whole, a continuation
 	/// without its first byte.
@@ -28,8 +28,7 @@ public sealed partial class NativeBuffer {
 	/// blocks stay allocated until Release.
 	/// </summary>
 	public void Allocate() {
-		MidiOutDevice.MidiHeaderData header;
-		header = default(MidiOutDevice.MidiHeaderData);
+		MidiOutDevice.MidiHeaderData header = default(MidiOutDevice.MidiHeaderData);
 		header.bufferLength = GetLength();
 		header.bytesRecorded = 0;
 		header.dataPointer = Marshal.AllocHGlobal(GetLength());
@@ -37,13 +36,11 @@ public sealed partial class NativeBuffer {
 		for (int index = 0; index < GetLength(); index++) {
 			Marshal.WriteByte(header.dataPointer, index, data[index]);
 		}
-		IntPtr pointer = new IntPtr();
 		try
 		{
 			// If this allocation fails, the data block from above is freed first, so nothing is
 			// left allocated.
-			pointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(MidiOutDevice.MidiHeaderData)));
-			headerPointer = pointer;
+			headerPointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(MidiOutDevice.MidiHeaderData)));
 		}
 		catch (Exception)
 		{
@@ -54,7 +51,7 @@ public sealed partial class NativeBuffer {
 		{
 			// The last argument is false because the block is new and holds no earlier structure
 			// to clean up.
-			Marshal.StructureToPtr((object)header, headerPointer, false);
+			Marshal.StructureToPtr(header, headerPointer, false);
 		}
 		catch (Exception)
 		{
@@ -90,7 +87,7 @@ public sealed partial class NativeBuffer {
 	public void ReadFrom(SysExMessage message) {
 		// System-exclusive messages are copied whole; for any other kind the first byte is
 		// dropped, so a 6-byte message gives 5 bytes.
-		if (message.GetSubKind() == NativeBuffer.MessageKind.SystemExclusive) {
+		if (message.GetMessageKind() == NativeBuffer.MessageKind.SystemExclusive) {
 			Resize(message.Length());
 			for (int index = 0; index < GetLength(); index++) {
 				data[index] = message.GetByte(index);
@@ -111,7 +108,7 @@ public sealed partial class NativeBuffer {
 	/// </summary>
 	public void Resize(int value) {
 		if (value <= 0) {
-			throw new ArgumentOutOfRangeException(StringTable.Get(-515984792), (object)value, StringTable.Get(-515984803));
+			throw new ArgumentOutOfRangeException(StringTable.Get(-515984792), value, StringTable.Get(-515984803));
 		}
 		length = value;
 		data = new byte[value];

@@ -4,7 +4,7 @@ using System;
 /// Packs up to three byte-sized fields into one int: low byte for the status, middle and high bytes
 /// for two data values.
 /// </summary>
-public abstract class PackedBase : ISysExData
+public abstract class PackedBase : IMidiMessage
 {
 	protected int packedValue;
 
@@ -13,16 +13,16 @@ public abstract class PackedBase : ISysExData
 		return BitConverter.GetBytes(packedValue);
 	}
 
-	internal static int WithLowByte(int AsBakCode, int value)
+	internal static int WithLowByte(int packed, int value)
 	{
 		if (value < 0 || value > 255)
 		{
 			throw new ArgumentOutOfRangeException(StringTable.Get(-515989189), value, StringTable.Get(-515989194));
 		}
-		return (AsBakCode & -256) | value;
+		return (packed & -256) | value;
 	}
 
-	internal static int WithMidByte(int AsBakCode, int value)
+	internal static int WithMidByte(int packed, int value)
 	{
 		// Data fields allow only 0–127, so the high bit of each data byte stays clear.
 		if (value < 0 || value > 127)
@@ -30,33 +30,33 @@ public abstract class PackedBase : ISysExData
 			throw new ArgumentOutOfRangeException(StringTable.Get(-515989227), value, StringTable.Get(-515989247));
 		}
 		// -65281 is 0xFFFF00FF, clearing only the middle byte before the value goes in.
-		return (AsBakCode & -65281) | (value << 8);
+		return (packed & -65281) | (value << 8);
 	}
 
-	internal static int WithHighByte(int AsBakCode, int value)
+	internal static int WithHighByte(int packed, int value)
 	{
 		if (value < 0 || value > 127)
 		{
 			throw new ArgumentOutOfRangeException(StringTable.Get(-515989152), value, StringTable.Get(-515989156));
 		}
-		return (AsBakCode & 0xFFFF) | (value << 16);
+		return (packed & 0xFFFF) | (value << 16);
 	}
 
-	internal static int GetLowByte(int AsBakCode)
+	internal static int GetLowByte(int packed)
 	{
-		return AsBakCode & 0xFF;
+		return packed & 0xFF;
 	}
 
-	internal static int GetMidByte(int AsBakCode)
+	internal static int GetMidByte(int packed)
 	{
-		return (AsBakCode & 0xFF00) >> 8;
+		return (packed & 0xFF00) >> 8;
 	}
 
-	internal static int GetHighByte(int AsBakCode)
+	internal static int GetHighByte(int packed)
 	{
 		// The shift is arithmetic, but WithHighByte never stores a value above 127, so the result
 		// is not negative.
-		return (AsBakCode & -65536) >> 16;
+		return (packed & -65536) >> 16;
 	}
 
 	public int GetPackedValue()
@@ -72,5 +72,5 @@ public abstract class PackedBase : ISysExData
 		}
 	}
 
-	public abstract Flag MessageType { get; }
+	public abstract MessageType MessageType { get; }
 }

@@ -4,7 +4,7 @@ using System.Collections;
 /// <summary>
 /// 儲存 sysex 訊息的類別。
 /// </summary>
-public sealed class SysExMessage : IEnumerable, ISysExData
+public sealed class SysExMessage : IEnumerable, IMidiMessage
 {
     private byte[] data;
 
@@ -122,11 +122,11 @@ public sealed class SysExMessage : IEnumerable, ISysExData
     /// <summary>
     /// 傳回 sysex 訊息的種類。
     /// </summary>
-    public Flag Kind
+    public MessageType MessageType
     {
         get
         {
-            return Flag.SystemExclusive;
+            return MessageType.SystemExclusive;
         }
     }
 
@@ -146,7 +146,7 @@ public sealed class SysExMessage : IEnumerable, ISysExData
     /// 傳回 sysex 訊息的 status byte。
     /// </summary>
     /// <returns>sysex 訊息的 status byte。</returns>
-    public NativeBuffer.MessageKind GetSubKind()
+    public NativeBuffer.MessageKind GetMessageKind()
     {
         return (NativeBuffer.MessageKind)this.data[0];
     }

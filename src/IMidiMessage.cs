@@ -1,6 +1,6 @@
 /// <summary>
 /// Marks the MIDI message types.
 /// </summary>
-public interface ISysExData
+public interface IMidiMessage
 {
 }

@@ -1,7 +1,7 @@
 /// <summary>
 /// The two shapes of MIDI message.
 /// </summary>
-public enum Flag
+public enum MessageType
 {
     ShortMessage,
     SystemExclusive
