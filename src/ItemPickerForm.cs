@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Dialog that lists every entry of MidiOutDevice.noteNameMappings, in groups of eight, and applies
+/// Dialog that lists every entry of MidiOutDevice.instruments, in groups of eight, and applies
 /// the chosen one to the device passed in.
 /// </summary>
 public sealed class ItemPickerForm : Form
@@ -36,11 +36,11 @@ public sealed class ItemPickerForm : Form
 		this.listView.Groups.Add(group);
 		group = new ListViewGroup(StringTable.Get(-515974181));
 		this.listView.Groups.Add(group);
-		// Items are added in the same order as noteNameMappings and are never sorted. This keeps a
+		// Items are added in the same order as instruments and are never sorted. This keeps a
 		// list index equal to a mapping index, which the click handlers rely on.
-		for (int i = 0; i < MidiOutDevice.noteNameMappings.Count; i++)
+		for (int i = 0; i < MidiOutDevice.instruments.Count; i++)
 		{
-			ListViewItem item = new ListViewItem((i + 1).ToString() + StringTable.Get(-515974185) + MidiOutDevice.noteNameMappings[i].Label);
+			ListViewItem item = new ListViewItem((i + 1).ToString() + StringTable.Get(-515974185) + MidiOutDevice.instruments[i].Name);
 			// Numbering is 1-based: entries 1-8 go to the first group, 9-16 to the second, and so
 			// on. For example, i = 8 is entry 9 and goes to Groups[1].
 			if (i + 1 >= 1 && i + 1 <= 8)
@@ -81,10 +81,10 @@ public sealed class ItemPickerForm : Form
 		// handler instead does nothing in that case.
 		if (this.listView.SelectedIndices.Count > 0)
 		{
-			this.device.SetProgram(MidiOutDevice.noteNameMappings[this.listView.SelectedIndices[0]].Weight);
+			this.device.SetProgram(MidiOutDevice.instruments[this.listView.SelectedIndices[0]].Program);
 			// Because items are never sorted, the item Index here equals the selected index used
 			// for SetProgram on the line above.
-			this.device.delayOffset = this.listView.SelectedItems[0].Index;
+			this.device.instrumentIndex = this.listView.SelectedItems[0].Index;
 			this.Close();
 		}
 		else
@@ -97,8 +97,8 @@ public sealed class ItemPickerForm : Form
 	{
 		if (this.listView.SelectedIndices.Count > 0)
 		{
-			this.device.SetProgram(MidiOutDevice.noteNameMappings[this.listView.SelectedIndices[0]].Weight);
-			this.device.delayOffset = this.listView.SelectedItems[0].Index;
+			this.device.SetProgram(MidiOutDevice.instruments[this.listView.SelectedIndices[0]].Program);
+			this.device.instrumentIndex = this.listView.SelectedItems[0].Index;
 			this.Close();
 		}
 	}

@@ -58,12 +58,12 @@ public sealed class MidiOutDevice : IDisposable
 
     #region Private Constants ... for native Midi API!
     public int tempo = 4;
-    private int PERCUSSSION_CHANNEL = 1;
+    private int NOTE_CHANNEL = 1;
     private int CURRENT_VELOCITY = 127;
-    private int CURRENT_PITCH = 1;
+    private int CURRENT_BANK = 1;
     public byte[] scratchBuffer = new Byte[5];
     public bool isEnabled;
-    public int delayOffset;
+    public int instrumentIndex;
 
     private int lastNote = -1;
     private NativeBuffer nativeBuffer = new NativeBuffer();
@@ -76,72 +76,72 @@ public sealed class MidiOutDevice : IDisposable
     static MidiOutDevice()
     {
         // The list is static and filled once, however many MidiOutDevice instances are made.
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984721), 1));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984748), 2));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984656), 3));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984675), 4));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984698), 5));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985109), 6));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985122), 7));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985140), 8));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985027), 9));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985041), 10));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985060), 11));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985076), 12));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984973), 13));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984979), 14));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984995), 15));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985023), 16));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984910), 17));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984922), 18));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984945), 19));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985346), 20));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985373), 21));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985390), 22));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985406), 23));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985294), 24));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985308), 25));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985344), 26));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985236), 27));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985271), 28));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985163), 29));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515985199), 30));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983559), 31));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983583), 32));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983606), 33));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983490), 34));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983527), 35));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983547), 36));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983447), 37));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983457), 38));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983475), 39));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983374), 40));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515974659), 41));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983385), 42));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983405), 43));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983409), 44));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983810), 45));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983840), 46));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983864), 47));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983758), 48));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983764), 57));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983778), 58));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983793), 59));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983804), 65));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983702), 66));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983717), 67));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983733), 68));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983624), 69));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983627), 72));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983642), 73));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983664), 74));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515983668), 105));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984072), 106));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984076), 107));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984091), 108));
-        noteNameMappings.Add(new NamedValue(StringTable.pw(-515984110), 112));
+        instruments.Add(new NamedValue(StringTable.pw(-515984721), 1));
+        instruments.Add(new NamedValue(StringTable.pw(-515984748), 2));
+        instruments.Add(new NamedValue(StringTable.pw(-515984656), 3));
+        instruments.Add(new NamedValue(StringTable.pw(-515984675), 4));
+        instruments.Add(new NamedValue(StringTable.pw(-515984698), 5));
+        instruments.Add(new NamedValue(StringTable.pw(-515985109), 6));
+        instruments.Add(new NamedValue(StringTable.pw(-515985122), 7));
+        instruments.Add(new NamedValue(StringTable.pw(-515985140), 8));
+        instruments.Add(new NamedValue(StringTable.pw(-515985027), 9));
+        instruments.Add(new NamedValue(StringTable.pw(-515985041), 10));
+        instruments.Add(new NamedValue(StringTable.pw(-515985060), 11));
+        instruments.Add(new NamedValue(StringTable.pw(-515985076), 12));
+        instruments.Add(new NamedValue(StringTable.pw(-515984973), 13));
+        instruments.Add(new NamedValue(StringTable.pw(-515984979), 14));
+        instruments.Add(new NamedValue(StringTable.pw(-515984995), 15));
+        instruments.Add(new NamedValue(StringTable.pw(-515985023), 16));
+        instruments.Add(new NamedValue(StringTable.pw(-515984910), 17));
+        instruments.Add(new NamedValue(StringTable.pw(-515984922), 18));
+        instruments.Add(new NamedValue(StringTable.pw(-515984945), 19));
+        instruments.Add(new NamedValue(StringTable.pw(-515985346), 20));
+        instruments.Add(new NamedValue(StringTable.pw(-515985373), 21));
+        instruments.Add(new NamedValue(StringTable.pw(-515985390), 22));
+        instruments.Add(new NamedValue(StringTable.pw(-515985406), 23));
+        instruments.Add(new NamedValue(StringTable.pw(-515985294), 24));
+        instruments.Add(new NamedValue(StringTable.pw(-515985308), 25));
+        instruments.Add(new NamedValue(StringTable.pw(-515985344), 26));
+        instruments.Add(new NamedValue(StringTable.pw(-515985236), 27));
+        instruments.Add(new NamedValue(StringTable.pw(-515985271), 28));
+        instruments.Add(new NamedValue(StringTable.pw(-515985163), 29));
+        instruments.Add(new NamedValue(StringTable.pw(-515985199), 30));
+        instruments.Add(new NamedValue(StringTable.pw(-515983559), 31));
+        instruments.Add(new NamedValue(StringTable.pw(-515983583), 32));
+        instruments.Add(new NamedValue(StringTable.pw(-515983606), 33));
+        instruments.Add(new NamedValue(StringTable.pw(-515983490), 34));
+        instruments.Add(new NamedValue(StringTable.pw(-515983527), 35));
+        instruments.Add(new NamedValue(StringTable.pw(-515983547), 36));
+        instruments.Add(new NamedValue(StringTable.pw(-515983447), 37));
+        instruments.Add(new NamedValue(StringTable.pw(-515983457), 38));
+        instruments.Add(new NamedValue(StringTable.pw(-515983475), 39));
+        instruments.Add(new NamedValue(StringTable.pw(-515983374), 40));
+        instruments.Add(new NamedValue(StringTable.pw(-515974659), 41));
+        instruments.Add(new NamedValue(StringTable.pw(-515983385), 42));
+        instruments.Add(new NamedValue(StringTable.pw(-515983405), 43));
+        instruments.Add(new NamedValue(StringTable.pw(-515983409), 44));
+        instruments.Add(new NamedValue(StringTable.pw(-515983810), 45));
+        instruments.Add(new NamedValue(StringTable.pw(-515983840), 46));
+        instruments.Add(new NamedValue(StringTable.pw(-515983864), 47));
+        instruments.Add(new NamedValue(StringTable.pw(-515983758), 48));
+        instruments.Add(new NamedValue(StringTable.pw(-515983764), 57));
+        instruments.Add(new NamedValue(StringTable.pw(-515983778), 58));
+        instruments.Add(new NamedValue(StringTable.pw(-515983793), 59));
+        instruments.Add(new NamedValue(StringTable.pw(-515983804), 65));
+        instruments.Add(new NamedValue(StringTable.pw(-515983702), 66));
+        instruments.Add(new NamedValue(StringTable.pw(-515983717), 67));
+        instruments.Add(new NamedValue(StringTable.pw(-515983733), 68));
+        instruments.Add(new NamedValue(StringTable.pw(-515983624), 69));
+        instruments.Add(new NamedValue(StringTable.pw(-515983627), 72));
+        instruments.Add(new NamedValue(StringTable.pw(-515983642), 73));
+        instruments.Add(new NamedValue(StringTable.pw(-515983664), 74));
+        instruments.Add(new NamedValue(StringTable.pw(-515983668), 105));
+        instruments.Add(new NamedValue(StringTable.pw(-515984072), 106));
+        instruments.Add(new NamedValue(StringTable.pw(-515984076), 107));
+        instruments.Add(new NamedValue(StringTable.pw(-515984091), 108));
+        instruments.Add(new NamedValue(StringTable.pw(-515984110), 112));
     }
-    public static List<NamedValue> noteNameMappings = new List<NamedValue>();
+    public static List<NamedValue> instruments = new List<NamedValue>();
     #endregion
 
     #region Native Midi API
@@ -151,29 +151,29 @@ public sealed class MidiOutDevice : IDisposable
     /// </summary>
     public void SetProgram(int program)
     {
-        CURRENT_KEY = program;
+        CURRENT_PROGRAM = program;
     }
     public int GetProgram()
     {
-        return CURRENT_KEY;
+        return CURRENT_PROGRAM;
     }
 
     /// <summary>
-    /// Sleeps in 1 ms steps until at least startTime milliseconds of TickCount have passed. j never
-    /// changes, so for startTime of zero or more only the elapsed-time check ends the loop. A
-    /// negative startTime returns after a single sleep.
+    /// Sleeps in 1 ms steps until at least milliseconds of TickCount have passed. j never
+    /// changes, so for milliseconds of zero or more only the elapsed-time check ends the loop. A
+    /// negative value returns after a single sleep.
     /// </summary>
-    private void WaitRemainder(int startTime)
+    private void WaitRemainder(int milliseconds)
     {
         int waittimems = System.Environment.TickCount;
         int j = 0;
         do
         {
             System.Threading.Thread.Sleep(1);
-            if (System.Environment.TickCount - waittimems >= startTime)
+            if (System.Environment.TickCount - waittimems >= milliseconds)
                 return;
         }
-        while ((j * 5) <= startTime);
+        while ((j * 5) <= milliseconds);
     }
 
     /// <summary>
@@ -182,9 +182,9 @@ public sealed class MidiOutDevice : IDisposable
     public void PlayNotes(ItemGroup2 m, int notelength)
     {
         int value;
-        int val;
-        int currentKey;
-        byte ibs, tibs;
+        int bank;
+        int currentNote;
+        byte bankLsb, bankMsb;
         ChordSymbol thisNote;
         // The lock is held for the whole playback. SendMessage takes the same lock again, which
         // Monitor allows on the same thread. Other threads calling Close or SendMessage wait until
@@ -200,66 +200,66 @@ public sealed class MidiOutDevice : IDisposable
             isPlaying = true;
             bSTOP = false;
 
-            ChannelMessage myMidiMessage = new ChannelMessage(Kind.ProgramChange, this.PERCUSSSION_CHANNEL, this.GetProgram());
+            ChannelMessage myMidiMessage = new ChannelMessage(Kind.ProgramChange, this.NOTE_CHANNEL, this.GetProgram());
             this.SendMessage(myMidiMessage);
-            val = CURRENT_PITCH;
-            // CURRENT_PITCH is masked to 14 bits and split into two 7-bit halves. For example,
-            // 0x2000 gives tibs 0x40 and ibs 0x00.
-            val &= 0x3fff;
-            ibs = (byte)(val & 0x7F);
-            tibs = (byte)(val >> 7);
+            bank = CURRENT_BANK;
+            // CURRENT_BANK is masked to 14 bits and split into two 7-bit halves. For example,
+            // 0x2000 gives bankMsb 0x40 and bankLsb 0x00.
+            bank &= 0x3fff;
+            bankLsb = (byte)(bank & 0x7F);
+            bankMsb = (byte)(bank >> 7);
 
-            // These are control change messages on PERCUSSSION_CHANNEL. Controller 0 carries the
-            // high 7 bits of CURRENT_PITCH and controller 32 (the 0x2000 term) carries the low 7
+            // These are control change messages on NOTE_CHANNEL. Controller 0 carries the
+            // high 7 bits of CURRENT_BANK and controller 32 (the 0x2000 term) carries the low 7
             // bits. The shift by 16 puts the value in the second data byte.
-            MidiOutShortMsg(myMidiOut, 0xb0 + PERCUSSSION_CHANNEL + (tibs << 16));
-            MidiOutShortMsg(myMidiOut, 0xb0 + PERCUSSSION_CHANNEL + 0x2000 + (ibs << 16));
+            MidiOutShortMsg(myMidiOut, 0xb0 + NOTE_CHANNEL + (bankMsb << 16));
+            MidiOutShortMsg(myMidiOut, 0xb0 + NOTE_CHANNEL + 0x2000 + (bankLsb << 16));
 
             if (lastNote != -1)
             {
-                myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
+                myMidiMessage = new ChannelMessage(Kind.NoteOff, this.NOTE_CHANNEL, lastNote, 0);
                 this.SendMessage(myMidiMessage);
             }
             // Tempo is forced to at least 1 before any wait, so 1000 / tempo does not divide by
             // zero.
             if (this.tempo == 0)
                 this.tempo = 1;
-            for (currentKey = 0; currentKey < m.FieldCount(); currentKey++)
+            for (currentNote = 0; currentNote < m.FieldCount(); currentNote++)
             {
                 // bSTOP is set by Cancel without the lock, so another thread can stop playback. It
                 // is checked only before each note, so the current wait still runs to its end.
                 if (bSTOP) break;
                 // Locked fields play no note. Only those with level 0 take up a beat of silence.
-                if (m.GetField(currentKey).isLocked)
+                if (m.GetField(currentNote).isLocked)
                 {
-                    if (m.GetField(currentKey).level == 0)
+                    if (m.GetField(currentNote).level == 0)
                     {
                         WaitRemainder(1000 / this.tempo);
                     }
                 }
                 else
                 {
-                    thisNote = m.GetField(currentKey);
+                    thisNote = m.GetField(currentNote);
                     // The byte cast wraps the value modulo 256. A semitone of 12 gives note 60,
                     // and the value is kept in lastNote so that a later call can release it.
                     value = (byte)(thisNote.GetSemitone() + 48);
                     lastNote = value;
 
-                    myMidiMessage = new ChannelMessage(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
+                    myMidiMessage = new ChannelMessage(Kind.NoteOn, this.NOTE_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
                     // Each note lasts 1000 / tempo ms plus notelength. With tempo 4 and notelength
                     // 50, that is 300 ms. A field with tag > 0 adds another 1000 / tempo.
                     WaitRemainder(1000 / this.tempo + notelength);
-                    if (m.GetField(currentKey).tag > 0)
+                    if (m.GetField(currentNote).tag > 0)
                     {
                         WaitRemainder(1000 / this.tempo);
                     }
 
                     // The last note of the group gets no NoteOff here. It keeps sounding until the
                     // next PlayNotes call or SilenceLastNote sends the NoteOff for lastNote.
-                    if ((currentKey < m.FieldCount() - 1))
+                    if ((currentNote < m.FieldCount() - 1))
                     {
-                        myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, value, 0);
+                        myMidiMessage = new ChannelMessage(Kind.NoteOff, this.NOTE_CHANNEL, value, 0);
                         this.SendMessage(myMidiMessage);
                     }
                 }
@@ -278,9 +278,9 @@ public sealed class MidiOutDevice : IDisposable
     /// </summary>
     public void PlayNotes(ItemGroup2 m)
     {
-        int val;
+        int bank;
         int currentNote;
-        byte ibs, tibs;
+        byte bankLsb, bankMsb;
         int waittimems;
         Monitor.Enter(m_lock);
         try
@@ -291,21 +291,21 @@ public sealed class MidiOutDevice : IDisposable
             isPlaying = true;
             bSTOP = false;
 
-            ChannelMessage myMidiMessage = new ChannelMessage(Kind.ProgramChange, this.PERCUSSSION_CHANNEL, this.GetProgram());
+            ChannelMessage myMidiMessage = new ChannelMessage(Kind.ProgramChange, this.NOTE_CHANNEL, this.GetProgram());
 
             this.SendMessage(myMidiMessage);
 
-            val = CURRENT_PITCH;
-            val &= 0x3fff;
-            ibs = (byte)(val & 0x7F);
-            tibs = (byte)(val >> 7);
+            bank = CURRENT_BANK;
+            bank &= 0x3fff;
+            bankLsb = (byte)(bank & 0x7F);
+            bankMsb = (byte)(bank >> 7);
 
-            MidiOutShortMsg(myMidiOut, 0xb0 + PERCUSSSION_CHANNEL + (tibs << 16));
-            MidiOutShortMsg(myMidiOut, 0xb0 + PERCUSSSION_CHANNEL + 0x2000 + (ibs << 16));
+            MidiOutShortMsg(myMidiOut, 0xb0 + NOTE_CHANNEL + (bankMsb << 16));
+            MidiOutShortMsg(myMidiOut, 0xb0 + NOTE_CHANNEL + 0x2000 + (bankLsb << 16));
 
             if (lastNote != -1)
             {
-                myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, lastNote, 0);
+                myMidiMessage = new ChannelMessage(Kind.NoteOff, this.NOTE_CHANNEL, lastNote, 0);
                 this.SendMessage(myMidiMessage);
             }
             if (this.tempo == 0)
@@ -326,7 +326,7 @@ public sealed class MidiOutDevice : IDisposable
                     // group's accidentals and the octave selection apply.
                     value = (byte)getNoteValue(m, currentNote);
                     lastNote = value;
-                    myMidiMessage = new ChannelMessage(Kind.NoteOn, this.PERCUSSSION_CHANNEL, value, CURRENT_VELOCITY);
+                    myMidiMessage = new ChannelMessage(Kind.NoteOn, this.NOTE_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
                     waittimems = (1000 / this.tempo);
                     WaitRemainder(waittimems);
@@ -336,7 +336,7 @@ public sealed class MidiOutDevice : IDisposable
                     }
                     if ((currentNote < m.FieldCount() - 1))
                     {
-                        myMidiMessage = new ChannelMessage(Kind.NoteOff, this.PERCUSSSION_CHANNEL, value, 0);
+                        myMidiMessage = new ChannelMessage(Kind.NoteOff, this.NOTE_CHANNEL, value, 0);
                         this.SendMessage(myMidiMessage);
                     }
                 }
@@ -353,7 +353,7 @@ public sealed class MidiOutDevice : IDisposable
     {
         if (lastNote != -1)
         {
-            ChannelMessage myMidiMessage = new ChannelMessage(Kind.NoteOff, PERCUSSSION_CHANNEL, lastNote, 0);
+            ChannelMessage myMidiMessage = new ChannelMessage(Kind.NoteOff, NOTE_CHANNEL, lastNote, 0);
             this.SendMessage(myMidiMessage);
         }
     }
@@ -367,10 +367,10 @@ public sealed class MidiOutDevice : IDisposable
         // 0x00030000 is CALLBACK_FUNCTION, so winmm calls DevMidiOut. The delegate is kept in
         // midiCallback so the garbage collector cannot collect it while native code still holds
         // the pointer.
-        int retval = MidiOutOpen(ref myMidiOut, 0, midiCallback, 0, (int)0x00030000);
+        int retval = MidiOutOpen(ref myMidiOut, 0, midiCallback, 0, 0x00030000);
         // Throws with the winmm error code as the message. myMidiOut is left as the API set it.
         if (retval != MMSYSERR_NOERROR)
-            throw new Exception(retval.ToString()); ;
+            throw new Exception(retval.ToString());
     }
 
     public void Close()
@@ -487,10 +487,10 @@ public sealed class MidiOutDevice : IDisposable
         // Standard MIDI file header: chunk length 6, format 0, one track, division 0x01E0 = 480
         // ticks per quarter note.
         byte[] bMsg = new Byte[14];
-        bMsg[0] = (byte)MThd;
-        bMsg[1] = (byte)tHd;
-        bMsg[2] = (byte)h_d;
-        bMsg[3] = (byte)__d;
+        bMsg[0] = (byte)TagM;
+        bMsg[1] = (byte)TagT;
+        bMsg[2] = (byte)TagH;
+        bMsg[3] = (byte)TagD;
         //Header data size
         bMsg[4] = 0;
         bMsg[5] = 0;
@@ -506,34 +506,33 @@ public sealed class MidiOutDevice : IDisposable
         return bMsg;
     }
 
-    public byte[] BuildMidiFile(ChordSymbol[] track, long timeInm)
+    public byte[] BuildMidiFile(ChordSymbol[] track, long microsecondsPerQuarter)
     {
-        return this.BuildMidiFile(null, track, timeInm);
+        return this.BuildMidiFile(null, track, microsecondsPerQuarter);
     }
-    public byte[] BuildMidiFile(ItemGroup2 m, long timeInm)
+    public byte[] BuildMidiFile(ItemGroup2 m, long microsecondsPerQuarter)
     {
-        return this.BuildMidiFile(m, null, timeInm);
+        return this.BuildMidiFile(m, null, microsecondsPerQuarter);
     }
     /// <summary>
     /// Builds a single track chunk, with no file header, from either m or track. m is used when
     /// both are given. With both null, no notes are written. The buffer holds 113 bytes of fixed
     /// data plus 9 per note.
     /// </summary>
-    public byte[] BuildMidiFile(ItemGroup2 m, ChordSymbol[] track, long timeInm)
+    public byte[] BuildMidiFile(ItemGroup2 m, ChordSymbol[] track, long microsecondsPerQuarter)
     {
         byte[] bMsg = new Byte[113 + 9 * (m != null ? m.FieldCount() : track != null ? track.Length : 0)];
-        bMsg[0] = (byte)MThd;
-        bMsg[1] = (byte)tHd;
-        bMsg[2] = (byte)r_k;
-        bMsg[3] = (byte)h_k;
+        bMsg[0] = (byte)TagM;
+        bMsg[1] = (byte)TagT;
+        bMsg[2] = (byte)TagR;
+        bMsg[3] = (byte)TagK;
         // 59 is only a placeholder. The real chunk length is written at the end, once the size is
         // known.
         long tmLength = 59;
         byte[] temp = ToUInt32Bytes(tmLength);
         for (int ij = 0; ij < temp.Length; ij += 1) bMsg[4 + ij] = temp[ij];
 
-        byte thisbyte = 0;
-        bMsg[8] = thisbyte;
+        bMsg[8] = 0;
         // SMPTE offset meta event (FF 54) with five zero bytes.
         bMsg[9] = 255;
         bMsg[10] = 84;
@@ -543,8 +542,7 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[14] = 0;
         bMsg[15] = 0;
         bMsg[16] = 0;
-        thisbyte = 0;
-        bMsg[17] = thisbyte;
+        bMsg[17] = 0;
         // Time signature meta event (FF 58): 4/4 (the denominator is stored as a power of two), 24
         // clocks per click, and 8 thirty-seconds per quarter.
         bMsg[18] = 255;
@@ -554,23 +552,20 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[22] = 2;
         bMsg[23] = 24;
         bMsg[24] = 8;
-        thisbyte = 0;
-        bMsg[25] = thisbyte;
+        bMsg[25] = 0;
         // Key signature meta event (FF 59): no sharps or flats, major.
         bMsg[26] = 255;
         bMsg[27] = 89;
         bMsg[28] = 2;
         bMsg[29] = 0;
         bMsg[30] = 0;
-        thisbyte = 0;
-        bMsg[31] = thisbyte;
-        // Tempo meta event (FF 51): timeInm is microseconds per quarter note, stored in 3
-        // big-endian bytes. For example, 500000 becomes 07 A1 20. Values of 2^24 or more lose
+        bMsg[31] = 0;
+        // Tempo meta event (FF 51): microseconds per quarter note, stored in 3 big-endian bytes. For example, 500000 becomes 07 A1 20. Values of 2^24 or more lose
         // their high bits.
         bMsg[32] = 255;
         bMsg[33] = (byte)0x51;
         bMsg[34] = 3;
-        temp = ToUInt24Bytes(timeInm);
+        temp = ToUInt24Bytes(microsecondsPerQuarter);
         for (int ij = 0; ij < temp.Length; ij += 1) bMsg[35 + ij] = temp[ij];
 
         int i = 0xC0;
@@ -666,15 +661,15 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[110 + pt] = 255;
         bMsg[111 + pt] = 47;
         bMsg[112 + pt] = 0;
-        int sStime = (int)(113 + pt);
-        byte[] temp2 = new Byte[sStime];
-        for (int i2 = 0; i2 < sStime; i2++)
-            temp2[i2] = bMsg[i2];
+        int fileLength = 113 + pt;
+        byte[] result = new Byte[fileLength];
+        for (int i2 = 0; i2 < fileLength; i2++)
+            result[i2] = bMsg[i2];
         // The chunk length excludes the 8-byte tag and length field. This overwrites the
         // placeholder at bytes 4 to 7.
-        tmLength = sStime - 8; byte[] tempa = ToUInt32Bytes(tmLength);
-        for (int ij = 0; ij < tempa.Length; ij += 1) temp2[4 + ij] = tempa[ij];
-        return temp2;
+        tmLength = fileLength - 8; byte[] lengthBytes = ToUInt32Bytes(tmLength);
+        for (int ij = 0; ij < lengthBytes.Length; ij += 1) result[4 + ij] = lengthBytes[ij];
+        return result;
     }
 
 
@@ -685,10 +680,10 @@ public sealed class MidiOutDevice : IDisposable
     {
         // Header for format 1 with two tracks, division 480 ticks per quarter.
         byte[] bMsg = new Byte[14];
-        bMsg[0] = (byte)MThd;
-        bMsg[1] = (byte)tHd;
-        bMsg[2] = (byte)h_d;
-        bMsg[3] = (byte)__d;
+        bMsg[0] = (byte)TagM;
+        bMsg[1] = (byte)TagT;
+        bMsg[2] = (byte)TagH;
+        bMsg[3] = (byte)TagD;
         //Header data size
         bMsg[4] = 0;
         bMsg[5] = 0;
@@ -704,21 +699,20 @@ public sealed class MidiOutDevice : IDisposable
         return bMsg;
     }
 
-    private byte[] BuildTwoTrackMidiFile(ItemGroup2 m, long timeInm)
+    private byte[] BuildTwoTrackMidiFile(ItemGroup2 m, long microsecondsPerQuarter)
     {
         byte[] bMsg = new Byte[148 + 9 * m.FieldCount()];
-        bMsg[0] = (byte)MThd;
-        bMsg[1] = (byte)tHd;
-        bMsg[2] = (byte)r_k;
-        bMsg[3] = (byte)h_k;
+        bMsg[0] = (byte)TagM;
+        bMsg[1] = (byte)TagT;
+        bMsg[2] = (byte)TagR;
+        bMsg[3] = (byte)TagK;
         // 34 is the exact size of the first track's data, bytes 8 to 41: track name, tempo, time
         // signature and end of track.
-        long tmLength = (long)34;
+        long tmLength = 34;
         byte[] temp = ToUInt32Bytes(tmLength);
         for (int ij = 0; ij < temp.Length; ij += 1) bMsg[4 + ij] = temp[ij];
 
-        byte thisbyte = 0;
-        bMsg[8] = thisbyte;
+        bMsg[8] = 0;
         bMsg[9] = 255;
         bMsg[10] = 3; //Track Name 
         bMsg[11] = 11;
@@ -733,17 +727,15 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[20] = 0x69;//i
         bMsg[21] = 0x65;//e
         bMsg[22] = 0x69;//i
-        thisbyte = 0;
-        bMsg[23] = thisbyte;
+        bMsg[23] = 0;
         bMsg[24] = 255;
         bMsg[25] = 81;
         bMsg[26] = 3;
-        temp = ToUInt24Bytes(timeInm);
+        temp = ToUInt24Bytes(microsecondsPerQuarter);
         for (int ij = 0; ij < temp.Length; ij += 1) bMsg[27 + ij] = temp[ij];
 
 
-        thisbyte = 0;
-        bMsg[30] = thisbyte;
+        bMsg[30] = 0;
         bMsg[31] = 255; //For the First track
         bMsg[32] = 0x58;
         bMsg[33] = 4;
@@ -751,22 +743,21 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[35] = 2;
         bMsg[36] = 24;
         bMsg[37] = 8;
-        thisbyte = 0;
-        bMsg[38] = thisbyte;
+        bMsg[38] = 0;
         bMsg[39] = 255; //End of Track
         bMsg[40] = 0x2F;
         bMsg[41] = 0;
 
-        bMsg[42] = 0x4D; //start of the second track
-        bMsg[43] = 0x54;
-        bMsg[44] = 0x72;
-        bMsg[45] = 0x6B;
+        bMsg[42] = (byte)TagM; //start of the second track
+        bMsg[43] = (byte)TagT;
+        bMsg[44] = (byte)TagR;
+        bMsg[45] = (byte)TagK;
         // 100 is a placeholder for the second track's length. It is replaced at the end with
-        // sStime - 50, the data after that track's 8-byte tag and length.
-        tmLength = (long)100;
+        // fileLength - 50, the data after that track's 8-byte tag and length.
+        tmLength = 100;
         temp = ToUInt32Bytes(tmLength);
         for (int ij = 0; ij < temp.Length; ij += 1) bMsg[46 + ij] = temp[ij];
-        bMsg[50] = thisbyte;
+        bMsg[50] = 0;
         bMsg[51] = 255; //For the Second track
         bMsg[52] = 3;
         bMsg[53] = 4;
@@ -774,7 +765,7 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[55] = 0x69;//i
         bMsg[56] = 0x65;//e
         bMsg[57] = 0x69;//i
-        bMsg[58] = thisbyte;
+        bMsg[58] = 0;
         bMsg[59] = 255;
         bMsg[60] = 0x54;
         bMsg[61] = 5;
@@ -783,7 +774,7 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[64] = 0;
         bMsg[65] = 0;
         bMsg[66] = 0;
-        bMsg[67] = thisbyte;
+        bMsg[67] = 0;
         bMsg[68] = 255;
         bMsg[69] = 89;
         bMsg[70] = 2;
@@ -877,15 +868,15 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[145 + pt] = 255;
         bMsg[146 + pt] = 0x2F;
         bMsg[147 + pt] = 0;
-        int sStime = 148 + pt;
-        byte[] temp2 = new Byte[sStime];
-        for (int i2 = 0; i2 < sStime; i2++)
-            temp2[i2] = bMsg[i2];
-        tmLength = sStime - 50; byte[] tempa = ToUInt32Bytes(tmLength);
-        for (int ij = 0; ij < tempa.Length; ij += 1)
-            temp2[46 + ij] = tempa[ij];
-        Console.WriteLine(StringTable.pw(-515984115) + temp2.Length);
-        return temp2;
+        int fileLength = 148 + pt;
+        byte[] result = new Byte[fileLength];
+        for (int i2 = 0; i2 < fileLength; i2++)
+            result[i2] = bMsg[i2];
+        tmLength = fileLength - 50; byte[] lengthBytes = ToUInt32Bytes(tmLength);
+        for (int ij = 0; ij < lengthBytes.Length; ij += 1)
+            result[46 + ij] = lengthBytes[ij];
+        Console.WriteLine(StringTable.pw(-515984115) + result.Length);
+        return result;
     }
 
     /// <summary>
@@ -1040,19 +1031,19 @@ public sealed class MidiOutDevice : IDisposable
     /// </summary>
     int myMidiOut = -1;
     /// <summary>
-    /// These bytes form the chunk tags. MThd, tHd, h_d and __d make the header tag. MThd, tHd, r_k
-    /// and h_k make the track tag.
+    /// These bytes form the chunk tags: TagM, TagT, TagH and TagD make the header tag "MThd", and
+    /// TagM, TagT, TagR and TagK the track tag "MTrk".
     /// </summary>
-    const int MThd = 0x4D;
-    const int r_k = 0x72;
-    const int tHd = 0x54;
-    const int h_d = 0x68;
-    const int __d = 0x64;
-    const int h_k = 0x6B;
+    const int TagM = 0x4D;
+    const int TagR = 0x72;
+    const int TagT = 0x54;
+    const int TagH = 0x68;
+    const int TagD = 0x64;
+    const int TagK = 0x6B;
     private const int MMSYSERR_NOERROR = 0;
 
 
-    private int CURRENT_KEY;
+    private int CURRENT_PROGRAM;
     private bool isPlaying = false;
     private bool bSTOP = false;
     private bool disposed = false;

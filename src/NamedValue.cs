@@ -1,16 +1,16 @@
 /// <summary>
-/// Holds a text label and an integer weight.
+/// An instrument's name and its MIDI program number.
 /// </summary>
 public sealed class NamedValue
 {
     // Fields
-    public int Weight;
-    public string Label;
+    public int Program;
+    public string Name;
 
     // Methods
-    public NamedValue(string label, int weight)
+    public NamedValue(string name, int program)
     {
-        this.Label = label;
-        this.Weight = weight;
+        this.Name = name;
+        this.Program = program;
     }
 }
