@@ -165,12 +165,12 @@ public sealed class MidiOutDevice : IDisposable
     /// </summary>
     private void WaitRemainder(int milliseconds)
     {
-        int waittimems = System.Environment.TickCount;
+        int start = System.Environment.TickCount;
         int j = 0;
         do
         {
             System.Threading.Thread.Sleep(1);
-            if (System.Environment.TickCount - waittimems >= milliseconds)
+            if (System.Environment.TickCount - start >= milliseconds)
                 return;
         }
         while ((j * 5) <= milliseconds);
@@ -281,7 +281,6 @@ public sealed class MidiOutDevice : IDisposable
         int bank;
         int currentNote;
         byte bankLsb, bankMsb;
-        int waittimems;
         Monitor.Enter(m_lock);
         try
         {
@@ -328,8 +327,7 @@ public sealed class MidiOutDevice : IDisposable
                     lastNote = value;
                     myMidiMessage = new ChannelMessage(Kind.NoteOn, this.NOTE_CHANNEL, value, CURRENT_VELOCITY);
                     this.SendMessage(myMidiMessage);
-                    waittimems = (1000 / this.tempo);
-                    WaitRemainder(waittimems);
+                    WaitRemainder(1000 / this.tempo);
                     if (m.GetField(currentNote).tag > 0)
                     {
                         WaitRemainder(1000 / this.tempo);
