@@ -96,7 +96,7 @@ public sealed class DetailTableBuilder
         // therefore 15 plus its row index. Row 0 sits at item 15.
         for (int row = 0; row < rowKeys.GetLength(0); row++)
         {
-            ItemGroup2 item = new ItemGroup2();
+            NoteRow item = new NoteRow();
             // The header items are disabled, while these rows are hidden instead. The two flags
             // are separate.
             item.visible = false;
@@ -117,7 +117,7 @@ public sealed class DetailTableBuilder
     /// </summary>
     private static void AddHeader(ItemGroup group, Int32 key)
     {
-        ItemGroup2 item = new ItemGroup2();
+        NoteRow item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(key), string.Empty, string.Empty));
         group.AddItem(item);

@@ -446,7 +446,7 @@ public sealed class GameForm : Form
         int first = this.FirstVisibleItem();
         for (int i = first; i < card.SelectableCount() && i < first + VisibleItems; i++)
         {
-            ItemGroup2 item = card.GetSelectableItem(i);
+            NoteRow item = card.GetSelectableItem(i);
             string text = (i == this.deck.GetSelectedIndex() ? "> " : "  ") + (i + 1) + ". ";
             for (int f = 0; f < item.FieldCount(); f++)
             {

@@ -24,7 +24,7 @@ public sealed class GridDefinitionFactoryOne
         // The group key, hint, caption and sort order are the same in all five factories; only the
         // rows differ.
         group.sortOrder = 2;
-        ItemGroup2 row = new ItemGroup2();
+        NoteRow row = new NoteRow();
         // Every chord symbol is built with two empty strings after the symbol text, so only the
         // first argument varies from row to row.
         row.AddField(new ChordSymbol(StringTable.Get(-515967150), string.Empty, string.Empty));
@@ -34,67 +34,67 @@ public sealed class GridDefinitionFactoryOne
         // Each row must be added to the group before the variable is pointed at a new row; moving
         // this call after the reassignment would drop the row.
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968016), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968760), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968752), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968034), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968762), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968024), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515967200), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968644), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968060), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968462), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968480), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty));
         group.AddItem(row);
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.AddField(new ChordSymbol(StringTable.Get(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));

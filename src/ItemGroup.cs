@@ -9,7 +9,7 @@ public sealed class ItemGroup
     private string name;
     private bool enabled;
     private bool highlighted;
-    private List<ItemGroup2> items = new List<ItemGroup2>();
+    private List<NoteRow> items = new List<NoteRow>();
     public string hint = string.Empty;
     public string caption = string.Empty;
     public int sortOrder;
@@ -30,7 +30,7 @@ public sealed class ItemGroup
         return this.name;
     }
 
-    public void AddItem(ItemGroup2 item)
+    public void AddItem(NoteRow item)
     {
         this.items.Add(item);
     }
@@ -44,24 +44,24 @@ public sealed class ItemGroup
     public int xy() { return ItemCount(); }
     public int SelectableCount() { return ItemCount(); }
 
-    public ItemGroup2 GetItem(int index)
+    public NoteRow GetItem(int index)
     {
         return this.items[index];
     }
 
-    public ItemGroup2 xx(int index) { return GetItem(index); }
-    public ItemGroup2 GetSelectableItem(int index) { return GetItem(index); }
+    public NoteRow xx(int index) { return GetItem(index); }
+    public NoteRow GetSelectableItem(int index) { return GetItem(index); }
 
     /// <summary>
     /// Replaces row index in place; the count stays the same.
     /// </summary>
-    public void SetItem(ItemGroup2 item, int index)
+    public void SetItem(NoteRow item, int index)
     {
         this.items[index] = item;
     }
 
-    public void xx(ItemGroup2 item, int index) { SetItem(item, index); }
-    public void ReplaceSelectableItem(ItemGroup2 item, int index) { SetItem(item, index); }
+    public void xx(NoteRow item, int index) { SetItem(item, index); }
+    public void ReplaceSelectableItem(NoteRow item, int index) { SetItem(item, index); }
 
     /// <summary>
     /// An enabled card plays a sequence round.

@@ -30,10 +30,10 @@ public sealed class LayoutBuilder
                 // string.
                 if (Page.Hand.GetGroup(x).GetItem(y).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968016)))
                 {
-                    ItemGroup2 ccgv_1 = Page.Hand.GetGroup(x).GetItem(y);
+                    NoteRow ccgv_1 = Page.Hand.GetGroup(x).GetItem(y);
                     // The shifted item gets the old item's formatting before it replaces it at the
                     // same index y.
-                    ItemGroup2 Value1 = Popu.ShiftIndices(ccgv_1, -1);
+                    NoteRow Value1 = Popu.ShiftIndices(ccgv_1, -1);
                     Popu.CopyFormatting(Value1, ccgv_1);
                     Page.Hand.GetGroup(x).SetItem(Value1, y);
                 }
@@ -70,8 +70,8 @@ public sealed class LayoutBuilder
             {
                 if (Page.Hand.GetGroup(x).GetItem(y).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968016)))
                 {
-                    ItemGroup2 ccgv_1 = Page.Hand.GetGroup(x).GetItem(y);
-                    ItemGroup2 Value1 = Popu.ShiftIndices(ccgv_1, -1);
+                    NoteRow ccgv_1 = Page.Hand.GetGroup(x).GetItem(y);
+                    NoteRow Value1 = Popu.ShiftIndices(ccgv_1, -1);
                     Popu.CopyFormatting(Value1, ccgv_1);
                     Page.Hand.GetGroup(x).SetItem(Value1, y);
                 }
@@ -107,8 +107,8 @@ public sealed class LayoutBuilder
             {
                 if (Page.Hand.GetGroup(x).GetItem(y).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968016)))
                 {
-                    ItemGroup2 ccgv_1 = Page.Hand.GetGroup(x).GetItem(y);
-                    ItemGroup2 Value1 = Popu.ShiftIndices(ccgv_1, -1);
+                    NoteRow ccgv_1 = Page.Hand.GetGroup(x).GetItem(y);
+                    NoteRow Value1 = Popu.ShiftIndices(ccgv_1, -1);
                     Popu.CopyFormatting(Value1, ccgv_1);
                     Page.Hand.GetGroup(x).SetItem(Value1, y);
                 }

@@ -53,8 +53,8 @@ public sealed class LayoutBuilder2
                 // Substring(0, 1) throws if the symbol text is empty.
                 if ( n.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
                 {
-                    ItemGroup2 original = n.Hand.GetGroup( i ).GetItem( j );
-                    ItemGroup2 shifted = matcher.ShiftIndices( original, -1 );
+                    NoteRow original = n.Hand.GetGroup( i ).GetItem( j );
+                    NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
                     n.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
                 }
@@ -87,8 +87,8 @@ public sealed class LayoutBuilder2
             {
                 if ( n.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
                 {
-                    ItemGroup2 original = n.Hand.GetGroup( i ).GetItem( j );
-                    ItemGroup2 shifted = matcher.ShiftIndices( original, -1 );
+                    NoteRow original = n.Hand.GetGroup( i ).GetItem( j );
+                    NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
                     n.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
                 }

@@ -179,7 +179,7 @@ public sealed class MidiOutDevice : IDisposable
     /// <summary>
     /// Playes an array of music notes joined together.
     /// </summary>
-    public void PlayNotes(ItemGroup2 m, int notelength)
+    public void PlayNotes(NoteRow m, int notelength)
     {
         int value;
         int bank;
@@ -276,7 +276,7 @@ public sealed class MidiOutDevice : IDisposable
     /// <summary>
     /// Playes an array of music notes joined together.
     /// </summary>
-    public void PlayNotes(ItemGroup2 m)
+    public void PlayNotes(NoteRow m)
     {
         int bank;
         int currentNote;
@@ -508,7 +508,7 @@ public sealed class MidiOutDevice : IDisposable
     {
         return this.BuildMidiFile(null, track, microsecondsPerQuarter);
     }
-    public byte[] BuildMidiFile(ItemGroup2 m, long microsecondsPerQuarter)
+    public byte[] BuildMidiFile(NoteRow m, long microsecondsPerQuarter)
     {
         return this.BuildMidiFile(m, null, microsecondsPerQuarter);
     }
@@ -517,7 +517,7 @@ public sealed class MidiOutDevice : IDisposable
     /// both are given. With both null, no notes are written. The buffer holds 113 bytes of fixed
     /// data plus 9 per note.
     /// </summary>
-    public byte[] BuildMidiFile(ItemGroup2 m, ChordSymbol[] track, long microsecondsPerQuarter)
+    public byte[] BuildMidiFile(NoteRow m, ChordSymbol[] track, long microsecondsPerQuarter)
     {
         byte[] bMsg = new Byte[113 + 9 * (m != null ? m.FieldCount() : track != null ? track.Length : 0)];
         bMsg[0] = (byte)TagM;
@@ -697,7 +697,7 @@ public sealed class MidiOutDevice : IDisposable
         return bMsg;
     }
 
-    private byte[] BuildTwoTrackMidiFile(ItemGroup2 m, long microsecondsPerQuarter)
+    private byte[] BuildTwoTrackMidiFile(NoteRow m, long microsecondsPerQuarter)
     {
         byte[] bMsg = new Byte[148 + 9 * m.FieldCount()];
         bMsg[0] = (byte)TagM;
@@ -880,7 +880,7 @@ public sealed class MidiOutDevice : IDisposable
     /// <summary>
     /// Returns the midi note number of a note, adjusted for the group's accidentals and the octave selection.
     /// </summary>
-    private static int getNoteValue(ItemGroup2 themusic, int this_note)
+    private static int getNoteValue(NoteRow themusic, int this_note)
     {
         ChordSymbol thisNote = themusic.GetField(this_note);
         int notePitch = thisNote.GetSemitone() + 48;

@@ -12,7 +12,7 @@ public sealed class NodeHelpers
     private static int m_counter = 1;
 
     // true 면, 리스트의 내용이 두리스트가 같다. false면 내용이 다르다.
-    public static bool AreListsEqual( List<ItemGroup2> pa, List<ItemGroup2> pb )
+    public static bool AreListsEqual( List<NoteRow> pa, List<NoteRow> pb )
     {
         try
         {
@@ -62,7 +62,7 @@ public sealed class NodeHelpers
     /// Two nodes are equal when they have the same field count and every field has the same pitch
     /// value; null gives false.
     /// </summary>
-    public static bool AreNodesEqual( ItemGroup2 pa, ItemGroup2 pb )
+    public static bool AreNodesEqual( NoteRow pa, NoteRow pb )
     {
         try
         {
@@ -97,7 +97,7 @@ public sealed class NodeHelpers
     /// This returns true when any node in pb matches pa field by field on pitch value, the same
     /// test AreNodesEqual uses.
     /// </summary>
-    public static bool ContainsEquivalentNode( ItemGroup2 pa, List<ItemGroup2> pb )
+    public static bool ContainsEquivalentNode( NoteRow pa, List<NoteRow> pb )
     {
         try
         {
@@ -111,7 +111,7 @@ public sealed class NodeHelpers
             }
             for ( int i = 0; i < pb.Count; ++i )
             {
-                ItemGroup2 other = pb[i];
+                NoteRow other = pb[i];
                 if ( pa.FieldCount() == other.FieldCount() )
                 {
                     bool all_r = true;
@@ -145,7 +145,7 @@ public sealed class NodeHelpers
     /// This is the semitone of the field, adjusted by accidentals that are implied rather than
     /// written on it.
     /// </summary>
-    public static int GetPitchValue( ItemGroup2 pa, int idx )
+    public static int GetPitchValue( NoteRow pa, int idx )
     {
         int return_val = pa.GetField( idx ).GetSemitone();
         // Only a natural, non-rest field can be changed by a footer.
@@ -218,9 +218,9 @@ public sealed class NodeHelpers
     /// This returns the accidental of the last earlier field with the same first letter: 1, 2, -1,
     /// -2, or 0 for a rest. It returns -5 when no earlier field matches.
     /// </summary>
-    public static int GetAccidentalShift( ItemGroup2 pa, int idx )
+    public static int GetAccidentalShift( NoteRow pa, int idx )
     {
-        ItemGroup2 temp = pa;
+        NoteRow temp = pa;
         ChordSymbol atemp = temp.GetField( idx );
         string c_mark = atemp.GetNotation().Substring( 0, 1 ).ToLower();
         // One letter is treated as another before comparing, so both spellings count as the same
@@ -267,7 +267,7 @@ public sealed class NodeHelpers
     /// <summary>
     /// With ptype -1 the fields are reversed first, so idx counts from the other end.
     /// </summary>
-    public static int GetDirection( ItemGroup2 pa, int idx, int ptype )
+    public static int GetDirection( NoteRow pa, int idx, int ptype )
     {
         if ( -1 == ptype )
         {
@@ -342,11 +342,11 @@ public sealed class NodeHelpers
         return ( return_val );
     }
 
-    public static ItemGroup2 ReverseNode( ItemGroup2 pa )
+    public static NoteRow ReverseNode( NoteRow pa )
     {
         // A new node is returned with the fields in reverse order; the footers and the flag
         // properties are copied in their original order.
-        ItemGroup2 dd_r = new ItemGroup2();
+        NoteRow dd_r = new NoteRow();
         for ( int i = 0; i < pa.FieldCount(); ++i )
         {
             dd_r.AddField( pa.GetField( pa.FieldCount() - 1 - i ) );
@@ -374,7 +374,7 @@ public sealed class NodeHelpers
     /// This returns 1 or -1 when a natural pb matches a sharp or a flat footer of pa by pitch
     /// class, and 0 otherwise.
     /// </summary>
-    public static int GetNoteDirection( ItemGroup2 pa, ChordSymbol pb )
+    public static int GetNoteDirection( NoteRow pa, ChordSymbol pb )
     {
         if ( false == pb.isRest &&
             false == pb.IsSharp() &&
@@ -420,7 +420,7 @@ public sealed class NodeHelpers
     /// <summary>
     /// Footers are appended to pb, so calling this twice duplicates them.
     /// </summary>
-    public static void CopyChildren( ItemGroup2 pa, ItemGroup2 pb )
+    public static void CopyChildren( NoteRow pa, NoteRow pb )
     {
         if ( pa.FooterCount() > 0 )
         {
@@ -430,7 +430,7 @@ public sealed class NodeHelpers
             }
         }
     }
-    public static void CopyNodes( List<ItemGroup2> pa, List<ItemGroup2> pb )
+    public static void CopyNodes( List<NoteRow> pa, List<NoteRow> pb )
     {
         for ( int i = 0; i < pa.Count; ++i )
         {
@@ -459,7 +459,7 @@ public sealed class NodeHelpers
             int n_temp;
             int n_start_idx;
             int n_counter2;
-            ItemGroup2 ref_ap1;
+            NoteRow ref_ap1;
             do
             {
                 m_first_random += 17;

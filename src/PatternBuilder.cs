@@ -36,8 +36,8 @@ public sealed class PatternBuilder
                 if ( n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968016 ) ) || 
                     n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
                 {
-                    ItemGroup2 original = n2.Hand.GetGroup( i ).GetItem( j );
-                    ItemGroup2 shifted = matcher.ShiftIndices( original, -1 );
+                    NoteRow original = n2.Hand.GetGroup( i ).GetItem( j );
+                    NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
                     n2.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
                 }
@@ -73,8 +73,8 @@ public sealed class PatternBuilder
                 if ( n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968016 ) ) || 
                     n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
                 {
-                    ItemGroup2 original = n2.Hand.GetGroup( i ).GetItem( j );
-                    ItemGroup2 shifted = matcher.ShiftIndices( original, -1 );
+                    NoteRow original = n2.Hand.GetGroup( i ).GetItem( j );
+                    NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
                     n2.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
                 }
@@ -110,8 +110,8 @@ public sealed class PatternBuilder
                 if ( n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968016 ) ) || 
                     n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
                 {
-                    ItemGroup2 original = n2.Hand.GetGroup( i ).GetItem( j );
-                    ItemGroup2 shifted = matcher.ShiftIndices( original, -1 );
+                    NoteRow original = n2.Hand.GetGroup( i ).GetItem( j );
+                    NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
                     n2.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
                 }

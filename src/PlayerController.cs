@@ -39,9 +39,9 @@ public sealed class PlayerController
 
 	private NotificationHandler notificationRaised;
 
-	private List<ItemGroup2> activeEntries = new List<ItemGroup2>();
+	private List<NoteRow> activeEntries = new List<NoteRow>();
 
-	private List<ItemGroup2> completedEntries = new List<ItemGroup2>();
+	private List<NoteRow> completedEntries = new List<NoteRow>();
 
 	private volatile int requiredCount = 2;
 
@@ -192,8 +192,8 @@ public sealed class PlayerController
 	/// </summary>
 	public void PlayEntry(int index)
 	{
-		ItemGroup2 batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(index);
-		List<ItemGroup2> battery = new List<ItemGroup2>();
+		NoteRow batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(index);
+		List<NoteRow> battery = new List<NoteRow>();
 		battery.Add(batch);
 		PlayEntries(battery, 200);
 	}
@@ -202,7 +202,7 @@ public sealed class PlayerController
 	/// </summary>
 	/// <param name="batchs">card data</param>
 	/// <param name="timer">time per one card.</param>
-	public void PlayEntries(List<ItemGroup2> batchs, int timer)
+	public void PlayEntries(List<NoteRow> batchs, int timer)
 	{
 		// Any failure while playing is written to the console and swallowed, so the caller never
 		// sees a playback error and the rest of the batch is skipped.
@@ -210,7 +210,7 @@ public sealed class PlayerController
 		{
 			for (int i = 0; i < batchs.Count; i++)
 			{
-				ItemGroup2 battery = batchs[i];
+				NoteRow battery = batchs[i];
 				// With ReverseMode set to -1 each item is reversed before it is played; any other
 				// value plays it as stored.
 				if (ReverseMode == -1)
@@ -300,22 +300,22 @@ public sealed class PlayerController
 		hintLevel = value;
 	}
 
-	public List<ItemGroup2> GetActiveEntries()
+	public List<NoteRow> GetActiveEntries()
 	{
 		return activeEntries;
 	}
 
-	public void SetActiveEntries(List<ItemGroup2> value)
+	public void SetActiveEntries(List<NoteRow> value)
 	{
 		activeEntries = value;
 	}
 
-	public List<ItemGroup2> GetCompletedEntries()
+	public List<NoteRow> GetCompletedEntries()
 	{
 		return completedEntries;
 	}
 
-	public void SetCompletedEntries(List<ItemGroup2> value)
+	public void SetCompletedEntries(List<NoteRow> value)
 	{
 		completedEntries = value;
 	}
@@ -374,14 +374,14 @@ public sealed class PlayerController
 	/// accidental suffix chosen by hintLevel; other items are returned as they are. Returns null on
 	/// any failure.
 	/// </summary>
-	private ItemGroup2 BuildAnswer()
+	private NoteRow BuildAnswer()
 	{
 		try
 		{
-			ItemGroup2 asDatabatch2 = GetCurrentPage().GetCard(GetCurrentCursor()).GetSelectableItem(selectedIndex);
+			NoteRow asDatabatch2 = GetCurrentPage().GetCard(GetCurrentCursor()).GetSelectableItem(selectedIndex);
 			if (asDatabatch2.FieldCount() == 1)
 			{
-				ItemGroup2 databatch = new ItemGroup2();
+				NoteRow databatch = new NoteRow();
 				if (asDatabatch2.FooterCount() > 0)
 				{
 					for (int j = 0; j < asDatabatch2.FooterCount(); j++)
@@ -552,7 +552,7 @@ public sealed class PlayerController
 		{
 			return;
 		}
-		ItemGroup2 batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
+		NoteRow batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
 		ChordSymbol rawDataInfo = batch.GetField(0);
 		if (rawDataInfo.IsDiminished())
 		{
@@ -620,7 +620,7 @@ public sealed class PlayerController
 		{
 			return;
 		}
-		ItemGroup2 batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
+		NoteRow batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
 		ChordSymbol rawDataInfo = batch.GetField(0);
 		if (rawDataInfo.IsDiminished())
 		{
@@ -771,7 +771,7 @@ public sealed class PlayerController
 	private void StartPairRound()
 	{
 		TileSelector pokerGrade = new TileSelector(1);
-		List<ItemGroup2> batchs = pokerGrade.PickPair();
+		List<NoteRow> batchs = pokerGrade.PickPair();
 		complete = false;
 		hintLevel = 0;
 		finishing = false;
@@ -789,17 +789,17 @@ public sealed class PlayerController
 
 	private void StartChordRound(ItemGroup asTradeOfBatchs1)
 	{
-		ItemGroup2 databatch = null;
+		NoteRow databatch = null;
 		int single = NodeHelpers.PickRandomStartNode(asTradeOfBatchs1);
 		if (single == -1)
 		{
 			return;
 		}
 		databatch = asTradeOfBatchs1.GetItem(single);
-		List<ItemGroup2> list = new List<ItemGroup2>();
+		List<NoteRow> list = new List<NoteRow>();
 		for (int i = 0; i < databatch.FieldCount(); i++)
 		{
-			ItemGroup2 databatch2 = new ItemGroup2();
+			NoteRow databatch2 = new NoteRow();
 			databatch2.AddField(databatch.GetField(i));
 			NodeHelpers.CopyChildren(databatch, databatch2);
 			list.Add(databatch2);
@@ -833,7 +833,7 @@ public sealed class PlayerController
 	private void StartReferenceRound()
 	{
 		TileSelector pokerGrade = new TileSelector(0);
-		List<ItemGroup2> batchs = pokerGrade.PickPair();
+		List<NoteRow> batchs = pokerGrade.PickPair();
 		complete = false;
 		hintLevel = 0;
 		finishing = false;
@@ -853,7 +853,7 @@ public sealed class PlayerController
 
 	private void StartSequenceRound(ItemGroup asTradeOfBatchs2)
 	{
-		List<ItemGroup2> data = new List<ItemGroup2>();
+		List<NoteRow> data = new List<NoteRow>();
 		int num = 0;
 		int required = requiredCount;
 		// Draws items until requiredCount are collected; after 10000 draws, or if no item can be
@@ -870,7 +870,7 @@ public sealed class PlayerController
 			{
 				return;
 			}
-			ItemGroup2 databatch = asTradeOfBatchs2.GetItem(num2);
+			NoteRow databatch = asTradeOfBatchs2.GetItem(num2);
 			if (data.Count > 0)
 			{
 				// Repeats are skipped while the card still has unused items, and the same item
@@ -920,7 +920,7 @@ public sealed class PlayerController
 
 	private void StartTimedRound(ItemGroup asTradeOfBatchs5)
 	{
-		ItemGroup2 databatch = null;
+		NoteRow databatch = null;
 		int single = -1;
 		bool flag = false;
 		int num;
@@ -952,7 +952,7 @@ public sealed class PlayerController
 		finishing = false;
 		activeEntries.Clear();
 		completedEntries.Clear();
-		List<ItemGroup2> list = new List<ItemGroup2>();
+		List<NoteRow> list = new List<NoteRow>();
 		list.Add(databatch);
 		NodeHelpers.CopyNodes(list, activeEntries);
 		if (notificationRaised != null)
@@ -1007,7 +1007,7 @@ public sealed class PlayerController
 	/// </summary>
 	public void HandleAnswer()
 	{
-		ItemGroup2 value = BuildAnswer();
+		NoteRow value = BuildAnswer();
 		if (value == null)
 		{
 			return;

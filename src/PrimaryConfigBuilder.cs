@@ -23,9 +23,9 @@ public sealed class PrimaryConfigBuilder
 		group.hint = StringTable.pw(-515968114);
 		group.caption = StringTable.pw(-515967177);
 		group.sortOrder = 2;
-		// A fresh ItemGroup2 is created for each row; reusing one instance would put every chord
+		// A fresh NoteRow is created for each row; reusing one instance would put every chord
 		// into the same row.
-		ItemGroup2 row = new ItemGroup2();
+		NoteRow row = new NoteRow();
 		// Each ChordSymbol takes only its symbol text, with the second and third arguments left as
 		// empty strings throughout.
 		row.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
@@ -35,67 +35,67 @@ public sealed class PrimaryConfigBuilder
 		// A row is added only after its fourth chord, so every stored row is complete; twelve rows
 		// are added in this order.
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515965737), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515965735), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
 		group.AddItem(row);
-		row = new ItemGroup2();
+		row = new NoteRow();
 		row.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
 		row.AddField(new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));

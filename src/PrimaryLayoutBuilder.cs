@@ -93,13 +93,13 @@ public sealed class PrimaryLayoutBuilder
         lo1.sortOrder = 2;
         lo1.isLocked = true;
 
-        ItemGroup2 lr;
+        NoteRow lr;
 
         // Headers must be added first so that progression rows start at index 15. Code that copies
         // rows from a prepared screen skips that many leading items.
         foreach (int id in HeaderIds)
         {
-            lr = new ItemGroup2();
+            lr = new NoteRow();
             // Chord-name rows are shown but cannot be selected.
             lr.enabled = false;
             lr.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
@@ -108,7 +108,7 @@ public sealed class PrimaryLayoutBuilder
 
         foreach (int[] row in ProgressionIds)
         {
-            lr = new ItemGroup2();
+            lr = new NoteRow();
             // Progression rows are added hidden.
             lr.visible = false;
             foreach (int id in row)

@@ -4,7 +4,7 @@
 public sealed class PrimaryLayoutFactory
 {
     /// <summary>
-    /// Each inner array becomes one ItemGroup2 row, in order; ids are StringTable keys, and each is
+    /// Each inner array becomes one NoteRow row, in order; ids are StringTable keys, and each is
     /// resolved once per build.
     /// </summary>
     private static readonly int[][] Rows = new int[][]
@@ -43,7 +43,7 @@ public sealed class PrimaryLayoutFactory
 
         foreach (int[] row in Rows)
         {
-            ItemGroup2 line = new ItemGroup2();
+            NoteRow line = new NoteRow();
             foreach (int id in row)
             {
                 // Each symbol gets only its first text; the other two parts are left empty.

@@ -26,10 +26,10 @@ public sealed class Provider09
         // empty field 0 makes Substring throw.
         if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
         {
-          ItemGroup2 _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
           // The shift here is +1, where SortedViewFactory uses -1. Formatting is copied before the
           // row is replaced in place, which keeps the loop indices valid.
-          ItemGroup2 _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
+          NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
           _DatGri.Hand.agm(index1).xx(_RowData2, index2);
         }
@@ -62,8 +62,8 @@ public sealed class Provider09
       {
         if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
         {
-          ItemGroup2 _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
-          ItemGroup2 _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
+          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
           _DatGri.Hand.agm(index1).xx(_RowData2, index2);
         }
@@ -94,8 +94,8 @@ public sealed class Provider09
       {
         if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
         {
-          ItemGroup2 _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
-          ItemGroup2 _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
+          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
           _DatGri.Hand.agm(index1).xx(_RowData2, index2);
         }

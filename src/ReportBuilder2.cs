@@ -23,10 +23,10 @@ public sealed class ReportBuilder2
                 // Substring(0, 1) throws if that symbol is empty.
                 if (player.Hand.agm(handIndex).xx(groupIndex).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968016)))
                 {
-                    ItemGroup2 original = player.Hand.agm(handIndex).xx(groupIndex);
+                    NoteRow original = player.Hand.agm(handIndex).xx(groupIndex);
                     // Shifts the group's indices back by one step; the original group is only
                     // read, as the source of the formatting copied next.
-                    ItemGroup2 shifted = matcher.ShiftIndices(original, -1);
+                    NoteRow shifted = matcher.ShiftIndices(original, -1);
                     matcher.CopyFormatting(shifted, original);
                     // The shifted copy is written back at the same group index, replacing the
                     // original, so the group count stays the same and the loop never visits a

@@ -37,8 +37,8 @@ public sealed class ScreenFactory
 			// Style 2 shifts chosen items after the rule is applied, copying each one's formatting
 			// before putting it back at the same place.
 			result2 = item2.ApplyRuleToDocumentLimited(result, num, num2, list, asSingleAnimationStyle);
-			ItemGroup2 item3 = result2.Hand.GetGroup(0).GetItem(1);
-			ItemGroup2 databatch = item2.ShiftIndices(item3, 1);
+			NoteRow item3 = result2.Hand.GetGroup(0).GetItem(1);
+			NoteRow databatch = item2.ShiftIndices(item3, 1);
 			item2.CopyFormatting(databatch, item3);
 			result2.Hand.GetGroup(0).ReplaceSelectableItem(databatch, 1);
 			item3 = result2.Hand.GetGroup(0).GetItem(4);

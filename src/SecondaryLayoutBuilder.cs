@@ -31,13 +31,13 @@ public sealed class SecondaryLayoutBuilder
         lo1.sortOrder = 2;
         lo1.isLocked = true;
 
-        ItemGroup2 lr;
+        NoteRow lr;
         // Must equal HeaderIds.Length and the header count of every source screen.
         int headerCount = 15;
 
         foreach (int id in HeaderIds)
         {
-            lr = new ItemGroup2();
+            lr = new NoteRow();
             lr.enabled = false;
             lr.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
             lo1.AddItem(lr);

@@ -44,7 +44,7 @@ public sealed class SecondaryLayoutFactory
 
         foreach (int[] row in Rows)
         {
-            ItemGroup2 line = new ItemGroup2();
+            NoteRow line = new NoteRow();
             foreach (int id in row)
             {
                 line.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));

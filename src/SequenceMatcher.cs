@@ -19,7 +19,7 @@ public sealed class SequenceMatcher
     /// <param name="pattern">Array of symbols</param>
     /// <param name="positionPattern">Where the pattern has to be found</param>
     /// <returns>True if is contained, otherwise false</returns>
-    public static bool MatchesTokens(ItemGroup2 row, string[] pattern, MatchMode positionPattern)
+    public static bool MatchesTokens(NoteRow row, string[] pattern, MatchMode positionPattern)
     {
         // A pattern longer than the row can never fit, and the OverallEnding branch would
         // otherwise index below zero.
@@ -95,7 +95,7 @@ public sealed class SequenceMatcher
     /// same letter, or a footer sign, is applied. Fields with their own sign or marked as rests
     /// keep their plain semitone.
     /// </summary>
-    public static int ComputeShift(ItemGroup2 row, ChordSymbol elem, int actPosition)
+    public static int ComputeShift(NoteRow row, ChordSymbol elem, int actPosition)
     {
         int slen = elem.GetSemitone();
         #region Try
@@ -183,7 +183,7 @@ public sealed class SequenceMatcher
     /// <param name="elem">Elemento</param>
     /// <param name="actPosition">Number of previous fields to look at</param>
     /// <returns>Value of the sign, or -5 if no field has the same letter</returns>
-    public static int ClassifyToken(ItemGroup2 row, ChordSymbol elem, int actPosition)
+    public static int ClassifyToken(NoteRow row, ChordSymbol elem, int actPosition)
     {
         // The first character of the notation, lower-cased, stands for the letter; one spelling is
         // mapped onto another so both count as the same letter.
@@ -236,11 +236,11 @@ public sealed class SequenceMatcher
     /// <param name="steps">Letter steps to move</param>
     /// <param name="prefix">Footers of the new row</param>
     /// <returns>Row with the moved fields</returns>
-    public static ItemGroup2 ApplyRule(ItemGroup2 row, int expectedShift, int steps, ChordSymbol[] prefix)
+    public static NoteRow ApplyRule(NoteRow row, int expectedShift, int steps, ChordSymbol[] prefix)
     {
         // Footers are added first because ComputeShift on the new row reads them for every moved
         // field.
-        ItemGroup2 retRow = new ItemGroup2();
+        NoteRow retRow = new NoteRow();
         for (int l = 0; l < prefix.Length; l++)
             retRow.AddFooter(prefix[l]);
 
@@ -398,9 +398,9 @@ public sealed class SequenceMatcher
 
             for (int j = 0; j < sourceGroup.ItemCount(); j++)
             {
-                ItemGroup2 line = sourceGroup.GetItem(j);
+                NoteRow line = sourceGroup.GetItem(j);
 
-                ItemGroup2 newRow = null;
+                NoteRow newRow = null;
                 newRow = ApplyRule(line, expectedShift, steps, prefix);
 
                 newRow.title = line.title;
@@ -436,9 +436,9 @@ public sealed class SequenceMatcher
 
             for (int j = 0; j < sourceGroup.ItemCount(); j++)
             {
-                ItemGroup2 line = sourceGroup.GetItem(j);
+                NoteRow line = sourceGroup.GetItem(j);
 
-                ItemGroup2 newRow = null;
+                NoteRow newRow = null;
                 newRow = ApplyRule(line, expectedShift, steps, prefix);
 
                 newRow.title = line.title;
@@ -459,7 +459,7 @@ public sealed class SequenceMatcher
     /// <summary>
     /// Footers are added by reference and appended to any footers the target already has.
     /// </summary>
-    public void CopyFormatting(ItemGroup2 target, ItemGroup2 source)
+    public void CopyFormatting(NoteRow target, NoteRow source)
     {
         target.title = source.title;
         target.collapsible = source.collapsible;
@@ -479,9 +479,9 @@ public sealed class SequenceMatcher
     /// <param name="row">Row</param>
     /// <param name="dif">Number of octaves to move</param>
     /// <returns>New row with all elements moved +dif</returns>
-    public ItemGroup2 ShiftIndices(ItemGroup2 row, int dif)
+    public NoteRow ShiftIndices(NoteRow row, int dif)
     {
-        ItemGroup2 newRow = new ItemGroup2();
+        NoteRow newRow = new NoteRow();
         for (int i = 0; i < row.FieldCount(); i++)
         {
             String s = String.Empty;
@@ -539,9 +539,9 @@ public sealed class SequenceMatcher
     /// <param name="item1">Item 1, upper limit of the parts moved up</param>
     /// <param name="item2">Item 2, lower limit of the parts moved down</param>
     /// <returns>New row with the parts moved</returns>
-    public ItemGroup2 InsertAroundMarkers(ItemGroup2 row, ChordSymbol item1, ChordSymbol item2)
+    public NoteRow InsertAroundMarkers(NoteRow row, ChordSymbol item1, ChordSymbol item2)
     {
-        ItemGroup2 retRow = new ItemGroup2();
+        NoteRow retRow = new NoteRow();
         int j = 0;
         // One segment more than the fields at most, each ending at a locked field or at the row end.
         int[] cutsLines = new int[row.FieldCount() + 1];

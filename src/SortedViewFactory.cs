@@ -28,10 +28,10 @@ public sealed class SortedViewFactory
         // If that field's text is empty, Substring(0, 1) throws.
         if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
         {
-          ItemGroup2 _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
           // The shifted copy gets its formatting from the original row before it replaces that row
           // at the same index. If the order were reversed, the original row would already be gone.
-          ItemGroup2 _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
+          NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
           _DatGri.Hand.agm(index1).xx(_RowData2, index2);
         }
@@ -63,8 +63,8 @@ public sealed class SortedViewFactory
       {
         if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
         {
-          ItemGroup2 _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
-          ItemGroup2 _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
+          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
           _DatGri.Hand.agm(index1).xx(_RowData2, index2);
         }
@@ -94,8 +94,8 @@ public sealed class SortedViewFactory
       {
         if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
         {
-          ItemGroup2 _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
-          ItemGroup2 _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
+          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
           _DatGri.Hand.agm(index1).xx(_RowData2, index2);
         }

@@ -1,7 +1,7 @@
 /// <summary>
 /// Builds the practice levels. Every builder returns a new Player with Rank 1 and exactly one
 /// ItemGroup passed to m.Hand.agm. Nothing is cached, so each call creates new Player, ItemGroup
-/// and ItemGroup2 objects; two calls to the same builder never return the same instance.
+/// and NoteRow objects; two calls to the same builder never return the same instance.
 /// </summary>
 public sealed class StageFactory
 {
@@ -38,15 +38,15 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        // Each row is a fresh ItemGroup2. v is rebound to a new instance for the next row, never
+        // Each row is a fresh NoteRow. v is rebound to a new instance for the next row, never
         // cleared and refilled. The last two ChordSymbol arguments are empty strings in every row
         // of every builder.
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         // In this stage the second chord of one row is the first chord of the next (-515968016
         // ends row one and starts row two). Changing such a key therefore touches two rows. From
         // stage two on the gap is wider and rows no longer chain.
@@ -54,52 +54,52 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968566), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
@@ -130,62 +130,62 @@ public sealed class StageFactory
         // Row three here opens with -515968566. Stage one uses -515968743 in that place and stages
         // three to eleven use -515968752. The first key of some rows switches between two keys
         // from stage to stage, so compare with the neighbouring stages before editing.
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968566), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
@@ -210,62 +210,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
         u.AddItem(v);
@@ -291,64 +291,64 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         // Row six opens with -515967200 here, as in stages six and eleven. The remaining stages
         // use -515968760 in that place.
         v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
@@ -373,62 +373,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
@@ -454,62 +454,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967059), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
@@ -534,62 +534,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
@@ -614,62 +614,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
         u.AddItem(v);
@@ -694,62 +694,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
@@ -774,62 +774,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
@@ -855,62 +855,62 @@ public sealed class StageFactory
         u.caption = StringTable.pw(-515967177);
         u.sortOrder = 2;
 
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
 
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         v.AddField(new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty));
         u.AddItem(v);
@@ -944,57 +944,57 @@ public sealed class StageFactory
         // Here each row holds a single chord, not a pair; there are seventeen rows. Rows three to
         // twelve are exactly CreateCompactStage's ten keys in the same order, so a change to one
         // of them usually belongs in both builders.
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         // The first two keys, -515968231 and -515968239, appear in no built-in stage. The same
         // goes for the last two, -515968955 and -515969021.
         v.AddField(new ChordSymbol(StringTable.pw(-515968231), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968239), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968955), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515969021), string.Empty, string.Empty));
         u.AddItem(v);
 
@@ -1026,34 +1026,34 @@ public sealed class StageFactory
         // Ten single-chord rows, a subset of CreateStage's list: they drop its first two rows and
         // its last five and keep the middle ten in order. Every key here also appears in the
         // built-in stages.
-        ItemGroup2 v = new ItemGroup2();
+        NoteRow v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
-        v = new ItemGroup2();
+        v = new NoteRow();
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 

@@ -23,11 +23,11 @@ public sealed class SummaryReports {
                 // matches whatever its case and whatever follows that character. A first field
                 // with an empty symbol would make Substring throw.
                 if (player.Hand.GetGroup(i).GetItem(i2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.Get(-515968239))) {
-                    ItemGroup2 item = player.Hand.GetGroup(i).GetItem(i2);
+                    NoteRow item = player.Hand.GetGroup(i).GetItem(i2);
                     // The shifted row is a separate item. Formatting is copied from the old row
                     // before the swap, because the old row is no longer reachable once it is
                     // replaced.
-                    ItemGroup2 shifted = matcher.ShiftIndices(item, -1);
+                    NoteRow shifted = matcher.ShiftIndices(item, -1);
                     matcher.CopyFormatting(shifted, item);
                     // The row goes back at the same index, so the order of the group is kept.
                     player.Hand.GetGroup(i).ReplaceSelectableItem(shifted, i2);

@@ -25,7 +25,7 @@ public sealed class SummaryTableBuilder
         group.caption = string.Empty;
         group.sortOrder = 2;
         group.isLocked = true;
-        ItemGroup2 item;
+        NoteRow item;
 
         // This must equal the number of header items added below and the header count in both
         // source templates. The copy loops skip exactly this many leading items of each template's
@@ -34,63 +34,63 @@ public sealed class SummaryTableBuilder
 
         // The header keys and their order are the same as headerKeys in DetailTableBuilder. Keep
         // the two lists in step.
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(item);
-        item = new ItemGroup2();
+        item = new NoteRow();
         item.enabled = false;
         item.AddField(new ChordSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
         group.AddItem(item);

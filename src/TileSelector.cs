@@ -343,7 +343,7 @@ public sealed class TileSelector
     /// Returns two groups, each holding one note, first then second. Any mode other than 0 to 3
     /// leaves second as null and still adds it.
     /// </summary>
-    public List<ItemGroup2> PickPair()
+    public List<NoteRow> PickPair()
     {
         ChordSymbol first = this.PickRandom();
         ChordSymbol second = null;
@@ -363,11 +363,11 @@ public sealed class TileSelector
         {
             second = this.PickWideInterval(first);
         }
-        List<ItemGroup2> pair = new List<ItemGroup2> {
-            new ItemGroup2()
+        List<NoteRow> pair = new List<NoteRow> {
+            new NoteRow()
         };
         pair[0].AddField(first);
-        pair.Add(new ItemGroup2());
+        pair.Add(new NoteRow());
         pair[1].AddField(second);
         // Respelling runs only when the constructor was given 0. Any other value returns the notes
         // exactly as picked.
@@ -402,7 +402,7 @@ public sealed class TileSelector
     /// 3, 7 to 4, 8-9 to 5, 10-11 to 6, and 12 to 7. A mismatch triggers a respell. Distances of 0
     /// or above 12 are left alone.
     /// </summary>
-    private void FixSpelling(List<ItemGroup2> pair)
+    private void FixSpelling(List<NoteRow> pair)
     {
         ChordSymbol first = pair[0].GetField(0);
         ChordSymbol second = pair[1].GetField(0);
@@ -513,7 +513,7 @@ public sealed class TileSelector
     /// expected one. If the preferred note has no alternative spelling, it rewrites the other note
     /// instead. Pairs that do not hold exactly two groups are ignored.
     /// </summary>
-    private void Respell(int stepDistance, int semitoneDistance, int direction, List<ItemGroup2> pair)
+    private void Respell(int stepDistance, int semitoneDistance, int direction, List<NoteRow> pair)
     {
         if (pair.Count == 2)
         {
@@ -670,10 +670,10 @@ public sealed class TileSelector
             // The pair is rebuilt from fresh groups, because first and second may now be new
             // ChordSymbol objects that the old groups do not reference.
             pair.Clear();
-            ItemGroup2 item = new ItemGroup2();
+            NoteRow item = new NoteRow();
             item.AddField(first);
             pair.Add(item);
-            item = new ItemGroup2();
+            item = new NoteRow();
             item.AddField(second);
             pair.Add(item);
         }

@@ -29,10 +29,10 @@ using System;
 				// ToLower makes "P" match as well.
 				if (document.Hand.GetRow(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
 				{
-					ItemGroup2 group = document.Hand.GetRow(i).GetItem(j);
+					NoteRow group = document.Hand.GetRow(i).GetItem(j);
 					// The shifted group is a separate object, so formatting is copied from the
 					// original before it replaces the group at position j.
-					ItemGroup2 shifted = matcher.ShiftIndices(group, -1);
+					NoteRow shifted = matcher.ShiftIndices(group, -1);
 					matcher.CopyFormatting(shifted, group);
 					// Replacing in place keeps the row's count unchanged, so the inner loop bound
 					// stays valid and each group is checked once.
@@ -64,8 +64,8 @@ using System;
 			{
 				if (document.Hand.GetRow(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
 				{
-					ItemGroup2 group = document.Hand.GetRow(i).GetItem(j);
-					ItemGroup2 shifted = matcher.ShiftIndices(group, -1);
+					NoteRow group = document.Hand.GetRow(i).GetItem(j);
+					NoteRow shifted = matcher.ShiftIndices(group, -1);
 					matcher.CopyFormatting(shifted, group);
 					document.Hand.GetRow(i).SetItem(shifted, j);
 				}
@@ -93,8 +93,8 @@ using System;
 			{
 				if (document.Hand.GetRow(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
 				{
-					ItemGroup2 group = document.Hand.GetRow(i).GetItem(j);
-					ItemGroup2 shifted = matcher.ShiftIndices(group, -1);
+					NoteRow group = document.Hand.GetRow(i).GetItem(j);
+					NoteRow shifted = matcher.ShiftIndices(group, -1);
 					matcher.CopyFormatting(shifted, group);
 					document.Hand.GetRow(i).SetItem(shifted, j);
 				}

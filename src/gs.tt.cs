@@ -34,81 +34,81 @@ public sealed class PrimaryFormBuilder
         // field whose other two arguments are empty. The secondary builder skips the first 15
         // items of this group (its fixedCount). With one more row here it would copy a disabled
         // single-entry row, and with one fewer it would drop the first four-entry row.
-        ItemGroup2 row = new ItemGroup2();
+        NoteRow row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
         group.AddItem(row);
 
         // The ids of these 15 rows and their order are repeated one for one at the start of the
         // secondary layout. Change them together.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(row);
 
         // This is the fifteenth and last single-entry row, at index 14. The next row added sits at
         // index 15, where the secondary builder starts copying.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
         group.AddItem(row);
@@ -117,7 +117,7 @@ public sealed class PrimaryFormBuilder
         // than disabled, and each holds four fields added in a fixed order. Field order within a
         // row and row order within the group are both kept as written, because the secondary
         // layout copies these rows as they stand.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
@@ -128,7 +128,7 @@ public sealed class PrimaryFormBuilder
         // Many field ids in these rows are also the ids of the single-entry rows above, mixed with
         // ids that appear only in four-entry rows. Editing an id in one place does not update the
         // other.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
@@ -136,7 +136,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
@@ -144,7 +144,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
@@ -152,7 +152,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
@@ -160,7 +160,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
@@ -168,7 +168,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
@@ -176,7 +176,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
@@ -184,7 +184,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
@@ -192,7 +192,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
@@ -200,7 +200,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
@@ -208,7 +208,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
@@ -216,7 +216,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515967150), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515971165), string.Empty, string.Empty));
@@ -226,7 +226,7 @@ public sealed class PrimaryFormBuilder
 
         // All rows from index 15 to the end are copied into the secondary layout, and they are not
         // filtered. Any row added, removed or reordered in this run changes that layout as well.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
@@ -234,7 +234,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
@@ -242,7 +242,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
@@ -250,7 +250,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
@@ -258,7 +258,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515965737), string.Empty, string.Empty));
@@ -266,7 +266,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
@@ -274,7 +274,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
@@ -282,7 +282,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
@@ -290,7 +290,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
@@ -298,7 +298,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
@@ -306,7 +306,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
@@ -315,7 +315,7 @@ public sealed class PrimaryFormBuilder
         group.AddItem(row);
 
         // Rows keep the same shape to the end: hidden, four fields, no enabled flag set.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515967150), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
@@ -323,7 +323,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
@@ -331,7 +331,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
@@ -339,7 +339,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
@@ -347,7 +347,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
@@ -355,7 +355,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
@@ -363,7 +363,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
@@ -371,7 +371,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
@@ -379,7 +379,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
@@ -387,7 +387,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
@@ -395,7 +395,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
@@ -403,7 +403,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
@@ -411,7 +411,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968743), string.Empty, string.Empty));
@@ -419,7 +419,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
@@ -427,7 +427,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
@@ -435,7 +435,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
@@ -443,7 +443,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
@@ -451,7 +451,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
@@ -459,7 +459,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
@@ -467,7 +467,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
@@ -475,7 +475,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
@@ -483,7 +483,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
@@ -491,7 +491,7 @@ public sealed class PrimaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
@@ -501,7 +501,7 @@ public sealed class PrimaryFormBuilder
 
         // This is the last of 48 four-entry rows, so the group ends at index 62 with 63 rows in
         // all (15 + 48). The secondary builder's loop then runs 63 − 15 = 48 times.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));

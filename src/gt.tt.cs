@@ -22,84 +22,84 @@ public sealed class SecondaryFormBuilder
         group.caption = string.Empty;
         group.sortOrder = 2;
         group.isLocked = true;
-        ItemGroup2 row;
+        NoteRow row;
         // fixedCount must equal the number of leading single-entry rows in card 0 of both source
         // layouts. If a source has more, its extra single-entry rows get copied. If it has fewer,
         // its first four-entry rows are skipped.
         int fixedCount = 15;
         // These 15 rows repeat the primary layout's single-entry rows with the same ids in the
         // same order, so this group begins exactly as that one does.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.enabled = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
         group.AddItem(row);
@@ -124,7 +124,7 @@ public sealed class SecondaryFormBuilder
 
         // This layout's own rows come after all copied rows. There are 12 of them, each hidden
         // with four fields, the same shape as the copied ones.
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
@@ -132,7 +132,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
@@ -140,7 +140,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968743), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
@@ -148,7 +148,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
@@ -156,7 +156,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
@@ -164,7 +164,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515973058), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
@@ -172,7 +172,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
@@ -180,7 +180,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
@@ -188,7 +188,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
@@ -196,7 +196,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
@@ -204,7 +204,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515970140), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
@@ -212,7 +212,7 @@ public sealed class SecondaryFormBuilder
         row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
-        row = new ItemGroup2();
+        row = new NoteRow();
         row.visible = false;
         row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));

@@ -27,7 +27,7 @@ public class ModelTests
     [Fact]
     public void MatchesTokensFollowsItsAnchor()
     {
-        ItemGroup2 row = Notes.Row("c", "e", "g", "c");
+        NoteRow row = Notes.Row("c", "e", "g", "c");
         Assert.True(SequenceMatcher.MatchesTokens(row, new[] { "e", "g" }, MatchMode.Beginning));
         Assert.False(SequenceMatcher.MatchesTokens(row, new[] { "e", "g" }, MatchMode.OverallBeginning));
         Assert.True(SequenceMatcher.MatchesTokens(row, new[] { "c", "e" }, MatchMode.OverallBeginning));
@@ -41,7 +41,7 @@ public class ModelTests
     [Fact]
     public void ShiftIndicesMovesEveryFieldByOctaves()
     {
-        ItemGroup2 shifted = new SequenceMatcher().ShiftIndices(Notes.Row("c1", "g"), 1);
+        NoteRow shifted = new SequenceMatcher().ShiftIndices(Notes.Row("c1", "g"), 1);
         Assert.Equal("c2", shifted.GetField(0).GetNotation());
         Assert.Equal("g1", shifted.GetField(1).GetNotation());
     }
@@ -49,25 +49,25 @@ public class ModelTests
     [Fact]
     public void NodeComparisonsCarryAnEarlierSignAndCompareInOrder()
     {
-        ItemGroup2 carried = Notes.Row("c1#", "c1");
-        ItemGroup2 plain = Notes.Row("c1", "c1");
+        NoteRow carried = Notes.Row("c1#", "c1");
+        NoteRow plain = Notes.Row("c1", "c1");
         Assert.Equal(NodeHelpers.GetPitchValue(plain, 1) + 1, NodeHelpers.GetPitchValue(carried, 1));
         Assert.False(NodeHelpers.AreNodesEqual(carried, plain));
         Assert.True(NodeHelpers.AreNodesEqual(plain, Notes.Row("c1", "c1")));
 
-        List<ItemGroup2> round = new List<ItemGroup2> { Notes.Row("c1", "c2"), Notes.Row("c3") };
-        Assert.True(NodeHelpers.AreListsEqual(round, new List<ItemGroup2> { Notes.Row("c1", "c2"), Notes.Row("c3") }));
-        Assert.False(NodeHelpers.AreListsEqual(round, new List<ItemGroup2> { Notes.Row("c3"), Notes.Row("c1", "c2") }));
-        Assert.False(NodeHelpers.AreListsEqual(round, new List<ItemGroup2> { Notes.Row("c1", "c2") }));
-        Assert.False(NodeHelpers.AreListsEqual(new List<ItemGroup2>(), new List<ItemGroup2>()));
+        List<NoteRow> round = new List<NoteRow> { Notes.Row("c1", "c2"), Notes.Row("c3") };
+        Assert.True(NodeHelpers.AreListsEqual(round, new List<NoteRow> { Notes.Row("c1", "c2"), Notes.Row("c3") }));
+        Assert.False(NodeHelpers.AreListsEqual(round, new List<NoteRow> { Notes.Row("c3"), Notes.Row("c1", "c2") }));
+        Assert.False(NodeHelpers.AreListsEqual(round, new List<NoteRow> { Notes.Row("c1", "c2") }));
+        Assert.False(NodeHelpers.AreListsEqual(new List<NoteRow>(), new List<NoteRow>()));
         Assert.True(NodeHelpers.ContainsEquivalentNode(Notes.Row("c3"), round));
         Assert.False(NodeHelpers.ContainsEquivalentNode(Notes.Row("c2"), round));
 
-        ItemGroup2 keyed = Notes.Row("f1");
+        NoteRow keyed = Notes.Row("f1");
         keyed.locked = true;
         keyed.rank = 3;
-        List<ItemGroup2> copies = new List<ItemGroup2>();
-        NodeHelpers.CopyNodes(new List<ItemGroup2> { keyed }, copies);
+        List<NoteRow> copies = new List<NoteRow>();
+        NodeHelpers.CopyNodes(new List<NoteRow> { keyed }, copies);
         Assert.True(copies[0].locked);
         Assert.Equal(3, copies[0].rank);
     }
@@ -76,7 +76,7 @@ public class ModelTests
     public void MovedRowsKeepEveryField()
     {
         Assert.Equal(2, SequenceMatcher.ApplyRule(Notes.Row("c1", "d1"), 1, 0, new ChordSymbol[0]).FieldCount());
-        ItemGroup2 locked = Notes.Row("c1", "d1", "e1", "f1", "g1", "a1", "c2", "d2", "e2", "f2", "g2");
+        NoteRow locked = Notes.Row("c1", "d1", "e1", "f1", "g1", "a1", "c2", "d2", "e2", "f2", "g2");
         for (int i = 1; i < locked.FieldCount(); i++) locked.GetField(i).isLocked = true;
         Assert.Equal(11, new SequenceMatcher().InsertAroundMarkers(locked, null, null).FieldCount());
     }

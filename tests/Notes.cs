@@ -5,9 +5,9 @@ using System.Collections.Generic;
 /// </summary>
 internal static class Notes
 {
-    public static ItemGroup2 Row(params string[] notes)
+    public static NoteRow Row(params string[] notes)
     {
-        ItemGroup2 row = new ItemGroup2();
+        NoteRow row = new NoteRow();
         foreach (string note in notes)
         {
             row.AddField(new ChordSymbol(note, string.Empty, string.Empty));
@@ -18,12 +18,12 @@ internal static class Notes
     /// <summary>
     /// One locked card of the given rows, on a page handed to the first mode's cache at index 0.
     /// </summary>
-    public static Player HandIn(params ItemGroup2[] rows)
+    public static Player HandIn(params NoteRow[] rows)
     {
         Player page = new Player("test page", 1);
         ItemGroup card = new ItemGroup("test card");
         card.isLocked = true;
-        foreach (ItemGroup2 row in rows)
+        foreach (NoteRow row in rows)
         {
             card.AddItem(row);
         }

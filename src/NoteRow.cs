@@ -2,7 +2,7 @@
 /// One row of symbols: up to 20 fields and 8 footers in fixed arrays; the counts mark how many
 /// slots are in use.
 /// </summary>
-public sealed class ItemGroup2
+public sealed class NoteRow
 {
     private int fieldCount;
     public bool bordered;
@@ -20,7 +20,7 @@ public sealed class ItemGroup2
     public bool visible = true;
     public bool enabled = true;
     private ChordSymbol[] footers = new ChordSymbol[8];
-    public ItemGroup2() { }
+    public NoteRow() { }
     /// <summary>
     /// No bounds check: a 21st field throws IndexOutOfRangeException from the array.
     /// </summary>
@@ -67,9 +67,9 @@ public sealed class ItemGroup2
     /// <summary>
     /// Deep copies fields and footers through CloneChord, and copies every flag and value.
     /// </summary>
-    public static ItemGroup2 Duplicate(ItemGroup2 source)
+    public static NoteRow Duplicate(NoteRow source)
     {
-        ItemGroup2 copy = new ItemGroup2();
+        NoteRow copy = new NoteRow();
         copy.title = source.title;
         copy.enabled = source.enabled;
         copy.visible = source.visible;
@@ -94,7 +94,7 @@ public sealed class ItemGroup2
         }
         return copy;
     }
-    public ItemGroup2 Clone()
+    public NoteRow Clone()
     {
         return Duplicate(this);
     }
