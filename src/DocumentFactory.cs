@@ -72,7 +72,7 @@ public sealed class DocumentFactory
 		// because the loop walks the groups held by Hand. An item added to the group after this
 		// loop would get no closing symbol. With one group of seven entries, the loop makes seven
 		// AddFooter calls.
-		for (int i = 0; i < player.Hand.GroupCount(); i++)
+		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
 			for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++)
 			{
@@ -133,7 +133,7 @@ public sealed class DocumentFactory
 		player.Hand.AddGroup(group);
 		ChordSymbol footer = new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
 		// This loop matches the one in CreatePrimaryDocument. It must also follow AddGroup.
-		for (int i = 0; i < player.Hand.GroupCount(); i++)
+		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
 			for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++)
 			{
@@ -194,7 +194,7 @@ public sealed class DocumentFactory
 		player.Hand.AddGroup(group);
 		ChordSymbol footer = new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
 		// This loop matches the one in CreatePrimaryDocument. It must also follow AddGroup.
-		for (int i = 0; i < player.Hand.GroupCount(); i++)
+		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
 			for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++)
 			{

@@ -1032,7 +1032,7 @@ public sealed class DocumentFactory2 {
         // The footer is given only a label: its second and third arguments are empty, while every
         // symbol in the rows has a non-empty second argument.
         ChordSymbol footer = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-        for (int i = 0; i < player.Hand.GroupCount(); i++) {
+        for (int i = 0; i < player.Hand.GetGroupCount(); i++) {
             for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++) {
                 // One footer object, built once above, is passed to every row of every group. No
                 // per-row copy is made here, and hidden rows get it too because the loop never

@@ -85,7 +85,7 @@ public sealed class FifthTableFactory
 		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
 		group.AddItem(row);
 		// The group is added to Hand after all twelve rows are built.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

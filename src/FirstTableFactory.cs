@@ -89,7 +89,7 @@ public sealed class FirstTableFactory
 		group.AddItem(row);
 		// The group is added to Hand only after all twelve rows are filled, so the group is
 		// complete when it is added.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

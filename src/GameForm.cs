@@ -403,7 +403,7 @@ public sealed class GameForm : Form
     internal bool PickItem(int index)
     {
         ItemGroup card = this.CurrentCard();
-        if (card == null || index >= card.SelectableCount())
+        if (card == null || index >= card.ItemCount())
         {
             return card == null;
         }
@@ -444,9 +444,9 @@ public sealed class GameForm : Form
         g.DrawString(page.GetName(), this.Font, Brushes.Black, 5, 5);
         g.DrawString("Card " + (page.GetCurrentIndex() + 1) + "/" + page.GetHandCount() + ": " + card.GetName(), this.Font, Brushes.Black, 5, 5 + line);
         int first = this.FirstVisibleItem();
-        for (int i = first; i < card.SelectableCount() && i < first + VisibleItems; i++)
+        for (int i = first; i < card.ItemCount() && i < first + VisibleItems; i++)
         {
-            NoteRow item = card.GetSelectableItem(i);
+            NoteRow item = card.GetItem(i);
             string text = (i == this.deck.GetSelectedIndex() ? "> " : "  ") + (i + 1) + ". ";
             for (int f = 0; f < item.FieldCount(); f++)
             {

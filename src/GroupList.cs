@@ -15,23 +15,13 @@ public sealed class GroupList {
         this.groups.Add(group);
     }
 
-    public void Add(ItemGroup group) { AddGroup(group); }
-    public void agm(ItemGroup group) { AddGroup(group); }
-
     public int GetGroupCount() {
         return this.groups.Count;
     }
 
-    public int GroupCount() { return GetGroupCount(); }
-    public int GetCount() { return GetGroupCount(); }
-    public int agm() { return GetGroupCount(); }
-
     public ItemGroup GetGroup(int i) {
         return this.groups[i];
     }
-
-    public ItemGroup GetRow(int i) { return GetGroup(i); }
-    public ItemGroup agm(int i) { return GetGroup(i); }
 
     /// <summary>
     /// Any value is accepted, including one past the end. GetGroup then throws on it.

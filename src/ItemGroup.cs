@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// One card: a named list of rows. Selectable rows share the index space of all rows, so the
-/// selectable names read the same rows as the plain ones.
+/// One card: a named list of rows.
 /// </summary>
 public sealed class ItemGroup
 {
@@ -40,17 +39,10 @@ public sealed class ItemGroup
         return this.items.Count;
     }
 
-    public int GetCount() { return ItemCount(); }
-    public int xy() { return ItemCount(); }
-    public int SelectableCount() { return ItemCount(); }
-
     public NoteRow GetItem(int index)
     {
         return this.items[index];
     }
-
-    public NoteRow xx(int index) { return GetItem(index); }
-    public NoteRow GetSelectableItem(int index) { return GetItem(index); }
 
     /// <summary>
     /// Replaces row index in place; the count stays the same.
@@ -59,9 +51,6 @@ public sealed class ItemGroup
     {
         this.items[index] = item;
     }
-
-    public void xx(NoteRow item, int index) { SetItem(item, index); }
-    public void ReplaceSelectableItem(NoteRow item, int index) { SetItem(item, index); }
 
     /// <summary>
     /// An enabled card plays a sequence round.

@@ -22,7 +22,7 @@ public sealed class LayoutBuilder
 
         // Item counts are re-read on each pass, so each item is checked once, and replaced items
         // are not revisited.
-        for (int x = 0; x < Page.Hand.GroupCount(); x++)
+        for (int x = 0; x < Page.Hand.GetGroupCount(); x++)
         {
             for (int y = 0; y < Page.Hand.GetGroup(x).ItemCount(); y++)
             {
@@ -64,7 +64,7 @@ public sealed class LayoutBuilder
         Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
         Player Page = Popu.ApplyRuleToDocument(blMain.BuildSecondPattern(), 1, 1, Coordinates);
 
-        for (int x = 0; x < Page.Hand.GroupCount(); x++)
+        for (int x = 0; x < Page.Hand.GetGroupCount(); x++)
         {
             for (int y = 0; y < Page.Hand.GetGroup(x).ItemCount(); y++)
             {
@@ -101,7 +101,7 @@ public sealed class LayoutBuilder
         Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
         Player Page = Popu.ApplyRuleToDocument(blMain.BuildThirdPattern(), 1, 1, Coordinates);
 
-        for (int x = 0; x < Page.Hand.GroupCount(); x++)
+        for (int x = 0; x < Page.Hand.GetGroupCount(); x++)
         {
             for (int y = 0; y < Page.Hand.GetGroup(x).ItemCount(); y++)
             {

@@ -46,9 +46,9 @@ public sealed class LayoutBuilder2
         // Items whose first field starts with the matched letter, compared in lower case, are
         // replaced by a copy shifted by -1 that keeps the original formatting. The replacement is
         // made at the same index j, so the counts the loops depend on do not change.
-        for ( int i = 0; i < n.Hand.GroupCount(); ++i )
+        for ( int i = 0; i < n.Hand.GetGroupCount(); ++i )
         {
-            for ( int j = 0; j < n.Hand.GetGroup( i ).SelectableCount(); ++j )
+            for ( int j = 0; j < n.Hand.GetGroup( i ).ItemCount(); ++j )
             {
                 // Substring(0, 1) throws if the symbol text is empty.
                 if ( n.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
@@ -56,7 +56,7 @@ public sealed class LayoutBuilder2
                     NoteRow original = n.Hand.GetGroup( i ).GetItem( j );
                     NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
-                    n.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
+                    n.Hand.GetGroup( i ).SetItem( shifted, j );
                 }
             }
         }
@@ -81,16 +81,16 @@ public sealed class LayoutBuilder2
             1,
             1,
             symbols );
-        for ( int i = 0; i < n.Hand.GroupCount(); ++i )
+        for ( int i = 0; i < n.Hand.GetGroupCount(); ++i )
         {
-            for ( int j = 0; j < n.Hand.GetGroup( i ).SelectableCount(); ++j )
+            for ( int j = 0; j < n.Hand.GetGroup( i ).ItemCount(); ++j )
             {
                 if ( n.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
                 {
                     NoteRow original = n.Hand.GetGroup( i ).GetItem( j );
                     NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
-                    n.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
+                    n.Hand.GetGroup( i ).SetItem( shifted, j );
                 }
             }
         }

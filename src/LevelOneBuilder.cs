@@ -106,7 +106,7 @@ public sealed class LevelOneBuilder {
       group.AddItem(chords);
       // The group is attached only after all twelve sets are in it, so the player never holds a
       // partly built group.
-      player.Hand.Add(group);
+      player.Hand.AddGroup(group);
       return player;
    }
 }

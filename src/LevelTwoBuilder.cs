@@ -100,7 +100,7 @@ public sealed class LevelTwoBuilder {
       // Last of the twelve sets; the count matches level one.
       group.AddItem(chords);
       // The group is attached only once it is complete.
-      player.Hand.Add(group);
+      player.Hand.AddGroup(group);
       return player;
    }
 }

@@ -29,9 +29,9 @@ public sealed class PatternBuilder
         // Items whose first field starts with either of two letters, compared in lower case, are
         // swapped in place for a copy shifted by -1, and the formatting is copied back from the
         // original.
-        for ( int i = 0; i < n2.Hand.GroupCount(); ++i )
+        for ( int i = 0; i < n2.Hand.GetGroupCount(); ++i )
         {
-            for ( int j = 0; j < n2.Hand.GetGroup( i ).SelectableCount(); ++j )
+            for ( int j = 0; j < n2.Hand.GetGroup( i ).ItemCount(); ++j )
             {
                 if ( n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968016 ) ) || 
                     n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
@@ -39,7 +39,7 @@ public sealed class PatternBuilder
                     NoteRow original = n2.Hand.GetGroup( i ).GetItem( j );
                     NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
-                    n2.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
+                    n2.Hand.GetGroup( i ).SetItem( shifted, j );
                 }
             }
         }
@@ -66,9 +66,9 @@ public sealed class PatternBuilder
             2,
             1,
             symbols );
-        for ( int i = 0; i < n2.Hand.GroupCount(); ++i )
+        for ( int i = 0; i < n2.Hand.GetGroupCount(); ++i )
         {
-            for ( int j = 0; j < n2.Hand.GetGroup( i ).SelectableCount(); ++j )
+            for ( int j = 0; j < n2.Hand.GetGroup( i ).ItemCount(); ++j )
             {
                 if ( n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968016 ) ) || 
                     n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
@@ -76,7 +76,7 @@ public sealed class PatternBuilder
                     NoteRow original = n2.Hand.GetGroup( i ).GetItem( j );
                     NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
-                    n2.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
+                    n2.Hand.GetGroup( i ).SetItem( shifted, j );
                 }
             }
         }
@@ -103,9 +103,9 @@ public sealed class PatternBuilder
             2,
             1,
             symbols );
-        for ( int i = 0; i < n2.Hand.GroupCount(); ++i )
+        for ( int i = 0; i < n2.Hand.GetGroupCount(); ++i )
         {
-            for ( int j = 0; j < n2.Hand.GetGroup( i ).SelectableCount(); ++j )
+            for ( int j = 0; j < n2.Hand.GetGroup( i ).ItemCount(); ++j )
             {
                 if ( n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968016 ) ) || 
                     n2.Hand.GetGroup( i ).GetItem( j ).GetField( 0 ).GetSymbolWithOctave().Substring( 0, 1 ).ToLower().Equals( StringTable.Get( -515968239 ) ) )
@@ -113,7 +113,7 @@ public sealed class PatternBuilder
                     NoteRow original = n2.Hand.GetGroup( i ).GetItem( j );
                     NoteRow shifted = matcher.ShiftIndices( original, -1 );
                     matcher.CopyFormatting( shifted, original );
-                    n2.Hand.GetGroup( i ).ReplaceSelectableItem( shifted, j );
+                    n2.Hand.GetGroup( i ).SetItem( shifted, j );
                 }
             }
         }

@@ -73,7 +73,7 @@ public sealed class PatternLibrary
 		group.AddItem(fields);
 		// The group is added to the hand only after all seven options are filled, so the preset is
 		// returned with its group complete.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 
@@ -127,7 +127,7 @@ public sealed class PatternLibrary
 		fields.AddField(new ChordSymbol(StringTable.Get(-515968051), string.Empty, string.Empty));
 		fields.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
 		group.AddItem(fields);
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 
@@ -181,7 +181,7 @@ public sealed class PatternLibrary
 		fields.AddField(new ChordSymbol(StringTable.Get(-515968471), string.Empty, string.Empty));
 		fields.AddField(new ChordSymbol(StringTable.Get(-515968481), string.Empty, string.Empty));
 		group.AddItem(fields);
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

@@ -192,7 +192,7 @@ public sealed class PlayerController
 	/// </summary>
 	public void PlayEntry(int index)
 	{
-		NoteRow batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(index);
+		NoteRow batch = GetCurrentPage().GetCurrentCard().GetItem(index);
 		List<NoteRow> battery = new List<NoteRow>();
 		battery.Add(batch);
 		PlayEntries(battery, 200);
@@ -378,7 +378,7 @@ public sealed class PlayerController
 	{
 		try
 		{
-			NoteRow asDatabatch2 = GetCurrentPage().GetCard(GetCurrentCursor()).GetSelectableItem(selectedIndex);
+			NoteRow asDatabatch2 = GetCurrentPage().GetCard(GetCurrentCursor()).GetItem(selectedIndex);
 			if (asDatabatch2.FieldCount() == 1)
 			{
 				NoteRow databatch = new NoteRow();
@@ -552,7 +552,7 @@ public sealed class PlayerController
 		{
 			return;
 		}
-		NoteRow batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
+		NoteRow batch = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
 		ChordSymbol rawDataInfo = batch.GetField(0);
 		if (rawDataInfo.IsDiminished())
 		{
@@ -620,7 +620,7 @@ public sealed class PlayerController
 		{
 			return;
 		}
-		NoteRow batch = GetCurrentPage().GetCurrentCard().GetSelectableItem(selectedIndex);
+		NoteRow batch = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
 		ChordSymbol rawDataInfo = batch.GetField(0);
 		if (rawDataInfo.IsDiminished())
 		{

@@ -102,7 +102,7 @@ public sealed class PrimaryConfigBuilder
 		row.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
 		group.AddItem(row);
 		// The group is handed to the hand only once all twelve rows are filled.
-		player.Hand.agm(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

@@ -118,7 +118,7 @@ public sealed class PrimaryLayoutBuilder
             lo1.AddItem(lr);
         }
 
-        mvr.Hand.Add(lo1);
+        mvr.Hand.AddGroup(lo1);
 
         return mvr;
     }

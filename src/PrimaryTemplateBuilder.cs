@@ -444,7 +444,7 @@ public sealed class PrimaryTemplateBuilder
 		group.AddItem(row);
 		// The group is added to the hand only after all 63 rows are in it. It is the only group
 		// this template adds.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

@@ -18,20 +18,20 @@ public sealed class Provider09
       new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
     };
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildStatusOne(), -2, -1, _ColumnNameDataArray);
-    for (int index1 = 0; index1 < _DatGri.Hand.agm(); ++index1)
+    for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
-      for (int index2 = 0; index2 < _DatGri.Hand.agm(index1).xy(); ++index2)
+      for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
       {
         // Unlike SortedViewFactory, this test is case sensitive because there is no ToLower. An
         // empty field 0 makes Substring throw.
-        if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
+        if (_DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
         {
-          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.GetGroup(index1).GetItem(index2);
           // The shift here is +1, where SortedViewFactory uses -1. Formatting is copied before the
           // row is replaced in place, which keeps the loop indices valid.
           NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
-          _DatGri.Hand.agm(index1).xx(_RowData2, index2);
+          _DatGri.Hand.GetGroup(index1).SetItem(_RowData2, index2);
         }
       }
     }
@@ -56,16 +56,16 @@ public sealed class Provider09
     };
     // Same steps as CreateFirstGroupView, but on BuildStatusTwo, with id offset 5.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildStatusTwo(), -2, -1, _ColumnNameDataArray);
-    for (int index1 = 0; index1 < _DatGri.Hand.agm(); ++index1)
+    for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
-      for (int index2 = 0; index2 < _DatGri.Hand.agm(index1).xy(); ++index2)
+      for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
       {
-        if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
+        if (_DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
         {
-          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.GetGroup(index1).GetItem(index2);
           NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
-          _DatGri.Hand.agm(index1).xx(_RowData2, index2);
+          _DatGri.Hand.GetGroup(index1).SetItem(_RowData2, index2);
         }
       }
     }
@@ -88,16 +88,16 @@ public sealed class Provider09
     };
     // Same steps as CreateFirstGroupView, but on BuildStatusThree, with id offset 6.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildStatusThree(), -2, -1, _ColumnNameDataArray);
-    for (int index1 = 0; index1 < _DatGri.Hand.agm(); ++index1)
+    for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
-      for (int index2 = 0; index2 < _DatGri.Hand.agm(index1).xy(); ++index2)
+      for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
       {
-        if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
+        if (_DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968231)) || _DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968239)))
         {
-          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.GetGroup(index1).GetItem(index2);
           NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, 1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
-          _DatGri.Hand.agm(index1).xx(_RowData2, index2);
+          _DatGri.Hand.GetGroup(index1).SetItem(_RowData2, index2);
         }
       }
     }

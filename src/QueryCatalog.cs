@@ -250,10 +250,10 @@ public sealed class QueryCatalog : IEngine
       // In this mode, four fixed cells are marked as not rests, when a table is there.
       if (PlayerController.ReverseMode == -1 && QueryCatalog.CachedResult != null)
       {
-        QueryCatalog.CachedResult.GetCard(18).xx(0).GetField(1).isRest = false;
-        QueryCatalog.CachedResult.GetCard(19).xx(1).GetField(1).isRest = false;
-        QueryCatalog.CachedResult.GetCard(20).xx(1).GetField(1).isRest = false;
-        QueryCatalog.CachedResult.GetCard(23).xx(5).GetField(1).isRest = false;
+        QueryCatalog.CachedResult.GetCard(18).GetItem(0).GetField(1).isRest = false;
+        QueryCatalog.CachedResult.GetCard(19).GetItem(1).GetField(1).isRest = false;
+        QueryCatalog.CachedResult.GetCard(20).GetItem(1).GetField(1).isRest = false;
+        QueryCatalog.CachedResult.GetCard(23).GetItem(5).GetField(1).isRest = false;
       }
     }
     else if (QueryCatalog.parentIndex == 1)

@@ -15,15 +15,15 @@ public sealed class ReportBuilder2
         string filterColumn = String.Empty;
         ChordSymbol[] rules = new ChordSymbol[] { new ChordSymbol(sourceForFiltering, filterRule, filterColumn) };
         Player player = matcher.ApplyRuleToDocument(factory.CreatePrimaryDocument(), 2, 1, rules);
-        for (int handIndex = 0; handIndex < player.Hand.agm(); handIndex++)
+        for (int handIndex = 0; handIndex < player.Hand.GetGroupCount(); handIndex++)
         {
-            for (int groupIndex = 0; groupIndex < player.Hand.agm(handIndex).xy(); groupIndex++)
+            for (int groupIndex = 0; groupIndex < player.Hand.GetGroup(handIndex).ItemCount(); groupIndex++)
             {
                 // Only the first character of the first field's symbol is compared, so
                 // Substring(0, 1) throws if that symbol is empty.
-                if (player.Hand.agm(handIndex).xx(groupIndex).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968016)))
+                if (player.Hand.GetGroup(handIndex).GetItem(groupIndex).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.pw(-515968016)))
                 {
-                    NoteRow original = player.Hand.agm(handIndex).xx(groupIndex);
+                    NoteRow original = player.Hand.GetGroup(handIndex).GetItem(groupIndex);
                     // Shifts the group's indices back by one step; the original group is only
                     // read, as the source of the formatting copied next.
                     NoteRow shifted = matcher.ShiftIndices(original, -1);
@@ -31,7 +31,7 @@ public sealed class ReportBuilder2
                     // The shifted copy is written back at the same group index, replacing the
                     // original, so the group count stays the same and the loop never visits a
                     // copy.
-                    player.Hand.agm(handIndex).xx(shifted, groupIndex);
+                    player.Hand.GetGroup(handIndex).SetItem(shifted, groupIndex);
                 }
             }
         }

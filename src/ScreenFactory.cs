@@ -40,23 +40,23 @@ public sealed class ScreenFactory
 			NoteRow item3 = result2.Hand.GetGroup(0).GetItem(1);
 			NoteRow databatch = item2.ShiftIndices(item3, 1);
 			item2.CopyFormatting(databatch, item3);
-			result2.Hand.GetGroup(0).ReplaceSelectableItem(databatch, 1);
+			result2.Hand.GetGroup(0).SetItem(databatch, 1);
 			item3 = result2.Hand.GetGroup(0).GetItem(4);
 			databatch = item2.ShiftIndices(item3, 2);
 			item2.CopyFormatting(databatch, item3);
-			result2.Hand.GetGroup(0).ReplaceSelectableItem(databatch, 4);
+			result2.Hand.GetGroup(0).SetItem(databatch, 4);
 			item3 = result2.Hand.GetGroup(4).GetItem(1);
 			databatch = item2.ShiftIndices(item3, 1);
 			item2.CopyFormatting(databatch, item3);
-			result2.Hand.GetGroup(4).ReplaceSelectableItem(databatch, 1);
+			result2.Hand.GetGroup(4).SetItem(databatch, 1);
 			item3 = result2.Hand.GetGroup(4).GetItem(2);
 			databatch = item2.ShiftIndices(item3, 1);
 			item2.CopyFormatting(databatch, item3);
-			result2.Hand.GetGroup(4).ReplaceSelectableItem(databatch, 2);
+			result2.Hand.GetGroup(4).SetItem(databatch, 2);
 			item3 = result2.Hand.GetGroup(8).GetItem(0);
 			databatch = item2.ShiftIndices(item3, 1);
 			item2.CopyFormatting(databatch, item3);
-			result2.Hand.GetGroup(8).ReplaceSelectableItem(databatch, 0);
+			result2.Hand.GetGroup(8).SetItem(databatch, 0);
 			result2.SetLevel(ItemFactory.CurrentIndex + 6);
 		}
 		result2.SetName(StringTable.Get(-515965821));

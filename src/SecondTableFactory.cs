@@ -87,7 +87,7 @@ public sealed class SecondTableFactory
 		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
 		group.AddItem(row);
 		// The group is added to Hand only once all twelve rows are in place.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

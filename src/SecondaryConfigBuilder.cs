@@ -92,7 +92,7 @@ public sealed class SecondaryConfigBuilder
 		row.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
 		group.AddItem(row);
 		// The group is attached last, after every row is complete.
-		player.Hand.agm(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

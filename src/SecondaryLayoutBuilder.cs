@@ -69,7 +69,7 @@ public sealed class SecondaryLayoutBuilder
             lo1.AddItem(source.GetCard(0).GetItem(headerCount + ctr));
         }
 
-        mvr.Hand.Add(lo1);
+        mvr.Hand.AddGroup(lo1);
 
         return mvr;
     }

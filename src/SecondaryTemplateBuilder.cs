@@ -95,7 +95,7 @@ public sealed class SecondaryTemplateBuilder
 		{
 			group.AddItem(source.GetCard(0).GetItem(headerCount + j));
 		}
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

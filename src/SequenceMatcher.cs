@@ -385,9 +385,9 @@ public sealed class SequenceMatcher
     public Player ApplyRuleToDocumentLimited(Player player, int expectedShift, int steps, ChordSymbol[] prefix, int limit)
     {
         Player retPlayer = new Player(String.Empty, player.GetLevel());
-        for (int i = 0; i < player.Hand.agm(); i++)
+        for (int i = 0; i < player.Hand.GetGroupCount(); i++)
         {
-            ItemGroup sourceGroup = player.Hand.agm(i);
+            ItemGroup sourceGroup = player.Hand.GetGroup(i);
             ItemGroup newGroup = new ItemGroup(sourceGroup.GetName());
             newGroup.sortOrder = sourceGroup.sortOrder;
             newGroup.hint = sourceGroup.hint;
@@ -412,7 +412,7 @@ public sealed class SequenceMatcher
 
                 newGroup.AddItem(newRow);
             }
-            retPlayer.Hand.agm(newGroup);
+            retPlayer.Hand.AddGroup(newGroup);
         }
         return retPlayer;
     }
@@ -423,9 +423,9 @@ public sealed class SequenceMatcher
     public Player ApplyRuleToDocument(Player player, int expectedShift, int steps, ChordSymbol[] prefix)
     {
         Player retPlayer = new Player(String.Empty, player.GetLevel());
-        for (int i = 0; i < player.Hand.agm(); i++)
+        for (int i = 0; i < player.Hand.GetGroupCount(); i++)
         {
-            ItemGroup sourceGroup = player.Hand.agm(i);
+            ItemGroup sourceGroup = player.Hand.GetGroup(i);
             ItemGroup newGroup = new ItemGroup(sourceGroup.GetName());
             newGroup.sortOrder = sourceGroup.sortOrder;
             newGroup.hint = sourceGroup.hint;
@@ -451,7 +451,7 @@ public sealed class SequenceMatcher
 
                 newGroup.AddItem(newRow);
             }
-            retPlayer.Hand.agm(newGroup);
+            retPlayer.Hand.AddGroup(newGroup);
         }
         return retPlayer;
     }

@@ -84,7 +84,7 @@ public sealed class SixthTableFactory
 		row.AddField(new ChordSymbol(StringTable.Get(-515968508), string.Empty, string.Empty));
 		group.AddItem(row);
 		// The group is added to Hand only after it is complete.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

@@ -20,20 +20,20 @@ public sealed class SortedViewFactory
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.ir(), 3, 2, _ColumnNameDataArray);
     // Walks every card and every row in it. A matching row is replaced where it stands, so the row
     // count and the indices never change during the loop.
-    for (int index1 = 0; index1 < _DatGri.Hand.agm(); ++index1)
+    for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
-      for (int index2 = 0; index2 < _DatGri.Hand.agm(index1).xy(); ++index2)
+      for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
       {
         // Only the first character of field 0 is tested, lowercased, against two marker strings.
         // If that field's text is empty, Substring(0, 1) throws.
-        if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
+        if (_DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
         {
-          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.GetGroup(index1).GetItem(index2);
           // The shifted copy gets its formatting from the original row before it replaces that row
           // at the same index. If the order were reversed, the original row would already be gone.
           NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
-          _DatGri.Hand.agm(index1).xx(_RowData2, index2);
+          _DatGri.Hand.GetGroup(index1).SetItem(_RowData2, index2);
         }
       }
     }
@@ -57,16 +57,16 @@ public sealed class SortedViewFactory
     };
     // Same steps as CreateFirstView, but on the it() template, with id offset 113.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.it(), 3, 2, _ColumnNameDataArray);
-    for (int index1 = 0; index1 < _DatGri.Hand.agm(); ++index1)
+    for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
-      for (int index2 = 0; index2 < _DatGri.Hand.agm(index1).xy(); ++index2)
+      for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
       {
-        if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
+        if (_DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
         {
-          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.GetGroup(index1).GetItem(index2);
           NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
-          _DatGri.Hand.agm(index1).xx(_RowData2, index2);
+          _DatGri.Hand.GetGroup(index1).SetItem(_RowData2, index2);
         }
       }
     }
@@ -88,16 +88,16 @@ public sealed class SortedViewFactory
     };
     // Same steps as CreateFirstView, but on the iu() template, with id offset 114.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.iu(), 3, 2, _ColumnNameDataArray);
-    for (int index1 = 0; index1 < _DatGri.Hand.agm(); ++index1)
+    for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
-      for (int index2 = 0; index2 < _DatGri.Hand.agm(index1).xy(); ++index2)
+      for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
       {
-        if (_DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.agm(index1).xx(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
+        if (_DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968034)) || _DatGri.Hand.GetGroup(index1).GetItem(index2).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals(StringTable.pw(-515968016)))
         {
-          NoteRow _RowData1 = _DatGri.Hand.agm(index1).xx(index2);
+          NoteRow _RowData1 = _DatGri.Hand.GetGroup(index1).GetItem(index2);
           NoteRow _RowData2 = _matcher.ShiftIndices(_RowData1, -1);
           _matcher.CopyFormatting(_RowData2, _RowData1);
-          _DatGri.Hand.agm(index1).xx(_RowData2, index2);
+          _DatGri.Hand.GetGroup(index1).SetItem(_RowData2, index2);
         }
       }
     }

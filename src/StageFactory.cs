@@ -1,6 +1,6 @@
 /// <summary>
 /// Builds the practice levels. Every builder returns a new Player with Rank 1 and exactly one
-/// ItemGroup passed to m.Hand.agm. Nothing is cached, so each call creates new Player, ItemGroup
+/// ItemGroup passed to m.Hand.AddGroup. Nothing is cached, so each call creates new Player, ItemGroup
 /// and NoteRow objects; two calls to the same builder never return the same instance.
 /// </summary>
 public sealed class StageFactory
@@ -106,7 +106,7 @@ public sealed class StageFactory
 
         // This is called once per level, after all twelve rows are added. The builder keeps no
         // reference to u; only the returned Player leads to it.
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -190,7 +190,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -270,7 +270,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -353,7 +353,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -433,7 +433,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -514,7 +514,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -594,7 +594,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -674,7 +674,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -754,7 +754,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -834,7 +834,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -915,7 +915,7 @@ public sealed class StageFactory
         v.AddField(new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty));
         u.AddItem(v);
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -1000,7 +1000,7 @@ public sealed class StageFactory
 
         // As in the built-in stages, Hand receives one filled group per level, and only the
         // returned Player leads to it afterwards.
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }
@@ -1058,7 +1058,7 @@ public sealed class StageFactory
         u.AddItem(v);
 
 
-        m.Hand.agm(u);
+        m.Hand.AddGroup(u);
 
         return m;
     }

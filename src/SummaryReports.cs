@@ -18,7 +18,7 @@ public sealed class SummaryReports {
         // Group and item counts are read again on every pass. Replacing an item in place keeps the
         // count the same, so the loop bounds stay valid.
         for (int i = 0; i < player.Hand.GetGroupCount(); i++) {
-            for (int i2 = 0; i2 < player.Hand.GetGroup(i).SelectableCount(); i2++) {
+            for (int i2 = 0; i2 < player.Hand.GetGroup(i).ItemCount(); i2++) {
                 // Only the first character of the first field is compared, in lower case, so a row
                 // matches whatever its case and whatever follows that character. A first field
                 // with an empty symbol would make Substring throw.
@@ -30,7 +30,7 @@ public sealed class SummaryReports {
                     NoteRow shifted = matcher.ShiftIndices(item, -1);
                     matcher.CopyFormatting(shifted, item);
                     // The row goes back at the same index, so the order of the group is kept.
-                    player.Hand.GetGroup(i).ReplaceSelectableItem(shifted, i2);
+                    player.Hand.GetGroup(i).SetItem(shifted, i2);
                 }
             }
         }

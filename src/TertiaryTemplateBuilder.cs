@@ -96,7 +96,7 @@ public sealed class TertiaryTemplateBuilder
 		{
 			group.AddItem(source.GetCard(0).GetItem(headerCount + j));
 		}
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

@@ -85,7 +85,7 @@ public sealed class ThirdTableFactory
 		row.AddField(new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty));
 		group.AddItem(row);
 		// The group is added to Hand after it is fully populated.
-		player.Hand.Add(group);
+		player.Hand.AddGroup(group);
 		return player;
 	}
 }

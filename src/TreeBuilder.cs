@@ -20,23 +20,23 @@ using System;
 		Player source = treeBuilder.BuildIgnoreCaseTree();
 		
 		Player document = matcher.ApplyRuleToDocument(source, 1, 1, ibArray);
-		for (int i = 0; i < document.Hand.GetCount(); i++)
+		for (int i = 0; i < document.Hand.GetGroupCount(); i++)
 		{
-			for (int j = 0; j < document.Hand.GetRow(i).GetCount(); j++)
+			for (int j = 0; j < document.Hand.GetGroup(i).ItemCount(); j++)
 			{
 				// Substring(0, 1) throws ArgumentOutOfRangeException when the first field's symbol
 				// is empty, so every group reaching this loop needs a non-empty first symbol.
 				// ToLower makes "P" match as well.
-				if (document.Hand.GetRow(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
+				if (document.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
 				{
-					NoteRow group = document.Hand.GetRow(i).GetItem(j);
+					NoteRow group = document.Hand.GetGroup(i).GetItem(j);
 					// The shifted group is a separate object, so formatting is copied from the
 					// original before it replaces the group at position j.
 					NoteRow shifted = matcher.ShiftIndices(group, -1);
 					matcher.CopyFormatting(shifted, group);
 					// Replacing in place keeps the row's count unchanged, so the inner loop bound
 					// stays valid and each group is checked once.
-					document.Hand.GetRow(i).SetItem(shifted, j);
+					document.Hand.GetGroup(i).SetItem(shifted, j);
 				}
 			}
 		}
@@ -58,16 +58,16 @@ using System;
 		Player source = treeBuilder.BuildTree();
 		
 		Player document = matcher.ApplyRuleToDocument(source, 1, 1, ibArray);
-		for (int i = 0; i < document.Hand.GetCount(); i++)
+		for (int i = 0; i < document.Hand.GetGroupCount(); i++)
 		{
-			for (int j = 0; j < document.Hand.GetRow(i).GetCount(); j++)
+			for (int j = 0; j < document.Hand.GetGroup(i).ItemCount(); j++)
 			{
-				if (document.Hand.GetRow(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
+				if (document.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
 				{
-					NoteRow group = document.Hand.GetRow(i).GetItem(j);
+					NoteRow group = document.Hand.GetGroup(i).GetItem(j);
 					NoteRow shifted = matcher.ShiftIndices(group, -1);
 					matcher.CopyFormatting(shifted, group);
-					document.Hand.GetRow(i).SetItem(shifted, j);
+					document.Hand.GetGroup(i).SetItem(shifted, j);
 				}
 			}
 		}
@@ -87,16 +87,16 @@ using System;
 		Player source = treeBuilder.BuildSecondaryTree();
 		
 		Player document = matcher.ApplyRuleToDocument(source, 1, 1, ibArray);
-		for (int i = 0; i < document.Hand.GetCount(); i++)
+		for (int i = 0; i < document.Hand.GetGroupCount(); i++)
 		{
-			for (int j = 0; j < document.Hand.GetRow(i).GetCount(); j++)
+			for (int j = 0; j < document.Hand.GetGroup(i).ItemCount(); j++)
 			{
-				if (document.Hand.GetRow(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
+				if (document.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).ToLower().Equals("p"))
 				{
-					NoteRow group = document.Hand.GetRow(i).GetItem(j);
+					NoteRow group = document.Hand.GetGroup(i).GetItem(j);
 					NoteRow shifted = matcher.ShiftIndices(group, -1);
 					matcher.CopyFormatting(shifted, group);
-					document.Hand.GetRow(i).SetItem(shifted, j);
+					document.Hand.GetGroup(i).SetItem(shifted, j);
 				}
 			}
 		}

@@ -524,9 +524,9 @@ public sealed class FilteredTableFactory
 		Player player = matcher.ApplyRuleToDocument(provider.GetFirstDocument(), 2, 1, array);
 		// The bounds are read again on every pass, so the count is taken from the group as it
 		// stands after any earlier replacement.
-		for (int i = 0; i < player.Hand.GroupCount(); i++)
+		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
-			for (int j = 0; j < player.Hand.GetGroup(i).SelectableCount(); j++)
+			for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++)
 			{
 				// Only the first character of the first field is compared, so a chord is matched
 				// by its leading letter, whatever suffix or octave follows. Substring(0, 1) needs
@@ -539,12 +539,12 @@ public sealed class FilteredTableFactory
 					// next line as the source of formatting.
 					NoteRow shifted = matcher.ShiftIndices(row, -1);
 					// Formatting is copied from the original onto the shifted row before the
-					// replacement. Doing it after ReplaceSelectableItem would read from a row no
+					// replacement. Doing it after SetItem would read from a row no
 					// longer in the group.
 					matcher.CopyFormatting(shifted, row);
 					// The shifted row replaces the original at the same index j, so row order and
 					// row count are kept.
-					player.Hand.GetGroup(i).ReplaceSelectableItem(shifted, j);
+					player.Hand.GetGroup(i).SetItem(shifted, j);
 				}
 			}
 		}
@@ -573,16 +573,16 @@ public sealed class FilteredTableFactory
 		array[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
 		array[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(provider.GetSecondDocument(), 2, 1, array);
-		for (int i = 0; i < player.Hand.GroupCount(); i++)
+		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
-			for (int j = 0; j < player.Hand.GetGroup(i).SelectableCount(); j++)
+			for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++)
 			{
 				if (player.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968016)) || player.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968239)))
 				{
 					NoteRow row = player.Hand.GetGroup(i).GetItem(j);
 					NoteRow shifted = matcher.ShiftIndices(row, -1);
 					matcher.CopyFormatting(shifted, row);
-					player.Hand.GetGroup(i).ReplaceSelectableItem(shifted, j);
+					player.Hand.GetGroup(i).SetItem(shifted, j);
 				}
 			}
 		}
@@ -606,16 +606,16 @@ public sealed class FilteredTableFactory
 		array[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
 		array[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(provider.GetThirdDocument(), 2, 1, array);
-		for (int i = 0; i < player.Hand.GroupCount(); i++)
+		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
-			for (int j = 0; j < player.Hand.GetGroup(i).SelectableCount(); j++)
+			for (int j = 0; j < player.Hand.GetGroup(i).ItemCount(); j++)
 			{
 				if (player.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968016)) || player.Hand.GetGroup(i).GetItem(j).GetField(0).GetSymbolWithOctave().Substring(0, 1).Equals(StringTable.Get(-515968239)))
 				{
 					NoteRow row = player.Hand.GetGroup(i).GetItem(j);
 					NoteRow shifted = matcher.ShiftIndices(row, -1);
 					matcher.CopyFormatting(shifted, row);
-					player.Hand.GetGroup(i).ReplaceSelectableItem(shifted, j);
+					player.Hand.GetGroup(i).SetItem(shifted, j);
 				}
 			}
 		}

@@ -512,7 +512,7 @@ public sealed class PrimaryFormBuilder
         // This is the only group added to the form, and it is added only after all its rows are
         // in. The secondary builder reads rows back through GetCard(0) by index, so adding another
         // group before this one would change what it reads.
-        form.Hand.Add(group);
+        form.Hand.AddGroup(group);
         return form;
     }
 }

@@ -222,7 +222,7 @@ public sealed class SecondaryFormBuilder
 
         // The group is added only once it holds the fixed rows, both copied runs and its own rows,
         // in that order.
-        form.Hand.Add(group);
+        form.Hand.AddGroup(group);
         return form;
     }
 }
