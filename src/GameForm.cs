@@ -52,8 +52,8 @@ public sealed class GameForm : Form
         {
             Console.WriteLine(e.Message);
         }
-        this.deck.AddStatusChanged(this.OnRoundWon);
-        this.deck.AddProgressChanged(this.OnRoundLost);
+        this.deck.AddRoundWon(this.OnRoundWon);
+        this.deck.AddRoundLost(this.OnRoundLost);
         this.deck.AddNotificationRaised(this.OnNotification);
         this.nextIndicator = new StepIndicator(10 * CellSize + 10, 0, 120, 120, Color.Gray.ToArgb(), (int)ArgbColors.DarkSlate, (int)ArgbColors.DarkSlate);
         this.rowsCounter = new CounterLabel(10 * CellSize + 10, 130, 120, 60, (int)ArgbColors.DarkSlate, (int)ArgbColors.Black, Color.White.ToArgb(), this.Font, "Rows", 0);
@@ -525,15 +525,15 @@ public sealed class GameForm : Form
         });
     }
 
-    private void OnNotification(string tradeNo, int s, int pos, string info)
+    private void OnNotification(string text, int code, int percent, string info)
     {
         this.OnView(() =>
         {
-            if (s == 18)
+            if (code == 18)
             {
-                this.timeUsed = pos;
+                this.timeUsed = percent;
             }
-            else if (s == 17)
+            else if (code == 17)
             {
                 this.timeUsed = 0;
             }

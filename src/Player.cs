@@ -65,9 +65,9 @@ public sealed class Player
     }
 
     /// <summary>
-    /// This only resets the hand's selected index. The groups in the hand are not removed.
+    /// The groups in the hand are not removed.
     /// </summary>
-    public void ClearHand()
+    public void ResetCurrentIndex()
     {
         this.Hand.ResetSelectedIndex();
     }
@@ -77,10 +77,7 @@ public sealed class Player
         return this.Hand.GetGroup(index);
     }
 
-    /// <summary>
-    /// This only selects the given index, despite the name. Nothing is taken out of the hand.
-    /// </summary>
-    public void RemoveFromHand(int index)
+    public void SetCurrentIndex(int index)
     {
         this.Hand.SetSelectedIndex(index);
     }

@@ -33,9 +33,9 @@ public sealed class PlayerController
 
 	private volatile bool autoPlay;
 
-	private StatusHandler statusChanged;
+	private RoundWonHandler roundWon;
 
-	private ProgressHandler progressChanged;
+	private RoundLostHandler roundLost;
 
 	private NotificationHandler notificationRaised;
 
@@ -69,11 +69,11 @@ public sealed class PlayerController
 
 	private delegate void ActionHandler();
 
-	public delegate void ProgressHandler(string file, int changed);
+	public delegate void RoundLostHandler(string file, int step);
 
-	public delegate void NotificationHandler(string tradeNo, int s, int pos, string info);
+	public delegate void NotificationHandler(string text, int code, int percent, string info);
 
-	public delegate void StatusHandler(string file);
+	public delegate void RoundWonHandler(string file);
 
 	public PlayerController()
 	{
@@ -88,16 +88,16 @@ public sealed class PlayerController
 	/// Only a real switch between the two modes rebuilds the engine and clears the other provider's
 	/// state; setting the mode it already has does nothing.
 	/// </summary>
-	public static void SetMode(Choice asDensity)
+	public static void SetMode(Choice value)
 	{
-		if (asDensity == Choice.Sections && mode == Choice.Catalog)
+		if (value == Choice.Sections && mode == Choice.Catalog)
 		{
 			mode = Choice.Sections;
 			engine = new SectionProvider();
 			QueryCatalog.ResetCache();
 			return;
 		}
-		if (asDensity == Choice.Catalog && mode == Choice.Sections)
+		if (value == Choice.Catalog && mode == Choice.Sections)
 		{
 			mode = Choice.Catalog;
 			engine = new QueryCatalog();
@@ -131,9 +131,9 @@ public sealed class PlayerController
 		return currentIndex;
 	}
 
-	public void SetCurrentIndex(int tableId)
+	public void SetCurrentIndex(int index)
 	{
-		currentIndex = tableId;
+		currentIndex = index;
 	}
 
 	public int GetCurrentCursor()
@@ -143,7 +143,7 @@ public sealed class PlayerController
 
 	public void SetCurrentCursor(int value)
 	{
-		GetCurrentPage().RemoveFromHand(value);
+		GetCurrentPage().SetCurrentIndex(value);
 	}
 
 	/// <summary>
@@ -152,12 +152,12 @@ public sealed class PlayerController
 	/// </summary>
 	public void MoveCursorForward()
 	{
-		int bju = GetCurrentPage().GetCurrentIndex();
-		if (bju < GetCurrentPage().GetHandCount() - 1)
+		int cursor = GetCurrentPage().GetCurrentIndex();
+		if (cursor < GetCurrentPage().GetHandCount() - 1)
 		{
-			bju++;
+			cursor++;
 		}
-		GetCurrentPage().RemoveFromHand(bju);
+		GetCurrentPage().SetCurrentIndex(cursor);
 	}
 
 	/// <summary>
@@ -165,12 +165,12 @@ public sealed class PlayerController
 	/// </summary>
 	public void MoveCursorBack()
 	{
-		int bju = GetCurrentPage().GetCurrentIndex();
-		if (bju > 0)
+		int cursor = GetCurrentPage().GetCurrentIndex();
+		if (cursor > 0)
 		{
-			bju--;
+			cursor--;
 		}
-		GetCurrentPage().RemoveFromHand(bju);
+		GetCurrentPage().SetCurrentIndex(cursor);
 	}
 
 	public static void StartDevice()
@@ -188,45 +188,45 @@ public sealed class PlayerController
 		device.Dispose();
 	}
 	/// <summary>
-	/// Play one card.
+	/// Plays one row of the current card.
 	/// </summary>
 	public void PlayEntry(int index)
 	{
-		NoteRow batch = GetCurrentPage().GetCurrentCard().GetItem(index);
-		List<NoteRow> battery = new List<NoteRow>();
-		battery.Add(batch);
-		PlayEntries(battery, 200);
+		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(index);
+		List<NoteRow> rows = new List<NoteRow>();
+		rows.Add(row);
+		PlayEntries(rows, 200);
 	}
 	/// <summary>
-	/// Play one batch.
+	/// Plays the rows in turn.
 	/// </summary>
-	/// <param name="batchs">card data</param>
-	/// <param name="timer">time per one card.</param>
-	public void PlayEntries(List<NoteRow> batchs, int timer)
+	/// <param name="rows">the rows to play</param>
+	/// <param name="timer">the pause after each row, in ms</param>
+	public void PlayEntries(List<NoteRow> rows, int timer)
 	{
 		// Any failure while playing is written to the console and swallowed, so the caller never
 		// sees a playback error and the rest of the batch is skipped.
 		try
 		{
-			for (int i = 0; i < batchs.Count; i++)
+			for (int i = 0; i < rows.Count; i++)
 			{
-				NoteRow battery = batchs[i];
+				NoteRow row = rows[i];
 				// With ReverseMode set to -1 each item is reversed before it is played; any other
 				// value plays it as stored.
 				if (ReverseMode == -1)
 				{
-					battery = NodeHelpers.ReverseNode(battery);
+					row = NodeHelpers.ReverseNode(row);
 				}
-				device.PlayNotes(battery);
+				device.PlayNotes(row);
 				Thread.Sleep(timer);
 				// Each item's notes are silenced after the wait so the next one does not overlap
 				// it.
 				device.SilenceLastNote();
 			}
 		}
-		catch (Exception asE)
+		catch (Exception e)
 		{
-			Console.WriteLine(StringTable.Get(-515982474) + asE.Message);
+			Console.WriteLine(StringTable.Get(-515982474) + e.Message);
 		}
 	}
 
@@ -346,27 +346,27 @@ public sealed class PlayerController
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	public void AddStatusChanged(StatusHandler listener)
+	public void AddRoundWon(RoundWonHandler listener)
 	{
-		statusChanged = (StatusHandler)Delegate.Combine(statusChanged, listener);
+		roundWon = (RoundWonHandler)Delegate.Combine(roundWon, listener);
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	public void RemoveStatusChanged(StatusHandler listener)
+	public void RemoveRoundWon(RoundWonHandler listener)
 	{
-		statusChanged = (StatusHandler)Delegate.Remove(statusChanged, listener);
+		roundWon = (RoundWonHandler)Delegate.Remove(roundWon, listener);
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	public void AddProgressChanged(ProgressHandler listener)
+	public void AddRoundLost(RoundLostHandler listener)
 	{
-		progressChanged = (ProgressHandler)Delegate.Combine(progressChanged, listener);
+		roundLost = (RoundLostHandler)Delegate.Combine(roundLost, listener);
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	public void RemoveProgressChanged(ProgressHandler listener)
+	public void RemoveRoundLost(RoundLostHandler listener)
 	{
-		progressChanged = (ProgressHandler)Delegate.Remove(progressChanged, listener);
+		roundLost = (RoundLostHandler)Delegate.Remove(roundLost, listener);
 	}
 
 	/// <summary>
@@ -378,104 +378,104 @@ public sealed class PlayerController
 	{
 		try
 		{
-			NoteRow asDatabatch2 = GetCurrentPage().GetCard(GetCurrentCursor()).GetItem(selectedIndex);
-			if (asDatabatch2.FieldCount() == 1)
+			NoteRow selected = GetCurrentPage().GetCard(GetCurrentCursor()).GetItem(selectedIndex);
+			if (selected.FieldCount() == 1)
 			{
-				NoteRow databatch = new NoteRow();
-				if (asDatabatch2.FooterCount() > 0)
+				NoteRow answer = new NoteRow();
+				if (selected.FooterCount() > 0)
 				{
-					for (int j = 0; j < asDatabatch2.FooterCount(); j++)
+					for (int j = 0; j < selected.FooterCount(); j++)
 					{
-						databatch.AddFooter(asDatabatch2.GetFooter(j));
+						answer.AddFooter(selected.GetFooter(j));
 					}
 				}
-				ChordSymbol rawDataInfo = asDatabatch2.GetField(0);
-				string text = rawDataInfo.GetSymbolWithOctave();
-				if (asDatabatch2.FooterCount() > 0)
+				ChordSymbol note = selected.GetField(0);
+				string text = note.GetSymbolWithOctave();
+				if (selected.FooterCount() > 0)
 				{
 					// Only a plain natural note takes a suffix; a rest or a note already carrying
 					// an accidental keeps its own notation.
-					if (!rawDataInfo.isRest && !rawDataInfo.IsSharp() && !rawDataInfo.IsDoubleSharp() && !rawDataInfo.IsFlat() && !rawDataInfo.IsDiminished())
+					if (!note.isRest && !note.IsSharp() && !note.IsDoubleSharp() && !note.IsFlat() && !note.IsDiminished())
 					{
-						int num = 0;
+						int direction = 0;
 						// Looks for a footer that lies one semitone away from the note (a sharp
 						// footer one below, any other one above, in pitch class mod 12) to learn
 						// which way the accidental already leans: 1 for sharp, -1 for flat, 0 for
 						// none.
-						for (int k = 0; k < asDatabatch2.FooterCount(); k++)
+						for (int k = 0; k < selected.FooterCount(); k++)
 						{
 							// Example: a sharp footer at semitone 61 becomes 60, matching a note
-							// at 72 since both are 0 mod 12, so num becomes 1.
-							int num2 = asDatabatch2.GetFooter(k).GetSemitone();
-							if (asDatabatch2.GetFooter(k).IsSharp())
+							// at 72 since both are 0 mod 12, so direction becomes 1.
+							int footerPitch = selected.GetFooter(k).GetSemitone();
+							if (selected.GetFooter(k).IsSharp())
 							{
-								num2--;
+								footerPitch--;
 							}
 							else
 							{
-								num2++;
+								footerPitch++;
 							}
-							if (num2 % 12 == rawDataInfo.GetSemitone() % 12)
+							if (footerPitch % 12 == note.GetSemitone() % 12)
 							{
-								if (asDatabatch2.GetFooter(k).IsSharp())
+								if (selected.GetFooter(k).IsSharp())
 								{
-									num = 1;
+									direction = 1;
 									break;
 								}
-								if (!asDatabatch2.GetFooter(k).IsFlat())
+								if (!selected.GetFooter(k).IsFlat())
 								{
 									break;
 								}
-								num = -1;
+								direction = -1;
 								break;
 							}
 						}
-						if (num != 0)
+						if (direction != 0)
 						{
 							// hintLevel runs from -2 to 2; the suffix added depends on both
-							// hintLevel and num, so the same level can yield a different text when
+							// hintLevel and direction, so the same level can yield a different text when
 							// a footer already shifts the note.
 							if (hintLevel == 0)
 							{
-								if (num == 1)
+								if (direction == 1)
 								{
 									text += StringTable.Get(-515976063);
 								}
-								else if (num == -1)
+								else if (direction == -1)
 								{
 									text += StringTable.Get(-515968752);
 								}
 							}
 							else if (hintLevel == 1)
 							{
-								if (num == 1)
+								if (direction == 1)
 								{
 									text += StringTable.Get(-515983896);
 								}
-								else if (num == -1)
+								else if (direction == -1)
 								{
 									text += StringTable.Get(-515983912);
 								}
 							}
 							else if (hintLevel == 2)
 							{
-								if (num == -1)
+								if (direction == -1)
 								{
 									text += StringTable.Get(-515976063);
 								}
 							}
 							else if (hintLevel == -1)
 							{
-								if (num == -1)
+								if (direction == -1)
 								{
 									text += StringTable.Get(-515983904);
 								}
-								else if (num == 1)
+								else if (direction == 1)
 								{
 									text += StringTable.Get(-515983912);
 								}
 							}
-							else if (hintLevel == -2 && num == 1)
+							else if (hintLevel == -2 && direction == 1)
 							{
 								text += StringTable.Get(-515968752);
 							}
@@ -499,10 +499,10 @@ public sealed class PlayerController
 					}
 					else
 					{
-						text = rawDataInfo.GetNotation();
+						text = note.GetNotation();
 					}
 				}
-				else if (!rawDataInfo.isRest && !rawDataInfo.IsSharp() && !rawDataInfo.IsDoubleSharp() && !rawDataInfo.IsFlat() && !rawDataInfo.IsDiminished())
+				else if (!note.isRest && !note.IsSharp() && !note.IsDoubleSharp() && !note.IsFlat() && !note.IsDiminished())
 				{
 					if (hintLevel == 1)
 					{
@@ -523,13 +523,13 @@ public sealed class PlayerController
 				}
 				else
 				{
-					text = rawDataInfo.GetNotation();
+					text = note.GetNotation();
 				}
-				ChordSymbol aOldChange = new ChordSymbol(text, string.Empty, string.Empty);
-				databatch.AddField(aOldChange);
-				return databatch;
+				ChordSymbol answerNote = new ChordSymbol(text, string.Empty, string.Empty);
+				answer.AddField(answerNote);
+				return answer;
 			}
-			return asDatabatch2;
+			return selected;
 		}
 		catch (Exception)
 		{
@@ -552,44 +552,44 @@ public sealed class PlayerController
 		{
 			return;
 		}
-		NoteRow batch = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
-		ChordSymbol rawDataInfo = batch.GetField(0);
-		if (rawDataInfo.IsDiminished())
+		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
+		ChordSymbol note = row.GetField(0);
+		if (note.IsDiminished())
 		{
 			if (hintLevel < 2)
 			{
 				hintLevel++;
 			}
 		}
-		else if (rawDataInfo.IsFlat())
+		else if (note.IsFlat())
 		{
 			if (hintLevel < 2)
 			{
 				hintLevel++;
 			}
 		}
-		else if (rawDataInfo.IsSharp())
+		else if (note.IsSharp())
 		{
 			if (hintLevel < 1)
 			{
 				hintLevel++;
 			}
 		}
-		else if (rawDataInfo.IsDoubleSharp())
+		else if (note.IsDoubleSharp())
 		{
 			if (hintLevel < 0)
 			{
 				hintLevel++;
 			}
 		}
-		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == 1)
+		else if (NodeHelpers.GetNoteDirection(row, note) == 1)
 		{
 			if (hintLevel < 1)
 			{
 				hintLevel++;
 			}
 		}
-		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == -1)
+		else if (NodeHelpers.GetNoteDirection(row, note) == -1)
 		{
 			if (hintLevel < 2)
 			{
@@ -620,44 +620,44 @@ public sealed class PlayerController
 		{
 			return;
 		}
-		NoteRow batch = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
-		ChordSymbol rawDataInfo = batch.GetField(0);
-		if (rawDataInfo.IsDiminished())
+		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
+		ChordSymbol note = row.GetField(0);
+		if (note.IsDiminished())
 		{
 			if (hintLevel > 0)
 			{
 				hintLevel--;
 			}
 		}
-		else if (rawDataInfo.IsFlat())
+		else if (note.IsFlat())
 		{
 			if (hintLevel > -1)
 			{
 				hintLevel--;
 			}
 		}
-		else if (rawDataInfo.IsSharp())
+		else if (note.IsSharp())
 		{
 			if (hintLevel > -2)
 			{
 				hintLevel--;
 			}
 		}
-		else if (rawDataInfo.IsDoubleSharp())
+		else if (note.IsDoubleSharp())
 		{
 			if (hintLevel > -2)
 			{
 				hintLevel--;
 			}
 		}
-		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == 1)
+		else if (NodeHelpers.GetNoteDirection(row, note) == 1)
 		{
 			if (hintLevel > -2)
 			{
 				hintLevel--;
 			}
 		}
-		else if (NodeHelpers.GetNoteDirection(batch, rawDataInfo) == -1)
+		else if (NodeHelpers.GetNoteDirection(row, note) == -1)
 		{
 			if (hintLevel > -1)
 			{
@@ -699,25 +699,24 @@ public sealed class PlayerController
 	/// </summary>
 	public bool ProcessTurn()
 	{
-		object obj;
-		Monitor.Enter(obj = turnLock);
+		Monitor.Enter(turnLock);
 		try
 		{
 			if (!started)
 			{
-				Choice asDensity = GetMode();
-				ItemGroup asSingleTradeOfBatchs3 = GetCurrentPage().GetCurrentCard();
+				Choice currentMode = GetMode();
+				ItemGroup card = GetCurrentPage().GetCurrentCard();
 				// An enabled card always gives a sequence round and a highlighted one a timed
 				// round, before the mode is consulted.
-				if (asSingleTradeOfBatchs3.IsEnabled())
+				if (card.IsEnabled())
 				{
-					StartSequenceRound(asSingleTradeOfBatchs3);
+					StartSequenceRound(card);
 				}
-				else if (asSingleTradeOfBatchs3.IsHighlighted())
+				else if (card.IsHighlighted())
 				{
-					StartTimedRound(asSingleTradeOfBatchs3);
+					StartTimedRound(card);
 				}
-				else if (asDensity == Choice.Sections)
+				else if (currentMode == Choice.Sections)
 				{
 					if (SectionProvider.GetSelection() == 1)
 					{
@@ -731,10 +730,10 @@ public sealed class PlayerController
 						// Sequence rounds from selection 0 need exactly one answer; requiredCount
 						// stays 1 for later rounds until it is set again.
 						requiredCount = 1;
-						StartSequenceRound(asSingleTradeOfBatchs3);
+						StartSequenceRound(card);
 					}
 				}
-				else if (asDensity == Choice.Catalog)
+				else if (currentMode == Choice.Catalog)
 				{
 					if (QueryCatalog.GetCategoryIndex() == 1)
 					{
@@ -744,13 +743,13 @@ public sealed class PlayerController
 						}
 						else if (QueryCatalog.GetParentIndex() == 2)
 						{
-							StartChordRound(asSingleTradeOfBatchs3);
+							StartChordRound(card);
 						}
 					}
 					else if (QueryCatalog.GetCategoryIndex() == 0)
 					{
 						requiredCount = 1;
-						StartSequenceRound(asSingleTradeOfBatchs3);
+						StartSequenceRound(card);
 					}
 				}
 				if (started)
@@ -764,21 +763,21 @@ public sealed class PlayerController
 		}
 		finally
 		{
-			Monitor.Exit(obj);
+			Monitor.Exit(turnLock);
 		}
 	}
 
 	private void StartPairRound()
 	{
-		TileSelector pokerGrade = new TileSelector(1);
-		List<NoteRow> batchs = pokerGrade.PickPair();
+		TileSelector picker = new TileSelector(1);
+		List<NoteRow> pair = picker.PickPair();
 		complete = false;
 		hintLevel = 0;
 		finishing = false;
 		completedEntries.Clear();
 		activeEntries.Clear();
-		NodeHelpers.CopyNodes(batchs, activeEntries);
-		Console.WriteLine(batchs[0].GetField(0).GetNotation() + StringTable.Get(-515982517) + batchs[1].GetField(0).GetNotation());
+		NodeHelpers.CopyNodes(pair, activeEntries);
+		Console.WriteLine(pair[0].GetField(0).GetNotation() + StringTable.Get(-515982517) + pair[1].GetField(0).GetNotation());
 		if (notificationRaised != null)
 		{
 			notificationRaised(string.Empty, 10, -1, string.Empty);
@@ -787,22 +786,22 @@ public sealed class PlayerController
 		started = true;
 	}
 
-	private void StartChordRound(ItemGroup asTradeOfBatchs1)
+	private void StartChordRound(ItemGroup card)
 	{
-		NoteRow databatch = null;
-		int single = NodeHelpers.PickRandomStartNode(asTradeOfBatchs1);
-		if (single == -1)
+		NoteRow chord = null;
+		int index = NodeHelpers.PickRandomStartNode(card);
+		if (index == -1)
 		{
 			return;
 		}
-		databatch = asTradeOfBatchs1.GetItem(single);
+		chord = card.GetItem(index);
 		List<NoteRow> list = new List<NoteRow>();
-		for (int i = 0; i < databatch.FieldCount(); i++)
+		for (int i = 0; i < chord.FieldCount(); i++)
 		{
-			NoteRow databatch2 = new NoteRow();
-			databatch2.AddField(databatch.GetField(i));
-			NodeHelpers.CopyChildren(databatch, databatch2);
-			list.Add(databatch2);
+			NoteRow noteRow = new NoteRow();
+			noteRow.AddField(chord.GetField(i));
+			NodeHelpers.CopyChildren(chord, noteRow);
+			list.Add(noteRow);
 		}
 		// A chord identical to the current round is dropped and no round starts, so ProcessTurn
 		// returns false and the caller may retry.
@@ -832,14 +831,14 @@ public sealed class PlayerController
 
 	private void StartReferenceRound()
 	{
-		TileSelector pokerGrade = new TileSelector(0);
-		List<NoteRow> batchs = pokerGrade.PickPair();
+		TileSelector picker = new TileSelector(0);
+		List<NoteRow> pair = picker.PickPair();
 		complete = false;
 		hintLevel = 0;
 		finishing = false;
 		completedEntries.Clear();
 		activeEntries.Clear();
-		NodeHelpers.CopyNodes(batchs, activeEntries);
+		NodeHelpers.CopyNodes(pair, activeEntries);
 		// The first of the pair is given as the reference, so only the second has to be answered.
 		completedEntries.Add(activeEntries[0]);
 		Console.WriteLine(activeEntries[0].GetField(0).GetNotation() + StringTable.Get(-515982517) + activeEntries[1].GetField(0).GetNotation());
@@ -851,47 +850,47 @@ public sealed class PlayerController
 		started = true;
 	}
 
-	private void StartSequenceRound(ItemGroup asTradeOfBatchs2)
+	private void StartSequenceRound(ItemGroup card)
 	{
 		List<NoteRow> data = new List<NoteRow>();
-		int num = 0;
+		int draws = 0;
 		int required = requiredCount;
 		// Draws items until requiredCount are collected; after 10000 draws, or if no item can be
 		// drawn, it gives up without starting a round.
 		while (data.Count < required)
 		{
-			num++;
-			if (num > 10000)
+			draws++;
+			if (draws > 10000)
 			{
 				return;
 			}
-			int num2 = NodeHelpers.PickRandomStartNode(asTradeOfBatchs2);
-			if (num2 == -1)
+			int index = NodeHelpers.PickRandomStartNode(card);
+			if (index == -1)
 			{
 				return;
 			}
-			NoteRow databatch = asTradeOfBatchs2.GetItem(num2);
+			NoteRow row = card.GetItem(index);
 			if (data.Count > 0)
 			{
 				// Repeats are skipped while the card still has unused items, and the same item
 				// twice in a row is always skipped.
-				if ((NodeHelpers.ContainsEquivalentNode(databatch, data) && data.Count < asTradeOfBatchs2.ItemCount()) || NodeHelpers.AreNodesEqual(data[data.Count - 1], databatch))
+				if ((NodeHelpers.ContainsEquivalentNode(row, data) && data.Count < card.ItemCount()) || NodeHelpers.AreNodesEqual(data[data.Count - 1], row))
 				{
 					continue;
 				}
-				if (databatch.FieldCount() == 1 && data[data.Count - 1].FieldCount() == 1)
+				if (row.FieldCount() == 1 && data[data.Count - 1].FieldCount() == 1)
 				{
-					ChordSymbol rawDataInfo = databatch.GetField(0);
-					ChordSymbol rawDataInfo2 = data[data.Count - 1].GetField(0);
+					ChordSymbol note = row.GetField(0);
+					ChordSymbol previousNote = data[data.Count - 1].GetField(0);
 					// Consecutive single notes more than 13 semitones apart are redrawn, so each
 					// step stays within about an octave.
-					if (Math.Abs(rawDataInfo.GetSemitone() - rawDataInfo2.GetSemitone()) > 13)
+					if (Math.Abs(note.GetSemitone() - previousNote.GetSemitone()) > 13)
 					{
 						continue;
 					}
 				}
 			}
-			data.Add(databatch);
+			data.Add(row);
 		}
 		// A sequence equal to the current one is dropped so the learner does not hear the same
 		// round twice.
@@ -918,29 +917,29 @@ public sealed class PlayerController
 		started = true;
 	}
 
-	private void StartTimedRound(ItemGroup asTradeOfBatchs5)
+	private void StartTimedRound(ItemGroup card)
 	{
-		NoteRow databatch = null;
-		int single = -1;
-		bool flag = false;
-		int num;
+		NoteRow row = null;
+		int index = -1;
+		bool found = false;
+		int attempts;
 		// Up to 1000 draws to find an item not in the current round; if none is found the round
 		// does not start.
-		for (num = 0; num < 1000; num++)
+		for (attempts = 0; attempts < 1000; attempts++)
 		{
-			single = NodeHelpers.PickRandomStartNode(asTradeOfBatchs5);
-			if (single == -1)
+			index = NodeHelpers.PickRandomStartNode(card);
+			if (index == -1)
 			{
 				break;
 			}
-			databatch = asTradeOfBatchs5.GetItem(single);
-			if (activeEntries.Count == 0 || !NodeHelpers.ContainsEquivalentNode(databatch, activeEntries))
+			row = card.GetItem(index);
+			if (activeEntries.Count == 0 || !NodeHelpers.ContainsEquivalentNode(row, activeEntries))
 			{
-				flag = true;
+				found = true;
 				break;
 			}
 		}
-		if (!flag)
+		if (!found)
 		{
 			return;
 		}
@@ -953,7 +952,7 @@ public sealed class PlayerController
 		activeEntries.Clear();
 		completedEntries.Clear();
 		List<NoteRow> list = new List<NoteRow>();
-		list.Add(databatch);
+		list.Add(row);
 		NodeHelpers.CopyNodes(list, activeEntries);
 		if (notificationRaised != null)
 		{
@@ -961,21 +960,21 @@ public sealed class PlayerController
 		}
 		PlayEntries(activeEntries, 1000 / device.tempo);
 		// Blocks the caller until the answer arrives, the round stops, or time runs out.
-		WaitForAnswer(asTradeOfBatchs5);
+		WaitForAnswer(card);
 	}
 
-	private void WaitForAnswer(ItemGroup asTradeOfBatchs2)
+	private void WaitForAnswer(ItemGroup card)
 	{
-		int bcc = device.tempo;
-		int @class = asTradeOfBatchs2.ItemCount();
+		int tempo = device.tempo;
+		int itemCount = card.ItemCount();
 		// Time limit in ms is 1200 + items × 500 / tempo; 8 items at tempo 4 give 1200 + 1000 =
 		// 2200 ms.
-		int num = 1200 + @class * 500 / bcc;
+		int limit = 1200 + itemCount * 500 / tempo;
 		DateTime now = DateTime.Now;
 		while (true)
 		{
 			double totalMilliseconds = (DateTime.Now - now).TotalMilliseconds;
-			if (totalMilliseconds >= (double)num)
+			if (totalMilliseconds >= limit)
 			{
 				break;
 			}
@@ -983,7 +982,7 @@ public sealed class PlayerController
 			{
 				// Progress is sent asynchronously as a percent of the limit, so the 5 ms loop is
 				// not slowed by listeners.
-				notificationRaised.BeginInvoke(string.Empty, 18, (int)totalMilliseconds * 100 / num, string.Empty, null, null);
+				notificationRaised.BeginInvoke(string.Empty, 18, (int)totalMilliseconds * 100 / limit, string.Empty, null, null);
 			}
 			if (complete || !IsStarted() || stopRequested)
 			{
@@ -1047,8 +1046,7 @@ public sealed class PlayerController
 	/// </summary>
 	private void HandleSuccess(int s)
 	{
-		object obj;
-		Monitor.Enter(obj = finishLock);
+		Monitor.Enter(finishLock);
 		try
 		{
 			if (finishing)
@@ -1059,10 +1057,9 @@ public sealed class PlayerController
 		}
 		finally
 		{
-			Monitor.Exit(obj);
+			Monitor.Exit(finishLock);
 		}
-		object obj2;
-		Monitor.Enter(obj2 = resultLock);
+		Monitor.Enter(resultLock);
 		try
 		{
 			// A round already stopped is not counted twice.
@@ -1074,15 +1071,15 @@ public sealed class PlayerController
 			Thread.Sleep(100);
 			completedEntries.Clear();
 			started = false;
-			if (statusChanged != null)
+			if (roundWon != null)
 			{
-				statusChanged(string.Empty);
+				roundWon(string.Empty);
 			}
 			this.finishing = false;
 		}
 		finally
 		{
-			Monitor.Exit(obj2);
+			Monitor.Exit(resultLock);
 		}
 		if (notificationRaised != null)
 		{
@@ -1092,8 +1089,7 @@ public sealed class PlayerController
 
 	private void HandleFailure(int s)
 	{
-		object obj;
-		Monitor.Enter(obj = finishLock);
+		Monitor.Enter(finishLock);
 		try
 		{
 			if (finishing)
@@ -1104,10 +1100,9 @@ public sealed class PlayerController
 		}
 		finally
 		{
-			Monitor.Exit(obj);
+			Monitor.Exit(finishLock);
 		}
-		object obj2;
-		Monitor.Enter(obj2 = resultLock);
+		Monitor.Enter(resultLock);
 		try
 		{
 			if (!started)
@@ -1116,21 +1111,21 @@ public sealed class PlayerController
 			}
 			this.restartCount++;
 			Thread.Sleep(100);
-			if (progressChanged != null)
+			if (roundLost != null)
 			{
-				progressChanged(string.Empty, 0);
+				roundLost(string.Empty, 0);
 			}
 			completedEntries.Clear();
 			started = false;
-			if (progressChanged != null)
+			if (roundLost != null)
 			{
-				progressChanged(string.Empty, 1);
+				roundLost(string.Empty, 1);
 			}
 			this.finishing = false;
 		}
 		finally
 		{
-			Monitor.Exit(obj2);
+			Monitor.Exit(resultLock);
 		}
 		if (notificationRaised != null)
 		{
@@ -1143,8 +1138,8 @@ public sealed class PlayerController
 		return device.tempo;
 	}
 
-	public void SetDeviceRate(int delayTime)
+	public void SetDeviceRate(int tempo)
 	{
-		device.tempo = delayTime;
+		device.tempo = tempo;
 	}
 }

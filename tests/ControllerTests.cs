@@ -25,8 +25,8 @@ public class ControllerTests
         Player page = Notes.HandIn(Notes.Row("c1", "c2"), Notes.Row("c2", "c3"));
         PlayerController deck = Deck();
         int right = 0, wrong = 0, steps = 0;
-        deck.AddStatusChanged(file => right++);
-        deck.AddProgressChanged((file, step) => { steps++; if (step == 1) wrong++; });
+        deck.AddRoundWon(file => right++);
+        deck.AddRoundLost((file, step) => { steps++; if (step == 1) wrong++; });
 
         StartRound(deck);
         int asked = NodeHelpers.AreNodesEqual(deck.GetActiveEntries()[0], page.GetCard(0).GetItem(0)) ? 0 : 1;
