@@ -769,7 +769,7 @@ public sealed class PlayerController
 
 	private void StartPairRound()
 	{
-		TileSelector picker = new TileSelector(1);
+		IntervalPicker picker = new IntervalPicker(1);
 		List<NoteRow> pair = picker.PickPair();
 		complete = false;
 		hintLevel = 0;
@@ -831,7 +831,7 @@ public sealed class PlayerController
 
 	private void StartReferenceRound()
 	{
-		TileSelector picker = new TileSelector(0);
+		IntervalPicker picker = new IntervalPicker(0);
 		List<NoteRow> pair = picker.PickPair();
 		complete = false;
 		hintLevel = 0;

@@ -316,64 +316,64 @@ public sealed class QueryCatalog : IEngine
         else if (QueryCatalog.categoryIndex == 1)
         {
           // Indices 0 to 3 use the compact builder and 4 to 7 the full builder. Each sets an id
-          // from StageFactory.BaseId + 1 to + 8 and updates TileSelector's static mode and variant
+          // from StageFactory.BaseId + 1 to + 8 and updates IntervalPicker's static mode and variant
           // as a side effect.
           if (_Index == 0)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967354), StringTable.pw(-515965396));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 1);
-            TileSelector.SetMode(1);
-            TileSelector.SetVariant(0);
+            IntervalPicker.SetMode(1);
+            IntervalPicker.SetVariant(0);
           }
           else if (_Index == 1)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967259), StringTable.pw(-515965428));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 2);
-            TileSelector.SetMode(2);
-            TileSelector.SetVariant(0);
+            IntervalPicker.SetMode(2);
+            IntervalPicker.SetVariant(0);
           }
           else if (_Index == 2)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967292), StringTable.pw(-515965332));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 3);
-            TileSelector.SetMode(3);
-            TileSelector.SetVariant(0);
+            IntervalPicker.SetMode(3);
+            IntervalPicker.SetVariant(0);
           }
           else if (_Index == 3)
           {
             // For this entry and index 7, the same string is passed as both arguments.
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967717), StringTable.pw(-515967717));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 4);
-            TileSelector.SetMode(0);
-            TileSelector.SetVariant(0);
+            IntervalPicker.SetMode(0);
+            IntervalPicker.SetVariant(0);
           }
           else if (_Index == 4)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967621), StringTable.pw(-515965364));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 5);
-            TileSelector.SetMode(1);
-            TileSelector.SetVariant(1);
+            IntervalPicker.SetMode(1);
+            IntervalPicker.SetVariant(1);
           }
           else if (_Index == 5)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967644), StringTable.pw(-515965266));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 6);
-            TileSelector.SetMode(2);
-            TileSelector.SetVariant(1);
+            IntervalPicker.SetMode(2);
+            IntervalPicker.SetVariant(1);
           }
           else if (_Index == 6)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967675), StringTable.pw(-515965304));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 7);
-            TileSelector.SetMode(3);
-            TileSelector.SetVariant(1);
+            IntervalPicker.SetMode(3);
+            IntervalPicker.SetVariant(1);
           }
           else if (_Index == 7)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967578), StringTable.pw(-515967578));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 8);
-            TileSelector.SetMode(0);
-            TileSelector.SetVariant(1);
+            IntervalPicker.SetMode(0);
+            IntervalPicker.SetVariant(1);
           }
         }
       }

@@ -349,8 +349,8 @@ public sealed class SectionProvider : IEngine
             {
                 return currentSection;
             }
-            // Each branch also sets TileSelector mode and variant, so changing the section here
-            // changes shared TileSelector state as a side effect.
+            // Each branch also sets IntervalPicker mode and variant, so changing the section here
+            // changes shared IntervalPicker state as a side effect.
             try
             {
                 if (requestBuilder == null)
@@ -358,7 +358,7 @@ public sealed class SectionProvider : IEngine
                     requestBuilder = new StageFactory();
                 }
 
-                // Indexes 0 to 3 use secondary builds with TileSelector variant 0, 4 to 7 primary
+                // Indexes 0 to 3 use secondary builds with IntervalPicker variant 0, 4 to 7 primary
                 // builds with variant 1; modes run 1, 2, 3, 0 in both halves.
                 if (idx == 0)
                 {
@@ -366,57 +366,57 @@ public sealed class SectionProvider : IEngine
                     // Levels run BaseId + 1 to BaseId + 8 for idx 0 to 7, so idx 5 gets BaseId +
                     // 6.
                     currentSection.SetLevel(StageFactory.BaseId + 1);
-                    TileSelector.SetMode(1);
-                    TileSelector.SetVariant(0);
+                    IntervalPicker.SetMode(1);
+                    IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 1)
                 {
                     currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967259), StringTable.Get(-515965428));
                     currentSection.SetLevel(StageFactory.BaseId + 2);
-                    TileSelector.SetMode(2);
-                    TileSelector.SetVariant(0);
+                    IntervalPicker.SetMode(2);
+                    IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 2)
                 {
                     currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967292), StringTable.Get(-515965332));
                     currentSection.SetLevel(StageFactory.BaseId + 3);
-                    TileSelector.SetMode(3);
-                    TileSelector.SetVariant(0);
+                    IntervalPicker.SetMode(3);
+                    IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 3)
                 {
                     currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967717), StringTable.Get(-515988737));
                     currentSection.SetLevel(StageFactory.BaseId + 4);
-                    TileSelector.SetMode(0);
-                    TileSelector.SetVariant(0);
+                    IntervalPicker.SetMode(0);
+                    IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 4)
                 {
                     currentSection = requestBuilder.CreateStage(StringTable.Get(-515967621), StringTable.Get(-515965364));
                     currentSection.SetLevel(StageFactory.BaseId + 5);
-                    TileSelector.SetMode(1);
-                    TileSelector.SetVariant(1);
+                    IntervalPicker.SetMode(1);
+                    IntervalPicker.SetVariant(1);
                 }
                 else if (idx == 5)
                 {
                     currentSection = requestBuilder.CreateStage(StringTable.Get(-515967644), StringTable.Get(-515965266));
                     currentSection.SetLevel(StageFactory.BaseId + 6);
-                    TileSelector.SetMode(2);
-                    TileSelector.SetVariant(1);
+                    IntervalPicker.SetMode(2);
+                    IntervalPicker.SetVariant(1);
                 }
                 else if (idx == 6)
                 {
                     currentSection = requestBuilder.CreateStage(StringTable.Get(-515967675), StringTable.Get(-515965304));
                     currentSection.SetLevel(StageFactory.BaseId + 7);
-                    TileSelector.SetMode(3);
-                    TileSelector.SetVariant(1);
+                    IntervalPicker.SetMode(3);
+                    IntervalPicker.SetVariant(1);
                 }
                 else if (idx == 7)
                 {
                     currentSection = requestBuilder.CreateStage(StringTable.Get(-515967578), StringTable.Get(-515988776));
                     currentSection.SetLevel(StageFactory.BaseId + 8);
-                    TileSelector.SetMode(0);
-                    TileSelector.SetVariant(1);
+                    IntervalPicker.SetMode(0);
+                    IntervalPicker.SetVariant(1);
                 }
             }
             catch (BoardException e)

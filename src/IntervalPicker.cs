@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// Builds random two-note pairs for interval drills and, when spellingOption is 0, respells them so
 /// the letter distance matches the semitone distance.
 /// </summary>
-public sealed class TileSelector
+public sealed class IntervalPicker
 {
     // Fields
     private static int mode;
@@ -21,7 +21,7 @@ public sealed class TileSelector
     private int pickCount;
 
     // Methods
-    public TileSelector(int spellingOption)
+    public IntervalPicker(int spellingOption)
     {
         this.notes = new List<ChordSymbol>();
         // Starting offset for the per-pick seed. NextRandomNote raises it by 17 each pick and
