@@ -16,11 +16,11 @@ public sealed class AltVariantBuilder
     {
         ModeSource source = new ModeSource();
         Player n = source.Create( n_baksoo );
-        ChordSymbol[] symbols = new ChordSymbol[4];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
-        symbols[1] = new ChordSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
-        symbols[2] = new ChordSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
-        symbols[3] = new ChordSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[4];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
+        symbols[1] = new NoteSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
+        symbols[2] = new NoteSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
+        symbols[3] = new NoteSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
         SequenceMatcher matcher = new SequenceMatcher();
         Player n_new = null;
         // Size 1, type 0 and four symbols are used; the level offsets are 25 to 27, matching those

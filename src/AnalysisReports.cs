@@ -11,7 +11,7 @@ public sealed class AnalysisReports {
     /// same three numbers, but added to ItemFactory.BaseId instead.
     /// </summary>
     public Player CreateFirstSummary() {
-        Player filtered = new SequenceMatcher().ApplyRuleToDocument(new FilteredTableFactory().BuildFilteredOne(), 1, 0, new ChordSymbol[] { new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty) });
+        Player filtered = new SequenceMatcher().ApplyRuleToDocument(new FilteredTableFactory().BuildFilteredOne(), 1, 0, new NoteSymbol[] { new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty) });
         filtered.SetName(StringTable.Get(-515976787));
         filtered.Rank = 1;
         filtered.SetTitle(StringTable.Get(-515976787));
@@ -23,7 +23,7 @@ public sealed class AnalysisReports {
     /// Identical to the first summary except for the table, the name and level offset 134.
     /// </summary>
     public Player CreateSecondSummary() {
-        Player filtered = new SequenceMatcher().ApplyRuleToDocument(new FilteredTableFactory().BuildFilteredTwo(), 1, 0, new ChordSymbol[] { new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty) });
+        Player filtered = new SequenceMatcher().ApplyRuleToDocument(new FilteredTableFactory().BuildFilteredTwo(), 1, 0, new NoteSymbol[] { new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty) });
         filtered.SetName(StringTable.Get(-515976814));
         filtered.Rank = 1;
         filtered.SetTitle(StringTable.Get(-515976814));
@@ -35,7 +35,7 @@ public sealed class AnalysisReports {
     /// Identical to the first summary except for the table, the name and level offset 135.
     /// </summary>
     public Player CreateThirdSummary() {
-        Player filtered = new SequenceMatcher().ApplyRuleToDocument(new FilteredTableFactory().BuildFilteredThree(), 1, 0, new ChordSymbol[] { new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty) });
+        Player filtered = new SequenceMatcher().ApplyRuleToDocument(new FilteredTableFactory().BuildFilteredThree(), 1, 0, new NoteSymbol[] { new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty) });
         filtered.SetName(StringTable.Get(-515976825));
         filtered.Rank = 1;
         filtered.SetTitle(StringTable.Get(-515976825));

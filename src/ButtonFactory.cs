@@ -16,9 +16,9 @@ public sealed class ButtonFactory
 		SortedListBuilder builder = new SortedListBuilder ();
 		SequenceMatcher matcher = new SequenceMatcher ();
 		// Exactly two marker symbols are passed to the matcher, in this order.
-		ChordSymbol[] markers = new ChordSymbol[2];
-		markers[0] = new ChordSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
-		markers[1] = new ChordSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
+		NoteSymbol[] markers = new NoteSymbol[2];
+		markers[0] = new NoteSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
+		markers[1] = new NoteSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
 		// The list comes from the builder and is then run through the matcher with arguments 1 and
 		// 0.
 		Player player = matcher.ApplyRuleToDocument (builder.BuildFirstList (), 1, 0, markers);
@@ -35,9 +35,9 @@ public sealed class ButtonFactory
 	{
 		SortedListBuilder builder = new SortedListBuilder ();
 		SequenceMatcher matcher = new SequenceMatcher ();
-		ChordSymbol[] markers = new ChordSymbol[2];
-		markers[0] = new ChordSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
-		markers[1] = new ChordSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
+		NoteSymbol[] markers = new NoteSymbol[2];
+		markers[0] = new NoteSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
+		markers[1] = new NoteSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument (builder.BuildSecondList (), 1, 0, markers);
 		player.SetName (StringTable.Get (-515978005));
 		player.Rank = 1;
@@ -50,9 +50,9 @@ public sealed class ButtonFactory
 	{
 		SortedListBuilder builder = new SortedListBuilder ();
 		SequenceMatcher matcher = new SequenceMatcher ();
-		ChordSymbol[] markers = new ChordSymbol[2];
-		markers[0] = new ChordSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
-		markers[1] = new ChordSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
+		NoteSymbol[] markers = new NoteSymbol[2];
+		markers[0] = new NoteSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
+		markers[1] = new NoteSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument (builder.BuildThirdList (), 1, 0, markers);
 		player.SetName (StringTable.Get (-515978023));
 		player.Rank = 1;

@@ -10,12 +10,12 @@ public sealed class ColumnLayoutFactory
     {
         ColumnContext chr = new ColumnContext();
         Player Core = chr.CreatePlayer(char_job);
-        ChordSymbol[] Coordinates = new ChordSymbol[5];
-        Coordinates[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
-        Coordinates[1] = new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
-        Coordinates[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
-        Coordinates[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
-        Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
+        NoteSymbol[] Coordinates = new NoteSymbol[5];
+        Coordinates[0] = new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
+        Coordinates[1] = new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
+        Coordinates[2] = new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
+        Coordinates[3] = new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
+        Coordinates[4] = new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
         SequenceMatcher Popu = new SequenceMatcher();
         Player Page = null;
         int main_group_seq = -1;

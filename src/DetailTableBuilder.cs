@@ -102,7 +102,7 @@ public sealed class DetailTableBuilder
             item.visible = false;
             for (int column = 0; column < rowKeys.GetLength(1); column++)
             {
-                item.AddField(new ChordSymbol(StringTable.GetString(rowKeys[row, column]), string.Empty, string.Empty));
+                item.AddField(new NoteSymbol(StringTable.GetString(rowKeys[row, column]), string.Empty, string.Empty));
             }
             group.AddItem(item);
         }
@@ -119,7 +119,7 @@ public sealed class DetailTableBuilder
     {
         NoteRow item = new NoteRow();
         item.enabled = false;
-        item.AddField(new ChordSymbol(StringTable.GetString(key), string.Empty, string.Empty));
+        item.AddField(new NoteSymbol(StringTable.GetString(key), string.Empty, string.Empty));
         group.AddItem(item);
     }
 }

@@ -26,48 +26,48 @@ public sealed class DocumentFactory
 		group.caption = StringTable.GetString(-515967177);
 		group.sortOrder = 2;
 		// Each entry gets exactly three symbols, in the order AddField is called. The two empty
-		// strings passed to every ChordSymbol are the same for all symbols in this file.
+		// strings passed to every NoteSymbol are the same for all symbols in this file.
 		NoteRow item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
 		group.AddItem(item);
 		// Each entry needs a fresh NoteRow before AddField is called again. Reusing the
 		// previous instance would add the new symbols to the entry already added to the group.
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
 		group.AddItem(item);
 		player.Hand.AddGroup(group);
-		// A single ChordSymbol instance is created here and handed to every entry, so all seven
+		// A single NoteSymbol instance is created here and handed to every entry, so all seven
 		// entries hold the same object.
-		ChordSymbol footer = new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
+		NoteSymbol footer = new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
 		// The closing symbol is attached only after the group has been added to player.Hand,
 		// because the loop walks the groups held by Hand. An item added to the group after this
 		// loop would get no closing symbol. With one group of seven entries, the loop makes seven
@@ -96,42 +96,42 @@ public sealed class DocumentFactory
 		group.caption = StringTable.GetString(-515967177);
 		group.sortOrder = 2;
 		NoteRow item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
 		group.AddItem(item);
 		player.Hand.AddGroup(group);
-		ChordSymbol footer = new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
+		NoteSymbol footer = new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
 		// This loop matches the one in CreatePrimaryDocument. It must also follow AddGroup.
 		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{
@@ -157,42 +157,42 @@ public sealed class DocumentFactory
 		group.caption = StringTable.GetString(-515967177);
 		group.sortOrder = 2;
 		NoteRow item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
 		group.AddItem(item);
 		item = new NoteRow();
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-		item.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+		item.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
 		group.AddItem(item);
 		player.Hand.AddGroup(group);
-		ChordSymbol footer = new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
+		NoteSymbol footer = new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty);
 		// This loop matches the one in CreatePrimaryDocument. It must also follow AddGroup.
 		for (int i = 0; i < player.Hand.GetGroupCount(); i++)
 		{

@@ -15,9 +15,9 @@ public sealed class IndexedItemFactory
 	{
 		MarkerType markerType = new MarkerType ();
 		Player source = markerType.CreateForIndex (index);
-		ChordSymbol[] markers = new ChordSymbol[2];
-		markers[0] = new ChordSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
-		markers[1] = new ChordSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
+		NoteSymbol[] markers = new NoteSymbol[2];
+		markers[0] = new NoteSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
+		markers[1] = new NoteSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
 		SequenceMatcher matcher = new SequenceMatcher ();
 		Player result = null;
 		int length = 2;

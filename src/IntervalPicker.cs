@@ -15,7 +15,7 @@ public sealed class IntervalPicker
     /// </summary>
     private static int variant;
     private int spellingOption;
-    private List<ChordSymbol> notes;
+    private List<NoteSymbol> notes;
     private int seedStep;
     private Random random;
     private int pickCount;
@@ -23,7 +23,7 @@ public sealed class IntervalPicker
     // Methods
     public IntervalPicker(int spellingOption)
     {
-        this.notes = new List<ChordSymbol>();
+        this.notes = new List<NoteSymbol>();
         // Starting offset for the per-pick seed. NextRandomNote raises it by 17 each pick and
         // resets it once it passes 1000.
         this.seedStep = 0x7f;
@@ -37,54 +37,54 @@ public sealed class IntervalPicker
             // divides by a zero count.
             if (variant == 0)
             {
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
             }
             else if (variant == 1)
             {
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968231), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968598), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968239), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968955), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515968221), string.Empty, string.Empty));
-                this.notes.Add(new ChordSymbol(StringTable.pw(-515969021), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968231), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968598), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968239), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968955), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty));
+                this.notes.Add(new NoteSymbol(StringTable.pw(-515969021), string.Empty, string.Empty));
             }
         }
         catch (BoardException ex)
@@ -98,7 +98,7 @@ public sealed class IntervalPicker
     /// the same octave, letters mapped to 2 and 5 give 3. Across octaves, the higher-pitched letter
     /// is shifted up by 7, so 6 to 2+7 gives 3.
     /// </summary>
-    private int GetStepDistance(ChordSymbol first, ChordSymbol second)
+    private int GetStepDistance(NoteSymbol first, NoteSymbol second)
     {
         int distance = 0;
         string firstLetter = first.GetNotation().Substring(0, 1).ToLower();
@@ -345,8 +345,8 @@ public sealed class IntervalPicker
     /// </summary>
     public List<NoteRow> PickPair()
     {
-        ChordSymbol first = this.PickRandom();
-        ChordSymbol second = null;
+        NoteSymbol first = this.PickRandom();
+        NoteSymbol second = null;
         if (mode == 0)
         {
             second = this.PickWithinOctave(first);
@@ -378,9 +378,9 @@ public sealed class IntervalPicker
         return pair;
     }
 
-    private ChordSymbol PickWithinOctave(ChordSymbol first)
+    private NoteSymbol PickWithinOctave(NoteSymbol first)
     {
-        ChordSymbol second = this.PickRandom();
+        NoteSymbol second = this.PickRandom();
         Console.WriteLine(StringTable.pw(-515984603));
         int attempts = 0;
         // Rejects a unison and anything more than 12 semitones away in either direction. After
@@ -404,8 +404,8 @@ public sealed class IntervalPicker
     /// </summary>
     private void FixSpelling(List<NoteRow> pair)
     {
-        ChordSymbol first = pair[0].GetField(0);
-        ChordSymbol second = pair[1].GetField(0);
+        NoteSymbol first = pair[0].GetField(0);
+        NoteSymbol second = pair[1].GetField(0);
         int semitones = second.GetSemitone() - first.GetSemitone();
         int steps = this.GetStepDistance(first, second);
         if (Math.Abs(semitones) == 1)
@@ -517,8 +517,8 @@ public sealed class IntervalPicker
     {
         if (pair.Count == 2)
         {
-            ChordSymbol first = pair[0].GetField(0);
-            ChordSymbol second = pair[1].GetField(0);
+            NoteSymbol first = pair[0].GetField(0);
+            NoteSymbol second = pair[1].GetField(0);
             if (stepDistance > 0)
             {
                 if (direction == 1)
@@ -530,7 +530,7 @@ public sealed class IntervalPicker
                     {
                         try
                         {
-                            second = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            second = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -544,7 +544,7 @@ public sealed class IntervalPicker
                         spelling = this.SpellAlternative(first);
                         try
                         {
-                            first = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            first = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -559,7 +559,7 @@ public sealed class IntervalPicker
                     {
                         try
                         {
-                            second = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            second = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -571,7 +571,7 @@ public sealed class IntervalPicker
                         spelling = this.SpellOtherAlternative(first);
                         try
                         {
-                            first = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            first = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -589,7 +589,7 @@ public sealed class IntervalPicker
                     {
                         try
                         {
-                            first = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            first = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -601,7 +601,7 @@ public sealed class IntervalPicker
                         spelling = this.SpellAlternative(second);
                         try
                         {
-                            second = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            second = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -616,7 +616,7 @@ public sealed class IntervalPicker
                     {
                         try
                         {
-                            second = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            second = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -628,7 +628,7 @@ public sealed class IntervalPicker
                         spelling = this.SpellAlternative(first);
                         try
                         {
-                            first = new ChordSymbol(spelling, string.Empty, string.Empty);
+                            first = new NoteSymbol(spelling, string.Empty, string.Empty);
                         }
                         catch (BoardException ex)
                         {
@@ -644,7 +644,7 @@ public sealed class IntervalPicker
                 {
                     try
                     {
-                        second = new ChordSymbol(spelling, string.Empty, string.Empty);
+                        second = new NoteSymbol(spelling, string.Empty, string.Empty);
                     }
                     catch (BoardException ex)
                     {
@@ -659,7 +659,7 @@ public sealed class IntervalPicker
                 {
                     try
                     {
-                        first = new ChordSymbol(spelling, string.Empty, string.Empty);
+                        first = new NoteSymbol(spelling, string.Empty, string.Empty);
                     }
                     catch (BoardException ex)
                     {
@@ -668,7 +668,7 @@ public sealed class IntervalPicker
                 }
             }
             // The pair is rebuilt from fresh groups, because first and second may now be new
-            // ChordSymbol objects that the old groups do not reference.
+            // NoteSymbol objects that the old groups do not reference.
             pair.Clear();
             NoteRow item = new NoteRow();
             item.AddField(first);
@@ -683,10 +683,10 @@ public sealed class IntervalPicker
     /// Looks for a second note 5 to 7 semitones from the first. After 1000 failed random tries, it
     /// scans the list in order instead.
     /// </summary>
-    private ChordSymbol PickMiddleInterval(ChordSymbol first)
+    private NoteSymbol PickMiddleInterval(NoteSymbol first)
     {
         Console.WriteLine(StringTable.pw(-515984520));
-        ChordSymbol second = this.PickRandom();
+        NoteSymbol second = this.PickRandom();
         int attempts = 0;
         while (true)
         {
@@ -699,7 +699,7 @@ public sealed class IntervalPicker
                     // If no note in the list fits, the loop ends on the last note and that note is
                     // returned anyway. An empty list returns null.
                     int count = this.notes.Count;
-                    ChordSymbol candidate = null;
+                    NoteSymbol candidate = null;
                     for (int i = 0; i < count; i++)
                     {
                         candidate = this.notes[i];
@@ -722,10 +722,10 @@ public sealed class IntervalPicker
     /// Same retry-then-scan scheme as the middle range, for 8 to 11 semitones. The scan returns the
     /// first match in list order, so fallback picks are not random.
     /// </summary>
-    private ChordSymbol PickWideInterval(ChordSymbol first)
+    private NoteSymbol PickWideInterval(NoteSymbol first)
     {
         Console.WriteLine(StringTable.pw(-515984524));
-        ChordSymbol second = this.PickRandom();
+        NoteSymbol second = this.PickRandom();
         int attempts = 0;
         while (true)
         {
@@ -736,7 +736,7 @@ public sealed class IntervalPicker
                 if (((distance != 8) && (distance != 9)) && ((distance != 10) && (distance != 11)))
                 {
                     int count = this.notes.Count;
-                    ChordSymbol candidate = null;
+                    NoteSymbol candidate = null;
                     for (int i = 0; i < count; i++)
                     {
                         candidate = this.notes[i];
@@ -768,10 +768,10 @@ public sealed class IntervalPicker
     /// <summary>
     /// Same retry-then-scan scheme, for 1 to 4 semitones. A unison is never accepted directly.
     /// </summary>
-    private ChordSymbol PickSmallInterval(ChordSymbol first)
+    private NoteSymbol PickSmallInterval(NoteSymbol first)
     {
         Console.WriteLine(StringTable.pw(-515984628));
-        ChordSymbol second = this.PickRandom();
+        NoteSymbol second = this.PickRandom();
         int attempts = 0;
         while (true)
         {
@@ -782,7 +782,7 @@ public sealed class IntervalPicker
                 if ((((distance != 1) && (distance != 2)) && (distance != 3)) && (distance != 4))
                 {
                     int count = this.notes.Count;
-                    ChordSymbol candidate = null;
+                    NoteSymbol candidate = null;
                     for (int i = 0; i < count; i++)
                     {
                         candidate = this.notes[i];
@@ -801,9 +801,9 @@ public sealed class IntervalPicker
         }
     }
 
-    private ChordSymbol PickRandom()
+    private NoteSymbol PickRandom()
     {
-        ChordSymbol note = this.NextRandomNote();
+        NoteSymbol note = this.NextRandomNote();
         return note;
     }
 
@@ -811,7 +811,7 @@ public sealed class IntervalPicker
     /// Reseeds a new Random on every pick, from TickCount modulo seedStep plus seedStep. Calls
     /// within the same tick still differ, because seedStep grows by 17 each time.
     /// </summary>
-    private ChordSymbol NextRandomNote()
+    private NoteSymbol NextRandomNote()
     {
         int seed = System.Environment.TickCount % this.seedStep;
         this.random = new Random(seed + this.seedStep);
@@ -834,7 +834,7 @@ public sealed class IntervalPicker
     /// Maps a few fixed symbols to a spelling written as another letter plus a marker. Any other
     /// symbol returns GetNotation unchanged, and callers rely on that to detect "no alternative".
     /// </summary>
-    private string SpellAlternative(ChordSymbol note)
+    private string SpellAlternative(NoteSymbol note)
     {
         string symbol = note.GetSymbolWithQuality();
         bool upperCase = false;
@@ -892,7 +892,7 @@ public sealed class IntervalPicker
     /// This is the counterpart of SpellAlternative, using a different symbol set and marker. It
     /// uses the same unchanged-string convention when no alternative exists.
     /// </summary>
-    private string SpellOtherAlternative(ChordSymbol note)
+    private string SpellOtherAlternative(NoteSymbol note)
     {
         string symbol = note.GetSymbolWithQuality();
         bool upperCase = false;

@@ -12,12 +12,12 @@ public sealed class LayoutBuilder
     {
         PatternLibrary blMain = new PatternLibrary();
         SequenceMatcher Popu = new SequenceMatcher();
-        ChordSymbol[] Coordinates = new ChordSymbol[5];
-        Coordinates[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
-        Coordinates[1] = new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
-        Coordinates[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
-        Coordinates[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
-        Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
+        NoteSymbol[] Coordinates = new NoteSymbol[5];
+        Coordinates[0] = new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
+        Coordinates[1] = new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
+        Coordinates[2] = new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
+        Coordinates[3] = new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
+        Coordinates[4] = new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
         Player Page = Popu.ApplyRuleToDocument(blMain.BuildFirstPattern(), 1, 1, Coordinates);
 
         // Item counts are re-read on each pass, so each item is checked once, and replaced items
@@ -56,12 +56,12 @@ public sealed class LayoutBuilder
     {
         PatternLibrary blMain = new PatternLibrary();
         SequenceMatcher Popu = new SequenceMatcher();
-        ChordSymbol[] Coordinates = new ChordSymbol[5];
-        Coordinates[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
-        Coordinates[1] = new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
-        Coordinates[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
-        Coordinates[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
-        Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
+        NoteSymbol[] Coordinates = new NoteSymbol[5];
+        Coordinates[0] = new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
+        Coordinates[1] = new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
+        Coordinates[2] = new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
+        Coordinates[3] = new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
+        Coordinates[4] = new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
         Player Page = Popu.ApplyRuleToDocument(blMain.BuildSecondPattern(), 1, 1, Coordinates);
 
         for (int x = 0; x < Page.Hand.GetGroupCount(); x++)
@@ -93,12 +93,12 @@ public sealed class LayoutBuilder
     {
         PatternLibrary blMain = new PatternLibrary();
         SequenceMatcher Popu = new SequenceMatcher();
-        ChordSymbol[] Coordinates = new ChordSymbol[5];
-        Coordinates[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
-        Coordinates[1] = new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
-        Coordinates[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
-        Coordinates[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
-        Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
+        NoteSymbol[] Coordinates = new NoteSymbol[5];
+        Coordinates[0] = new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
+        Coordinates[1] = new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
+        Coordinates[2] = new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
+        Coordinates[3] = new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
+        Coordinates[4] = new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
         Player Page = Popu.ApplyRuleToDocument(blMain.BuildThirdPattern(), 1, 1, Coordinates);
 
         for (int x = 0; x < Page.Hand.GetGroupCount(); x++)

@@ -14,10 +14,10 @@ public sealed class LayoutBuilder2
     {
         PatternBuilder patterns = new PatternBuilder();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[1];
+        NoteSymbol[] symbols = new NoteSymbol[1];
         // A single symbol is applied with size 1 and type 1 on top of the first pattern, which
         // already had its own rules applied.
-        symbols[0] = new ChordSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
+        symbols[0] = new NoteSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
         Player n = matcher.ApplyRuleToDocument(
             patterns.BuildFirstPattern(),
             1,
@@ -36,8 +36,8 @@ public sealed class LayoutBuilder2
     {
         PatternBuilder patterns = new PatternBuilder();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[1];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[1];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
         Player n = matcher.ApplyRuleToDocument(
             patterns.BuildSecondPattern(),
             1,
@@ -72,8 +72,8 @@ public sealed class LayoutBuilder2
     {
         PatternBuilder patterns = new PatternBuilder();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[1];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[1];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
         // This is built on the third pattern and then gets the same single-letter shift as the
         // middle layout.
         Player n = matcher.ApplyRuleToDocument(

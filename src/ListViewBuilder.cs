@@ -16,7 +16,7 @@ public sealed class ListViewBuilder
     {
         PatternLibrary patterns = new PatternLibrary();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[5] { new ChordSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
+        NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
         // Offset and length are both -1 here, and the plain ApplyRuleToDocument takes no mode
         // argument. The limited variant is used only by the mode-based builders.
         Player result = matcher.ApplyRuleToDocument(patterns.BuildFirstPattern(), -1, -1, symbols);
@@ -36,7 +36,7 @@ public sealed class ListViewBuilder
     {
         PatternLibrary patterns = new PatternLibrary();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[5] { new ChordSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
+        NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
         // This is the same rule call as CreateFirstList; only the pattern source, name key and
         // level change.
         Player result = matcher.ApplyRuleToDocument(patterns.BuildSecondPattern(), -1, -1, symbols);
@@ -51,7 +51,7 @@ public sealed class ListViewBuilder
     {
         PatternLibrary patterns = new PatternLibrary();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[5] { new ChordSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
+        NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
         // This is the third pattern, again with offset and length of -1.
         Player result = matcher.ApplyRuleToDocument(patterns.BuildThirdPattern(), -1, -1, symbols);
         result.SetName(StringTable.GetString(-515978055));

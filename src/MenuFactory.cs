@@ -8,15 +8,15 @@ public sealed class MenuFactory
 	{
 		TokenMarker item = new TokenMarker();
 		SequenceMatcher item2 = new SequenceMatcher();
-		ChordSymbol[] list = new ChordSymbol[7]
+		NoteSymbol[] list = new NoteSymbol[7]
 		{
-			new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
+			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
 		Player item3 = item2.ApplyRuleToDocument(item.BuildFirstSet(), -1, 0, list);
 		item3.SetName(StringTable.Get(-515965747));
@@ -30,15 +30,15 @@ public sealed class MenuFactory
 	{
 		TokenMarker item = new TokenMarker();
 		SequenceMatcher item2 = new SequenceMatcher();
-		ChordSymbol[] list = new ChordSymbol[7]
+		NoteSymbol[] list = new NoteSymbol[7]
 		{
-			new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
+			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
 		Player item3 = item2.ApplyRuleToDocument(item.BuildSecondSet(), -1, 0, list);
 		item3.SetName(StringTable.Get(-515972302));
@@ -52,15 +52,15 @@ public sealed class MenuFactory
 	{
 		TokenMarker item = new TokenMarker();
 		SequenceMatcher item2 = new SequenceMatcher();
-		ChordSymbol[] list = new ChordSymbol[7]
+		NoteSymbol[] list = new NoteSymbol[7]
 		{
-			new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
+			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
 		Player item3 = item2.ApplyRuleToDocument(item.BuildThirdSet(), -1, 0, list);
 		item3.SetName(StringTable.Get(-515972313));

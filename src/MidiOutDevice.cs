@@ -185,7 +185,7 @@ public sealed class MidiOutDevice : IDisposable
         int bank;
         int currentNote;
         byte bankLsb, bankMsb;
-        ChordSymbol thisNote;
+        NoteSymbol thisNote;
         // The lock is held for the whole playback. SendMessage takes the same lock again, which
         // Monitor allows on the same thread. Other threads calling Close or SendMessage wait until
         // playback ends.
@@ -504,7 +504,7 @@ public sealed class MidiOutDevice : IDisposable
         return bMsg;
     }
 
-    public byte[] BuildMidiFile(ChordSymbol[] track, long microsecondsPerQuarter)
+    public byte[] BuildMidiFile(NoteSymbol[] track, long microsecondsPerQuarter)
     {
         return this.BuildMidiFile(null, track, microsecondsPerQuarter);
     }
@@ -517,7 +517,7 @@ public sealed class MidiOutDevice : IDisposable
     /// both are given. With both null, no notes are written. The buffer holds 113 bytes of fixed
     /// data plus 9 per note.
     /// </summary>
-    public byte[] BuildMidiFile(NoteRow m, ChordSymbol[] track, long microsecondsPerQuarter)
+    public byte[] BuildMidiFile(NoteRow m, NoteSymbol[] track, long microsecondsPerQuarter)
     {
         byte[] bMsg = new Byte[113 + 9 * (m != null ? m.FieldCount() : track != null ? track.Length : 0)];
         bMsg[0] = (byte)TagM;
@@ -607,7 +607,7 @@ public sealed class MidiOutDevice : IDisposable
             for (int iji = 0; iji < temp.Length; iji++) bMsg[99 + pt + iji] = temp[iji];
             pt = pt + temp.Length;
             bMsg[99 + pt] = 0x9a; //note on, note number, velocity
-            ChordSymbol thisNote = null;
+            NoteSymbol thisNote = null;
             byte thisNoteVal = 0;
 
             if (m != null)
@@ -882,7 +882,7 @@ public sealed class MidiOutDevice : IDisposable
     /// </summary>
     private static int getNoteValue(NoteRow themusic, int this_note)
     {
-        ChordSymbol thisNote = themusic.GetField(this_note);
+        NoteSymbol thisNote = themusic.GetField(this_note);
         int notePitch = thisNote.GetSemitone() + 48;
 
         // The footer pass applies only to notes with no accidental of their own. A footer pitch is

@@ -18,7 +18,7 @@ public sealed class ModeMenuBuilder
         ListSource listSource = new ListSource();
         Player source = listSource.CreateList(mode);
 
-        ChordSymbol[] symbols = new ChordSymbol[5] { new ChordSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
+        NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
         SequenceMatcher matcher = new SequenceMatcher();
         Player result = null;
 

@@ -8,13 +8,13 @@ public sealed class ModeReports {
     /// </summary>
     public Player CreateModeReport(int i) {
         Player document = new ModeSource().GetModeDocument(i);
-        ChordSymbol symbol = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-        ChordSymbol symbol2 = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-        ChordSymbol symbol3 = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-        ChordSymbol symbol4 = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
-        ChordSymbol symbol5 = new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
-        ChordSymbol symbol6 = new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
-        ChordSymbol[] symbols = new ChordSymbol[] { symbol, symbol2, symbol3, symbol4, symbol5, symbol6 };
+        NoteSymbol symbol = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+        NoteSymbol symbol2 = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+        NoteSymbol symbol3 = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+        NoteSymbol symbol4 = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+        NoteSymbol symbol5 = new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
+        NoteSymbol symbol6 = new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
+        NoteSymbol[] symbols = new NoteSymbol[] { symbol, symbol2, symbol3, symbol4, symbol5, symbol6 };
         SequenceMatcher matcher = new SequenceMatcher();
         Player report = null;
         if (i == 0) {

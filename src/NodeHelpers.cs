@@ -221,7 +221,7 @@ public sealed class NodeHelpers
     public static int GetAccidentalShift( NoteRow pa, int idx )
     {
         NoteRow temp = pa;
-        ChordSymbol atemp = temp.GetField( idx );
+        NoteSymbol atemp = temp.GetField( idx );
         string c_mark = atemp.GetNotation().Substring( 0, 1 ).ToLower();
         // One letter is treated as another before comparing, so both spellings count as the same
         // note letter.
@@ -374,7 +374,7 @@ public sealed class NodeHelpers
     /// This returns 1 or -1 when a natural pb matches a sharp or a flat footer of pa by pitch
     /// class, and 0 otherwise.
     /// </summary>
-    public static int GetNoteDirection( NoteRow pa, ChordSymbol pb )
+    public static int GetNoteDirection( NoteRow pa, NoteSymbol pb )
     {
         if ( false == pb.isRest &&
             false == pb.IsSharp() &&

@@ -15,18 +15,18 @@ public sealed class NoteRow
     public int offset;
     public int weight;
     public int priority;
-    private ChordSymbol[] fields = new ChordSymbol[20];
+    private NoteSymbol[] fields = new NoteSymbol[20];
     public string title = string.Empty;
     public bool visible = true;
     public bool enabled = true;
-    private ChordSymbol[] footers = new ChordSymbol[8];
+    private NoteSymbol[] footers = new NoteSymbol[8];
     public NoteRow() { }
     /// <summary>
     /// No bounds check: a 21st field throws IndexOutOfRangeException from the array.
     /// </summary>
-    public void AddField(ChordSymbol chord)
+    public void AddField(NoteSymbol chord)
     {
-        ChordSymbol[] target = fields;
+        NoteSymbol[] target = fields;
         int index;
         fieldCount = (index = fieldCount) + 1;
         target[index] = (chord);
@@ -40,7 +40,7 @@ public sealed class NoteRow
         footerCount = 0;
         for (int j = 0; j < footers.Length; ++j) footers[j] = null;
     }
-    public ChordSymbol GetField(int index)
+    public NoteSymbol GetField(int index)
     {
         // Does not check against fieldCount; an index past it returns null or a leftover symbol.
         return fields[index];
@@ -49,14 +49,14 @@ public sealed class NoteRow
     {
         return fieldCount;
     }
-    public void AddFooter(ChordSymbol chord)
+    public void AddFooter(NoteSymbol chord)
     {
-        ChordSymbol[] target = footers;
+        NoteSymbol[] target = footers;
         int index;
         footerCount = (index = footerCount) + 1;
         target[index] = (chord);
     }
-    public ChordSymbol GetFooter(int index)
+    public NoteSymbol GetFooter(int index)
     {
         return footers[index];
     }
@@ -65,7 +65,7 @@ public sealed class NoteRow
         return footerCount;
     }
     /// <summary>
-    /// Deep copies fields and footers through CloneChord, and copies every flag and value.
+    /// Deep copies fields and footers through CloneNote, and copies every flag and value.
     /// </summary>
     public static NoteRow Duplicate(NoteRow source)
     {
@@ -84,12 +84,12 @@ public sealed class NoteRow
         copy.priority = source.priority;
         for (int i = 0; i < source.fieldCount; ++i)
         {
-            ChordSymbol chord = ChordSymbol.CloneChord(source.GetField(i));
+            NoteSymbol chord = NoteSymbol.CloneNote(source.GetField(i));
             copy.AddField(chord);
         }
         for (int i = 0; i < source.FooterCount(); ++i)
         {
-            ChordSymbol chord = ChordSymbol.CloneChord(source.GetFooter(i));
+            NoteSymbol chord = NoteSymbol.CloneNote(source.GetFooter(i));
             copy.AddFooter(chord);
         }
         return copy;

@@ -8,15 +8,15 @@ public sealed class OptionFactory
 	{
 		MarkerType item = new MarkerType();
 		Player result = item.Build(asSingleAnimationStyle);
-		ChordSymbol[] list = new ChordSymbol[7]
+		NoteSymbol[] list = new NoteSymbol[7]
 		{
-			new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
+			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
 		SequenceMatcher item2 = new SequenceMatcher();
 		Player result2 = null;

@@ -16,11 +16,11 @@ public sealed class PatternBuilder
         SequenceMatcher matcher = new SequenceMatcher();
         // All three patterns use the same four symbols with size 2 and type 1; they differ only in
         // the tree they start from, their name and their level offset (25, 26 or 27).
-        ChordSymbol[] symbols = new ChordSymbol[4];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
-        symbols[1] = new ChordSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
-        symbols[2] = new ChordSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
-        symbols[3] = new ChordSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[4];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
+        symbols[1] = new NoteSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
+        symbols[2] = new NoteSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
+        symbols[3] = new NoteSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
         Player n = trees.BuildIgnoreCaseTree();
         Player n2 = matcher.ApplyRuleToDocument( n,
             2,
@@ -55,11 +55,11 @@ public sealed class PatternBuilder
     {
         TreeBuilder2 trees = new TreeBuilder2();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[4];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
-        symbols[1] = new ChordSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
-        symbols[2] = new ChordSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
-        symbols[3] = new ChordSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[4];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
+        symbols[1] = new NoteSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
+        symbols[2] = new NoteSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
+        symbols[3] = new NoteSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
         // The standard tree is used here; the first pattern uses the case-insensitive tree.
         Player n = trees.BuildTree();
         Player n2 = matcher.ApplyRuleToDocument( n,
@@ -92,11 +92,11 @@ public sealed class PatternBuilder
     {
         TreeBuilder2 trees = new TreeBuilder2();
         SequenceMatcher matcher = new SequenceMatcher();
-        ChordSymbol[] symbols = new ChordSymbol[4];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
-        symbols[1] = new ChordSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
-        symbols[2] = new ChordSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
-        symbols[3] = new ChordSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[4];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );
+        symbols[1] = new NoteSymbol( StringTable.Get( -515968203 ), string.Empty, string.Empty );
+        symbols[2] = new NoteSymbol( StringTable.Get( -515968221 ), string.Empty, string.Empty );
+        symbols[3] = new NoteSymbol( StringTable.Get( -515968690 ), string.Empty, string.Empty );
         // The secondary tree is used here.
         Player n = trees.BuildSecondaryTree();
         Player n2 = matcher.ApplyRuleToDocument( n,

@@ -389,7 +389,7 @@ public sealed class PlayerController
 						answer.AddFooter(selected.GetFooter(j));
 					}
 				}
-				ChordSymbol note = selected.GetField(0);
+				NoteSymbol note = selected.GetField(0);
 				string text = note.GetSymbolWithOctave();
 				if (selected.FooterCount() > 0)
 				{
@@ -525,7 +525,7 @@ public sealed class PlayerController
 				{
 					text = note.GetNotation();
 				}
-				ChordSymbol answerNote = new ChordSymbol(text, string.Empty, string.Empty);
+				NoteSymbol answerNote = new NoteSymbol(text, string.Empty, string.Empty);
 				answer.AddField(answerNote);
 				return answer;
 			}
@@ -553,7 +553,7 @@ public sealed class PlayerController
 			return;
 		}
 		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
-		ChordSymbol note = row.GetField(0);
+		NoteSymbol note = row.GetField(0);
 		if (note.IsDiminished())
 		{
 			if (hintLevel < 2)
@@ -621,7 +621,7 @@ public sealed class PlayerController
 			return;
 		}
 		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
-		ChordSymbol note = row.GetField(0);
+		NoteSymbol note = row.GetField(0);
 		if (note.IsDiminished())
 		{
 			if (hintLevel > 0)
@@ -880,8 +880,8 @@ public sealed class PlayerController
 				}
 				if (row.FieldCount() == 1 && data[data.Count - 1].FieldCount() == 1)
 				{
-					ChordSymbol note = row.GetField(0);
-					ChordSymbol previousNote = data[data.Count - 1].GetField(0);
+					NoteSymbol note = row.GetField(0);
+					NoteSymbol previousNote = data[data.Count - 1].GetField(0);
 					// Consecutive single notes more than 13 semitones apart are redrawn, so each
 					// step stays within about an octave.
 					if (Math.Abs(note.GetSemitone() - previousNote.GetSemitone()) > 13)

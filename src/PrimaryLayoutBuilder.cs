@@ -102,7 +102,7 @@ public sealed class PrimaryLayoutBuilder
             lr = new NoteRow();
             // Chord-name rows are shown but cannot be selected.
             lr.enabled = false;
-            lr.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
+            lr.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
             lo1.AddItem(lr);
         }
 
@@ -113,7 +113,7 @@ public sealed class PrimaryLayoutBuilder
             lr.visible = false;
             foreach (int id in row)
             {
-                lr.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
+                lr.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
             }
             lo1.AddItem(lr);
         }

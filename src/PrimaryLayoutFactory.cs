@@ -47,7 +47,7 @@ public sealed class PrimaryLayoutFactory
             foreach (int id in row)
             {
                 // Each symbol gets only its first text; the other two parts are left empty.
-                line.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
+                line.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
             }
             group.AddItem(line);
         }

@@ -10,14 +10,14 @@ public sealed class Provider03
   {
     PatternLibrary _Dat_eSer = new PatternLibrary();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
     };
     // Name and title share one string. The id is RequestFactory.BaseOffset + 13, and the other two
     // methods use + 14 and + 15.
@@ -33,14 +33,14 @@ public sealed class Provider03
   {
     PatternLibrary _Dat_eSer = new PatternLibrary();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
     };
     // Same steps as CreateRecentTotals, but on the second pattern, with id offset 14.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildSecondPattern(), -1, 0, _ColumnNameDataArray);
@@ -55,14 +55,14 @@ public sealed class Provider03
   {
     PatternLibrary _Dat_eSer = new PatternLibrary();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
     };
     // Same steps as CreateRecentTotals, but on the third pattern, with id offset 15.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildThirdPattern(), -1, 0, _ColumnNameDataArray);

@@ -11,11 +11,11 @@ public sealed class Provider09
   {
     StatusNodeBuilder _Dat_eSer = new StatusNodeBuilder();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[4] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[4] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
     };
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildStatusOne(), -2, -1, _ColumnNameDataArray);
     for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
@@ -48,11 +48,11 @@ public sealed class Provider09
   {
     StatusNodeBuilder _Dat_eSer = new StatusNodeBuilder();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[4] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[4] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
     };
     // Same steps as CreateFirstGroupView, but on BuildStatusTwo, with id offset 5.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildStatusTwo(), -2, -1, _ColumnNameDataArray);
@@ -80,11 +80,11 @@ public sealed class Provider09
   {
     StatusNodeBuilder _Dat_eSer = new StatusNodeBuilder();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[4] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[4] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty)
     };
     // Same steps as CreateFirstGroupView, but on BuildStatusThree, with id offset 6.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildStatusThree(), -2, -1, _ColumnNameDataArray);

@@ -10,14 +10,14 @@ public sealed class Provider18
   {
     TokenMarker _Dat_eSer = new TokenMarker();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
     // The id offset is 103, and the two sibling methods use 104 and 105. These sit apart from
     // SortedViewFactory's 112 to 114 on the same templates.
@@ -33,14 +33,14 @@ public sealed class Provider18
   {
     TokenMarker _Dat_eSer = new TokenMarker();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.it(), 1, 0, _ColumnNameDataArray);
     _DatGri.SetName(StringTable.pw(-515965936));
@@ -54,14 +54,14 @@ public sealed class Provider18
   {
     TokenMarker _Dat_eSer = new TokenMarker();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.iu(), 1, 0, _ColumnNameDataArray);
     _DatGri.SetName(StringTable.pw(-515965947));

@@ -10,14 +10,14 @@ public sealed class Provider35
   {
     ListSource _Dat_eSer = new ListSource();
     Player _CVDGri = _Dat_eSer.ls(_Index);
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965735), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
     };
     SequenceMatcher _matcher = new SequenceMatcher();
     Player _DatGri = (Player) null;

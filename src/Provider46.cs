@@ -10,10 +10,10 @@ public sealed class Provider46
   {
     MarkerType _Dat_eSer = new MarkerType();
     Player _CVDGri = _Dat_eSer.io(_Index);
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[3] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[3] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
     SequenceMatcher _matcher = new SequenceMatcher();
     Player _DatGri = (Player) null;

@@ -10,14 +10,14 @@ public sealed class Provider58
   {
     MarkerType _Dat_eSer = new MarkerType();
     Player _CVDGri = _Dat_eSer.io(_Index);
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[7] {
-      new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+      new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
     SequenceMatcher _matcher = new SequenceMatcher();
     Player _DatGri = (Player) null;

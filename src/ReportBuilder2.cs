@@ -13,7 +13,7 @@ public sealed class ReportBuilder2
         string sourceForFiltering = StringTable.pw(-515968193);
         string filterRule = String.Empty;
         string filterColumn = String.Empty;
-        ChordSymbol[] rules = new ChordSymbol[] { new ChordSymbol(sourceForFiltering, filterRule, filterColumn) };
+        NoteSymbol[] rules = new NoteSymbol[] { new NoteSymbol(sourceForFiltering, filterRule, filterColumn) };
         Player player = matcher.ApplyRuleToDocument(factory.CreatePrimaryDocument(), 2, 1, rules);
         for (int handIndex = 0; handIndex < player.Hand.GetGroupCount(); handIndex++)
         {
@@ -51,7 +51,7 @@ public sealed class ReportBuilder2
         string sourceForFiltering = StringTable.pw(-515968193);
         string filterRule = String.Empty;
         string filterColumn = String.Empty;
-        ChordSymbol[] rules = new ChordSymbol[] { new ChordSymbol(sourceForFiltering, filterRule, filterColumn) };
+        NoteSymbol[] rules = new NoteSymbol[] { new NoteSymbol(sourceForFiltering, filterRule, filterColumn) };
         Player player = matcher.ApplyRuleToDocument(factory.CreateSecondaryDocument(), 2, 1, rules);
         player.SetName(StringTable.pw(-515969858));
         player.Rank = 1;
@@ -67,7 +67,7 @@ public sealed class ReportBuilder2
         string sourceForFiltering = StringTable.pw(-515968193);
         string filterRule = String.Empty;
         string filterColumn = String.Empty;
-        ChordSymbol[] rules = new ChordSymbol[] { new ChordSymbol(sourceForFiltering, filterRule, filterColumn) };
+        NoteSymbol[] rules = new NoteSymbol[] { new NoteSymbol(sourceForFiltering, filterRule, filterColumn) };
         Player player = matcher.ApplyRuleToDocument(factory.CreateTertiaryDocument(), 2, 1, rules);
         player.SetName(StringTable.pw(-515969876));
         player.Rank = 1;

@@ -8,12 +8,12 @@ public sealed class ScreenFactory
 	{
 		ListSource item = new ListSource();
 		Player result = item.Load(asSingleAnimationStyle);
-		ChordSymbol[] list = new ChordSymbol[4]
+		NoteSymbol[] list = new NoteSymbol[4]
 		{
-			new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
-			new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty)
+			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty),
+			new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty)
 		};
 		SequenceMatcher item2 = new SequenceMatcher();
 		Player result2 = null;

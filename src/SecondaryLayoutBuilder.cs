@@ -39,7 +39,7 @@ public sealed class SecondaryLayoutBuilder
         {
             lr = new NoteRow();
             lr.enabled = false;
-            lr.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
+            lr.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
             lo1.AddItem(lr);
         }
 

@@ -47,7 +47,7 @@ public sealed class SecondaryLayoutFactory
             NoteRow line = new NoteRow();
             foreach (int id in row)
             {
-                line.AddField(new ChordSymbol(StringTable.Get(id), string.Empty, string.Empty));
+                line.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
             }
             group.AddItem(line);
         }

@@ -36,7 +36,7 @@ public sealed class SequenceMatcher
 
                 for (int j = 0; j < pattern.Length; j++)
                 {
-                    ChordSymbol actualElem = row.GetField(i + j);
+                    NoteSymbol actualElem = row.GetField(i + j);
 
                     // A locked field never takes part in a match, even when its symbol and octave
                     // are equal.
@@ -59,7 +59,7 @@ public sealed class SequenceMatcher
             bool bPattern = true;
             for (int j = 0; j < pattern.Length; j++)
             {
-                ChordSymbol actualElem = row.GetField(j);
+                NoteSymbol actualElem = row.GetField(j);
                 if (!actualElem.GetSymbolWithOctave().Equals(pattern[j]) || actualElem.isLocked)
                 {
                     bPattern = false;
@@ -76,7 +76,7 @@ public sealed class SequenceMatcher
             {
                 // Aligns the pattern with the tail; with 6 fields and a 2-symbol pattern it
                 // compares fields 4 and 5.
-                ChordSymbol actualElem = row.GetField(row.FieldCount() - pattern.Length + j);
+                NoteSymbol actualElem = row.GetField(row.FieldCount() - pattern.Length + j);
                 if (!actualElem.GetSymbolWithOctave().Equals(pattern[j]) || actualElem.isLocked)
                 {
                     bPattern = false;
@@ -95,7 +95,7 @@ public sealed class SequenceMatcher
     /// same letter, or a footer sign, is applied. Fields with their own sign or marked as rests
     /// keep their plain semitone.
     /// </summary>
-    public static int ComputeShift(NoteRow row, ChordSymbol elem, int actPosition)
+    public static int ComputeShift(NoteRow row, NoteSymbol elem, int actPosition)
     {
         int slen = elem.GetSemitone();
         #region Try
@@ -183,7 +183,7 @@ public sealed class SequenceMatcher
     /// <param name="elem">Elemento</param>
     /// <param name="actPosition">Number of previous fields to look at</param>
     /// <returns>Value of the sign, or -5 if no field has the same letter</returns>
-    public static int ClassifyToken(NoteRow row, ChordSymbol elem, int actPosition)
+    public static int ClassifyToken(NoteRow row, NoteSymbol elem, int actPosition)
     {
         // The first character of the notation, lower-cased, stands for the letter; one spelling is
         // mapped onto another so both count as the same letter.
@@ -236,7 +236,7 @@ public sealed class SequenceMatcher
     /// <param name="steps">Letter steps to move</param>
     /// <param name="prefix">Footers of the new row</param>
     /// <returns>Row with the moved fields</returns>
-    public static NoteRow ApplyRule(NoteRow row, int expectedShift, int steps, ChordSymbol[] prefix)
+    public static NoteRow ApplyRule(NoteRow row, int expectedShift, int steps, NoteSymbol[] prefix)
     {
         // Footers are added first because ComputeShift on the new row reads them for every moved
         // field.
@@ -259,7 +259,7 @@ public sealed class SequenceMatcher
 
         for (int i = 0; i < row.FieldCount(); i++)
         {
-            ChordSymbol source = row.GetField(i);
+            NoteSymbol source = row.GetField(i);
             String letter = source.GetNotation().Substring(0, 1).ToLower();
             bool upperOctaves = source.GetOctave() >= 0;
 
@@ -326,10 +326,10 @@ public sealed class SequenceMatcher
             // The shift the field had in the source row is compared with the shift the new field
             // gets in the rows built so far.
             int oldShift = ComputeShift(row, row.GetField(i), i);
-            ChordSymbol newElem = null;
+            NoteSymbol newElem = null;
             try
             {
-                newElem = new ChordSymbol(s, source.GetDescription(), String.Empty);
+                newElem = new NoteSymbol(s, source.GetDescription(), String.Empty);
             }
             catch (BoardException ex) { Console.WriteLine(ex.Message); }
 
@@ -345,13 +345,13 @@ public sealed class SequenceMatcher
             {
                 // Otherwise each sign is appended in turn to the plain letter until the shift fits;
                 // when none fits, the plain letter is kept so that no field is lost.
-                ChordSymbol plain = newElem;
+                NoteSymbol plain = newElem;
                 for (int k = 0; k < signs.Length; k++)
                 {
                     s = plain.GetSymbolWithOctave() + signs[k];
                     try
                     {
-                        newElem = new ChordSymbol(s, source.GetDescription(), String.Empty);
+                        newElem = new NoteSymbol(s, source.GetDescription(), String.Empty);
                     }
                     catch (BoardException ex) { Console.WriteLine(ex.Message); }
 
@@ -382,7 +382,7 @@ public sealed class SequenceMatcher
     /// Builds a new Player with the same level, and every row of every group moved by ApplyRule.
     /// Unlike ApplyRuleToDocument, the row's locked flag is not copied.
     /// </summary>
-    public Player ApplyRuleToDocumentLimited(Player player, int expectedShift, int steps, ChordSymbol[] prefix, int limit)
+    public Player ApplyRuleToDocumentLimited(Player player, int expectedShift, int steps, NoteSymbol[] prefix, int limit)
     {
         Player retPlayer = new Player(String.Empty, player.GetLevel());
         for (int i = 0; i < player.Hand.GetGroupCount(); i++)
@@ -420,7 +420,7 @@ public sealed class SequenceMatcher
     /// <summary>
     /// Same as ApplyRuleToDocumentLimited, except that the row's locked flag is copied as well.
     /// </summary>
-    public Player ApplyRuleToDocument(Player player, int expectedShift, int steps, ChordSymbol[] prefix)
+    public Player ApplyRuleToDocument(Player player, int expectedShift, int steps, NoteSymbol[] prefix)
     {
         Player retPlayer = new Player(String.Empty, player.GetLevel());
         for (int i = 0; i < player.Hand.GetGroupCount(); i++)
@@ -485,8 +485,8 @@ public sealed class SequenceMatcher
         for (int i = 0; i < row.FieldCount(); i++)
         {
             String s = String.Empty;
-            ChordSymbol l = null;
-            ChordSymbol e = row.GetField(i);
+            NoteSymbol l = null;
+            NoteSymbol e = row.GetField(i);
 
             // The octave number is written with the same convention as in ApplyRule: pos 0 is a
             // bare lower-case letter, and -1 is a bare upper-case letter.
@@ -520,7 +520,7 @@ public sealed class SequenceMatcher
 
             try
             {
-                l = new ChordSymbol(s, e.GetDescription(), String.Empty);
+                l = new NoteSymbol(s, e.GetDescription(), String.Empty);
             }
             catch (BoardException ex) { Console.WriteLine(ex.Message); }
 
@@ -539,7 +539,7 @@ public sealed class SequenceMatcher
     /// <param name="item1">Item 1, upper limit of the parts moved up</param>
     /// <param name="item2">Item 2, lower limit of the parts moved down</param>
     /// <returns>New row with the parts moved</returns>
-    public NoteRow InsertAroundMarkers(NoteRow row, ChordSymbol item1, ChordSymbol item2)
+    public NoteRow InsertAroundMarkers(NoteRow row, NoteSymbol item1, NoteSymbol item2)
     {
         NoteRow retRow = new NoteRow();
         int j = 0;
@@ -562,7 +562,7 @@ public sealed class SequenceMatcher
 
         for (int i = 0; i < row.FieldCount(); i++)
         {
-            ChordSymbol itemTest1 = row.GetField(i);
+            NoteSymbol itemTest1 = row.GetField(i);
             int diff1 = NodeHelpers.GetPitchValue(row, i);
             if (itemTest1.isLocked == false)
             {
@@ -596,8 +596,8 @@ public sealed class SequenceMatcher
                 for (int k = pos; k < cutsLines[i]; k++)
                 {
                     String s = String.Empty;
-                    ChordSymbol l = null;
-                    ChordSymbol e = row.GetField(k);
+                    NoteSymbol l = null;
+                    NoteSymbol e = row.GetField(k);
 
                     int pos2 = e.GetOctave() + 1;
                     s = e.GetNotation().Substring(0,1).ToLower();
@@ -625,7 +625,7 @@ public sealed class SequenceMatcher
                         s += StringTable.pw(-515983904);
                     try
                     {
-                        l = new ChordSymbol(s, e.GetDescription(), String.Empty);
+                        l = new NoteSymbol(s, e.GetDescription(), String.Empty);
                     }
                     catch (BoardException ex) { Console.WriteLine(ex.Message); }
                     l.isLocked = e.isLocked;
@@ -639,8 +639,8 @@ public sealed class SequenceMatcher
                 for (int k = pos; k < cutsLines[i]; k++)
                 {
                     String s = String.Empty;
-                    ChordSymbol l = null;
-                    ChordSymbol e = row.GetField(k);
+                    NoteSymbol l = null;
+                    NoteSymbol e = row.GetField(k);
 
                     int pos2 = e.GetOctave() - 1;
                     s = e.GetNotation().Substring(0,1).ToLower();
@@ -668,7 +668,7 @@ public sealed class SequenceMatcher
                         s += StringTable.pw(-515983904);
                     try
                     {
-                        l = new ChordSymbol(s, e.GetDescription(), String.Empty);
+                        l = new NoteSymbol(s, e.GetDescription(), String.Empty);
                     }
                     catch (BoardException ex) { Console.WriteLine(ex.Message); }
                     l.isLocked = e.isLocked;
@@ -682,7 +682,7 @@ public sealed class SequenceMatcher
                 // Segments with no move are copied by reference rather than rebuilt.
                 for (int k = pos; k < cutsLines[i]; k++)
                 {
-                    ChordSymbol e = row.GetField(k);
+                    NoteSymbol e = row.GetField(k);
                     retRow.AddField(e);
                 }
                 pos = cutsLines[i];

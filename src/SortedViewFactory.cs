@@ -12,10 +12,10 @@ public sealed class SortedViewFactory
   {
     TokenMarker _Dat_eSer = new TokenMarker();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[3] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[3] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.ir(), 3, 2, _ColumnNameDataArray);
     // Walks every card and every row in it. A matching row is replaced where it stands, so the row
@@ -50,10 +50,10 @@ public sealed class SortedViewFactory
   {
     TokenMarker _Dat_eSer = new TokenMarker();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[3] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[3] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
     // Same steps as CreateFirstView, but on the it() template, with id offset 113.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.it(), 3, 2, _ColumnNameDataArray);
@@ -81,10 +81,10 @@ public sealed class SortedViewFactory
   {
     TokenMarker _Dat_eSer = new TokenMarker();
     SequenceMatcher _matcher = new SequenceMatcher();
-    ChordSymbol[] _ColumnNameDataArray = new ChordSymbol[3] {
-      new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
-      new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
+    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[3] {
+      new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
+      new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
     // Same steps as CreateFirstView, but on the iu() template, with id offset 114.
     Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.iu(), 3, 2, _ColumnNameDataArray);

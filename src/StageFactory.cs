@@ -39,69 +39,69 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         // Each row is a fresh NoteRow. v is rebound to a new instance for the next row, never
-        // cleared and refilled. The last two ChordSymbol arguments are empty strings in every row
+        // cleared and refilled. The last two NoteSymbol arguments are empty strings in every row
         // of every builder.
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
         // In this stage the second chord of one row is the first chord of the next (-515968016
         // ends row one and starts row two). Changing such a key therefore touches two rows. From
         // stage two on the gap is wider and rows no longer chain.
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968566), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968566), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
         // This is called once per level, after all twelve rows are added. The builder keeps no
@@ -131,63 +131,63 @@ public sealed class StageFactory
         // three to eleven use -515968752. The first key of some rows switches between two keys
         // from stage to stage, so compare with the neighbouring stages before editing.
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968743), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968566), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968566), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -211,63 +211,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -292,65 +292,65 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
         // Row six opens with -515967200 here, as in stages six and eleven. The remaining stages
         // use -515968760 in that place.
-        v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -374,63 +374,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -455,63 +455,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967059), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967059), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -535,63 +535,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -615,63 +615,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968762), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -695,63 +695,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -775,63 +775,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968607), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968681), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968760), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515966983), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968260), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -856,63 +856,63 @@ public sealed class StageFactory
         u.sortOrder = 2;
 
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967150), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968060), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968752), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968679), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967200), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968644), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968690), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515967202), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
 
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
-        v.AddField(new ChordSymbol(StringTable.pw(-515968193), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty));
         u.AddItem(v);
 
         m.Hand.AddGroup(u);
@@ -947,55 +947,55 @@ public sealed class StageFactory
         NoteRow v = new NoteRow();
         // The first two keys, -515968231 and -515968239, appear in no built-in stage. The same
         // goes for the last two, -515968955 and -515969021.
-        v.AddField(new ChordSymbol(StringTable.pw(-515968231), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968231), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968239), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968239), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968481), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968508), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968946), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968955), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968955), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515969021), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515969021), string.Empty, string.Empty));
         u.AddItem(v);
 
         // As in the built-in stages, Hand receives one filled group per level, and only the
@@ -1027,34 +1027,34 @@ public sealed class StageFactory
         // its last five and keep the middle ten in order. Every key here also appears in the
         // built-in stages.
         NoteRow v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968016), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968034), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968024), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968042), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968025), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968051), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968371), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968462), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968471), string.Empty, string.Empty));
         u.AddItem(v);
         v = new NoteRow();
-        v.AddField(new ChordSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
+        v.AddField(new NoteSymbol(StringTable.pw(-515968480), string.Empty, string.Empty));
         u.AddItem(v);
 
 

@@ -14,7 +14,7 @@ public sealed class SummaryReports {
         SequenceMatcher matcher = new SequenceMatcher();
         // The matcher is kept in a local because the loop below reuses it to shift and restyle
         // rows.
-        Player player = matcher.ApplyRuleToDocument(new LayoutBuilder2().CreateOpeningLayout(), 1, 0, new ChordSymbol[] { new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty) });
+        Player player = matcher.ApplyRuleToDocument(new LayoutBuilder2().CreateOpeningLayout(), 1, 0, new NoteSymbol[] { new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty) });
         // Group and item counts are read again on every pass. Replacing an item in place keeps the
         // count the same, so the loop bounds stay valid.
         for (int i = 0; i < player.Hand.GetGroupCount(); i++) {
@@ -48,7 +48,7 @@ public sealed class SummaryReports {
     /// Same recipe as the opening exercise, but with no shift pass.
     /// </summary>
     public Player CreateSecondaryReport() {
-        Player middle = new SequenceMatcher().ApplyRuleToDocument(new LayoutBuilder2().CreateMiddleLayout(), 1, 0, new ChordSymbol[] { new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty) });
+        Player middle = new SequenceMatcher().ApplyRuleToDocument(new LayoutBuilder2().CreateMiddleLayout(), 1, 0, new NoteSymbol[] { new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty) });
         middle.SetName(StringTable.Get(-515976833));
         middle.Rank = 1;
         middle.SetTitle(StringTable.Get(-515976833));
@@ -60,7 +60,7 @@ public sealed class SummaryReports {
     /// Same recipe again, using the ending layout and offset 36.
     /// </summary>
     public Player CreateTertiaryReport() {
-        Player ending = new SequenceMatcher().ApplyRuleToDocument(new LayoutBuilder2().CreateEndingLayout(), 1, 0, new ChordSymbol[] { new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty), new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty) });
+        Player ending = new SequenceMatcher().ApplyRuleToDocument(new LayoutBuilder2().CreateEndingLayout(), 1, 0, new NoteSymbol[] { new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty), new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty) });
         ending.SetName(StringTable.Get(-515976852));
         ending.Rank = 1;
         ending.SetTitle(StringTable.Get(-515976852));

@@ -11,13 +11,13 @@ public sealed class TableViewFactory
         DocumentFactory2 chr = new DocumentFactory2();
         Player Core = chr.Create(char_job);
         // Six entries here, one more than the five used by LayoutBuilder and ColumnLayoutFactory.
-        ChordSymbol[] Coordinates = new ChordSymbol[6];
-        Coordinates[0] = new ChordSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
-        Coordinates[1] = new ChordSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
-        Coordinates[2] = new ChordSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
-        Coordinates[3] = new ChordSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
-        Coordinates[4] = new ChordSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
-        Coordinates[5] = new ChordSymbol(StringTable.Get(-515965735), string.Empty, string.Empty);
+        NoteSymbol[] Coordinates = new NoteSymbol[6];
+        Coordinates[0] = new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty);
+        Coordinates[1] = new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty);
+        Coordinates[2] = new NoteSymbol(StringTable.Get(-515967212), string.Empty, string.Empty);
+        Coordinates[3] = new NoteSymbol(StringTable.Get(-515966983), string.Empty, string.Empty);
+        Coordinates[4] = new NoteSymbol(StringTable.Get(-515967202), string.Empty, string.Empty);
+        Coordinates[5] = new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty);
         SequenceMatcher Popu = new SequenceMatcher();
         Player Page = null;
         // main_group_seq -1 and day_type 0 are passed unchanged to every branch.

@@ -16,7 +16,7 @@ using System;
 		TreeBuilder2 treeBuilder = new TreeBuilder2();
 		SequenceMatcher matcher = new SequenceMatcher();
 		
-		ChordSymbol[] ibArray = new ChordSymbol[] { new ChordSymbol("numero", string.Empty, string.Empty), new ChordSymbol("articulo", string.Empty, string.Empty), new ChordSymbol("es", string.Empty, string.Empty) };
+		NoteSymbol[] ibArray = new NoteSymbol[] { new NoteSymbol("numero", string.Empty, string.Empty), new NoteSymbol("articulo", string.Empty, string.Empty), new NoteSymbol("es", string.Empty, string.Empty) };
 		Player source = treeBuilder.BuildIgnoreCaseTree();
 		
 		Player document = matcher.ApplyRuleToDocument(source, 1, 1, ibArray);
@@ -54,7 +54,7 @@ using System;
 		TreeBuilder2 treeBuilder = new TreeBuilder2();
 		SequenceMatcher matcher = new SequenceMatcher();
 		
-		ChordSymbol[] ibArray = new ChordSymbol[] { new ChordSymbol("numero", string.Empty, string.Empty), new ChordSymbol("articulo", string.Empty, string.Empty), new ChordSymbol("es", string.Empty, string.Empty) };
+		NoteSymbol[] ibArray = new NoteSymbol[] { new NoteSymbol("numero", string.Empty, string.Empty), new NoteSymbol("articulo", string.Empty, string.Empty), new NoteSymbol("es", string.Empty, string.Empty) };
 		Player source = treeBuilder.BuildTree();
 		
 		Player document = matcher.ApplyRuleToDocument(source, 1, 1, ibArray);
@@ -83,7 +83,7 @@ using System;
 		TreeBuilder2 treeBuilder = new TreeBuilder2();
 		SequenceMatcher matcher = new SequenceMatcher();
 		
-		ChordSymbol[] ibArray = new ChordSymbol[] { new ChordSymbol("numero", string.Empty, string.Empty), new ChordSymbol("articulo", string.Empty, string.Empty), new ChordSymbol("es", string.Empty, string.Empty) };
+		NoteSymbol[] ibArray = new NoteSymbol[] { new NoteSymbol("numero", string.Empty, string.Empty), new NoteSymbol("articulo", string.Empty, string.Empty), new NoteSymbol("es", string.Empty, string.Empty) };
 		Player source = treeBuilder.BuildSecondaryTree();
 		
 		Player document = matcher.ApplyRuleToDocument(source, 1, 1, ibArray);

@@ -12,8 +12,8 @@ public sealed class VariantBuilder
     {
         ModeSource source = new ModeSource();
         Player n = source.Create( n_baksoo );
-        ChordSymbol[] symbols = new ChordSymbol[1];
-        symbols[0] = new ChordSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
+        NoteSymbol[] symbols = new NoteSymbol[1];
+        symbols[0] = new NoteSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
         SequenceMatcher matcher = new SequenceMatcher();
         Player n_new = null;
         // Every branch uses size 2, type 1 and one symbol; only the level offset depends on

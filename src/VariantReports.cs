@@ -8,10 +8,10 @@ public sealed class VariantReports {
     /// </summary>
     public Player CreateVariantReport(int i) {
         Player document = new DocumentFactory2().Create(i);
-        ChordSymbol symbol = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-        ChordSymbol symbol2 = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-        ChordSymbol symbol3 = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-        ChordSymbol[] symbols = new ChordSymbol[] { symbol, symbol2, symbol3 };
+        NoteSymbol symbol = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+        NoteSymbol symbol2 = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+        NoteSymbol symbol3 = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+        NoteSymbol[] symbols = new NoteSymbol[] { symbol, symbol2, symbol3 };
         SequenceMatcher matcher = new SequenceMatcher();
         Player report = null;
         if (i == 0) {

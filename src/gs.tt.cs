@@ -36,81 +36,81 @@ public sealed class PrimaryFormBuilder
         // single-entry row, and with one fewer it would drop the first four-entry row.
         NoteRow row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
         group.AddItem(row);
 
         // The ids of these 15 rows and their order are repeated one for one at the start of the
         // secondary layout. Change them together.
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(row);
 
         // This is the fifteenth and last single-entry row, at index 14. The next row added sits at
         // index 15, where the secondary builder starts copying.
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
         group.AddItem(row);
 
         // Four-entry rows start here at index 15. They are hidden with visible set to false rather
@@ -119,10 +119,10 @@ public sealed class PrimaryFormBuilder
         // layout copies these rows as they stand.
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         group.AddItem(row);
 
         // Many field ids in these rows are also the ids of the single-entry rows above, mixed with
@@ -130,383 +130,383 @@ public sealed class PrimaryFormBuilder
         // other.
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515965737), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515965737), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967150), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515971165), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967150), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515971165), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
         // All rows from index 15 to the end are copied into the secondary layout, and they are not
         // filtered. Any row added, removed or reordered in this run changes that layout as well.
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515965737), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515965737), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
         // Rows keep the same shape to the end: hidden, four fields, no enabled flag set.
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967150), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967150), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967059), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967059), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967200), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968743), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968743), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968752), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968060), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
         // This is the last of 48 four-entry rows, so the group ends at index 62 with 63 rows in
         // all (15 + 48). The secondary builder's loop then runs 63 − 15 = 48 times.
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
         // This is the only group added to the form, and it is added only after all its rows are

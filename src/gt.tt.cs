@@ -31,77 +31,77 @@ public sealed class SecondaryFormBuilder
         // same order, so this group begins exactly as that one does.
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968239), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968471), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968481), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968508), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968946), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.enabled = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968955), string.Empty, string.Empty));
         group.AddItem(row);
 
         PrimaryFormBuilder primaryBuilder = new PrimaryFormBuilder();
@@ -126,98 +126,98 @@ public sealed class SecondaryFormBuilder
         // with four fields, the same shape as the copied ones.
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968607), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968016), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968743), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968743), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968034), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515973058), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968024), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968644), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967202), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515973058), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968760), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968042), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968762), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968025), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515970140), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968051), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515967212), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515965735), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515970140), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968260), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968462), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968480), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968700), string.Empty, string.Empty));
         group.AddItem(row);
 
         row = new NoteRow();
         row.visible = false;
-        row.AddField(new ChordSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
-        row.AddField(new ChordSymbol(StringTable.GetString(-515970158), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515968371), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515969003), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515966983), string.Empty, string.Empty));
+        row.AddField(new NoteSymbol(StringTable.GetString(-515970158), string.Empty, string.Empty));
         group.AddItem(row);
 
         // The group is added only once it holds the fixed rows, both copied runs and its own rows,

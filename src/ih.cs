@@ -14,14 +14,14 @@ public sealed class SectionNodeFactory {
 		Player basePlayer = source.GetPlayer(index);
 		// These seven keys match those in TemplateNodeFactory, and their order is the order handed
 		// to the matcher.
-		ChordSymbol[] symbols = new ChordSymbol[7];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
-		symbols[4] = new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
-		symbols[5] = new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
-		symbols[6] = new ChordSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[7];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		symbols[4] = new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
+		symbols[5] = new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
+		symbols[6] = new NoteSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
 		SequenceMatcher matcher = new SequenceMatcher();
 		Player player = null;
 		// Shift 1 and offset 0 are the same for all three indexes; only the level changes.
@@ -57,14 +57,14 @@ public sealed class TemplateNodeFactory {
 	public Player BuildHeaderNode() {
 		PatternLibrary library = new PatternLibrary();
 		SequenceMatcher matcher = new SequenceMatcher();
-		ChordSymbol[] symbols = new ChordSymbol[7];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
-		symbols[4] = new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
-		symbols[5] = new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
-		symbols[6] = new ChordSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[7];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		symbols[4] = new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
+		symbols[5] = new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
+		symbols[6] = new NoteSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
 		// The library's first pattern pairs with level offset 16, the second with 17 and the third
 		// with 18.
 		Player player = matcher.ApplyRuleToDocument(library.BuildFirstPattern(), 1, 0, symbols);
@@ -79,14 +79,14 @@ public sealed class TemplateNodeFactory {
 	public Player BuildFooterNode() {
 		PatternLibrary library = new PatternLibrary();
 		SequenceMatcher matcher = new SequenceMatcher();
-		ChordSymbol[] symbols = new ChordSymbol[7];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
-		symbols[4] = new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
-		symbols[5] = new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
-		symbols[6] = new ChordSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[7];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		symbols[4] = new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
+		symbols[5] = new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
+		symbols[6] = new NoteSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(library.BuildSecondPattern(), 1, 0, symbols);
 		player.SetName(StringTable.Get(-515970940));
 		player.Rank = 1;
@@ -97,14 +97,14 @@ public sealed class TemplateNodeFactory {
 	public Player BuildSidebarNode() {
 		PatternLibrary library = new PatternLibrary();
 		SequenceMatcher matcher = new SequenceMatcher();
-		ChordSymbol[] symbols = new ChordSymbol[7];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
-		symbols[4] = new ChordSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
-		symbols[5] = new ChordSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
-		symbols[6] = new ChordSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[7];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		symbols[4] = new NoteSymbol(StringTable.Get(-515968679), string.Empty, string.Empty);
+		symbols[5] = new NoteSymbol(StringTable.Get(-515965889), string.Empty, string.Empty);
+		symbols[6] = new NoteSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(library.BuildThirdPattern(), 1, 0, symbols);
 		player.SetName(StringTable.Get(-515970839));
 		player.Rank = 1;
@@ -123,11 +123,11 @@ public sealed class DetailNodeFactory {
 	public Player BuildSummaryNode() {
 		SortedViewFactory views = new SortedViewFactory();
 		SequenceMatcher matcher = new SequenceMatcher();
-		ChordSymbol[] symbols = new ChordSymbol[4];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[4];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(views.CreateFirstView(), 1, 0, symbols);
 		player.SetName(StringTable.Get(-515969238));
 		player.Rank = 1;
@@ -138,11 +138,11 @@ public sealed class DetailNodeFactory {
 	public Player BuildDetailNode() {
 		SortedViewFactory views = new SortedViewFactory();
 		SequenceMatcher matcher = new SequenceMatcher();
-		ChordSymbol[] symbols = new ChordSymbol[4];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[4];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(views.CreateSecondView(), 1, 0, symbols);
 		player.SetName(StringTable.Get(-515969249));
 		player.Rank = 1;
@@ -153,11 +153,11 @@ public sealed class DetailNodeFactory {
 	public Player BuildNotesNode() {
 		SortedViewFactory views = new SortedViewFactory();
 		SequenceMatcher matcher = new SequenceMatcher();
-		ChordSymbol[] symbols = new ChordSymbol[4];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[4];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
 		Player player = matcher.ApplyRuleToDocument(views.CreateThirdView(), 1, 0, symbols);
 		player.SetName(StringTable.Get(-515969268));
 		player.Rank = 1;
@@ -176,11 +176,11 @@ public sealed class PanelNodeFactory {
 	public Player BuildPanelNode(int index) {
 		MarkerType markers = new MarkerType();
 		Player basePlayer = markers.GetPlayer(index);
-		ChordSymbol[] symbols = new ChordSymbol[4];
-		symbols[0] = new ChordSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
-		symbols[1] = new ChordSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
-		symbols[2] = new ChordSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
-		symbols[3] = new ChordSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
+		NoteSymbol[] symbols = new NoteSymbol[4];
+		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
+		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
+		symbols[2] = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);
+		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
 		SequenceMatcher matcher = new SequenceMatcher();
 		Player player = null;
 		int shift = 4;

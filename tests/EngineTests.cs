@@ -40,7 +40,7 @@ public class EngineTests
         SectionProvider provider = new SectionProvider();
         SectionProvider.SetVariant(0);
         SectionProvider.SetKind(2);
-        // StageFactory is present: its first hidden note fails ChordSymbol's length rule.
+        // StageFactory is present: its first hidden note fails NoteSymbol's length rule.
         Assert.Contains(StringTable.Get(-515984029), Logged(() => Assert.Null(provider.SelectSection(0))));
         SectionProvider.SetKind(1);
         Assert.Contains("RequestFactory.CreateRequest01: exercise source absent", Logged(() => Assert.Null(provider.SelectSection(21))));

@@ -4,23 +4,23 @@ using Xunit;
 public class ModelTests
 {
     [Fact]
-    public void ChordSymbolParsesGoodNotationAndRefusesBad()
+    public void NoteSymbolParsesGoodNotationAndRefusesBad()
     {
-        ChordSymbol c1 = new ChordSymbol("c1", string.Empty, string.Empty);
+        NoteSymbol c1 = new NoteSymbol("c1", string.Empty, string.Empty);
         Assert.Equal(1, c1.GetOctave());
         Assert.False(c1.IsSharp() || c1.IsFlat() || c1.isRest);
-        ChordSymbol fSharp = new ChordSymbol("f#", string.Empty, string.Empty);
+        NoteSymbol fSharp = new NoteSymbol("f#", string.Empty, string.Empty);
         Assert.Equal(0, fSharp.GetOctave());
         Assert.True(fSharp.IsSharp());
-        Assert.True(new ChordSymbol("b", string.Empty, string.Empty).IsFlat());
-        Assert.Equal(-3, new ChordSymbol("C2", string.Empty, string.Empty).GetOctave());
-        Assert.True(new ChordSymbol("d3x", string.Empty, string.Empty).IsDoubleSharp());
-        Assert.True(new ChordSymbol("e2o", string.Empty, string.Empty).IsDiminished());
-        Assert.True(new ChordSymbol("a1r", string.Empty, string.Empty).isRest);
-        Assert.Equal(24, new ChordSymbol("g2", string.Empty, string.Empty).GetSemitone() - new ChordSymbol("g", string.Empty, string.Empty).GetSemitone());
+        Assert.True(new NoteSymbol("b", string.Empty, string.Empty).IsFlat());
+        Assert.Equal(-3, new NoteSymbol("C2", string.Empty, string.Empty).GetOctave());
+        Assert.True(new NoteSymbol("d3x", string.Empty, string.Empty).IsDoubleSharp());
+        Assert.True(new NoteSymbol("e2o", string.Empty, string.Empty).IsDiminished());
+        Assert.True(new NoteSymbol("a1r", string.Empty, string.Empty).isRest);
+        Assert.Equal(24, new NoteSymbol("g2", string.Empty, string.Empty).GetSemitone() - new NoteSymbol("g", string.Empty, string.Empty).GetSemitone());
         foreach (string bad in new[] { "c5", "z1", "c1q", "cq", "c1#x" })
         {
-            Assert.Throws<BoardException>(() => new ChordSymbol(bad, string.Empty, string.Empty));
+            Assert.Throws<BoardException>(() => new NoteSymbol(bad, string.Empty, string.Empty));
         }
     }
 
@@ -75,7 +75,7 @@ public class ModelTests
     [Fact]
     public void MovedRowsKeepEveryField()
     {
-        Assert.Equal(2, SequenceMatcher.ApplyRule(Notes.Row("c1", "d1"), 1, 0, new ChordSymbol[0]).FieldCount());
+        Assert.Equal(2, SequenceMatcher.ApplyRule(Notes.Row("c1", "d1"), 1, 0, new NoteSymbol[0]).FieldCount());
         NoteRow locked = Notes.Row("c1", "d1", "e1", "f1", "g1", "a1", "c2", "d2", "e2", "f2", "g2");
         for (int i = 1; i < locked.FieldCount(); i++) locked.GetField(i).isLocked = true;
         Assert.Equal(11, new SequenceMatcher().InsertAroundMarkers(locked, null, null).FieldCount());

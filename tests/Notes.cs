@@ -10,7 +10,7 @@ internal static class Notes
         NoteRow row = new NoteRow();
         foreach (string note in notes)
         {
-            row.AddField(new ChordSymbol(note, string.Empty, string.Empty));
+            row.AddField(new NoteSymbol(note, string.Empty, string.Empty));
         }
         return row;
     }

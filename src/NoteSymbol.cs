@@ -2,7 +2,7 @@
 /// Parsed note symbol: a letter a to h or A to H, then an optional digit 1 to 4 and/or one suffix
 /// from # b x o r. Equality and clone work from the notation string.
 /// </summary>
-public sealed class ChordSymbol
+public sealed class NoteSymbol
 {
 	private string notation = string.Empty;
 	private int octave = 1;
@@ -21,7 +21,7 @@ public sealed class ChordSymbol
 	public int level = 0;
 	private int letterIndex = 0;
 	public int tag = 0;
-	public ChordSymbol(string notation, string description, string label) : base()
+	public NoteSymbol(string notation, string description, string label) : base()
 	{
 		this.Initialize(notation, description, label);
 	}
@@ -53,21 +53,21 @@ public sealed class ChordSymbol
 		this.letterIndex = this.ComputeLetterIndex();
 		// Parse only sets the flags it finds and never clears them. These resets keep values from
 		// the previous symbol from leaking into this one.
-		ChordSymbol.parsedOctave = 1;
-		ChordSymbol.parsedSharp = false;
-		ChordSymbol.parsedDoubleSharp = false;
-		ChordSymbol.parsedFlat = false;
-		ChordSymbol.parsedDiminished = false;
-		ChordSymbol.parsedRest = false;
+		NoteSymbol.parsedOctave = 1;
+		NoteSymbol.parsedSharp = false;
+		NoteSymbol.parsedDoubleSharp = false;
+		NoteSymbol.parsedFlat = false;
+		NoteSymbol.parsedDiminished = false;
+		NoteSymbol.parsedRest = false;
 		// Throws BoardException on an unknown letter, digit or suffix, and the instance fields are
 		// then left unassigned.
-		ChordSymbol.Parse(notation);
-		this.octave = ChordSymbol.parsedOctave;
-		this.sharp = ChordSymbol.parsedSharp;
-		this.doubleSharp = ChordSymbol.parsedDoubleSharp;
-		this.flat = ChordSymbol.parsedFlat;
-		this.diminished = ChordSymbol.parsedDiminished;
-		this.isRest = ChordSymbol.parsedRest;
+		NoteSymbol.Parse(notation);
+		this.octave = NoteSymbol.parsedOctave;
+		this.sharp = NoteSymbol.parsedSharp;
+		this.doubleSharp = NoteSymbol.parsedDoubleSharp;
+		this.flat = NoteSymbol.parsedFlat;
+		this.diminished = NoteSymbol.parsedDiminished;
+		this.isRest = NoteSymbol.parsedRest;
 		this.UpdateQuality();
 	}
 	private static void Parse(string notation)
@@ -79,7 +79,7 @@ public sealed class ChordSymbol
 			{
 				// A lowercase letter with no digit gets octave 0; an uppercase letter with no
 				// digit gets -1.
-				ChordSymbol.parsedOctave = 0;
+				NoteSymbol.parsedOctave = 0;
 			}
 			else if (notation.Length == 2)
 			{
@@ -90,26 +90,26 @@ public sealed class ChordSymbol
 					if (chars[1] >= '1' && chars[1] <= '4')
 					{
 						// For example, "c3" gives octave 3.
-						ChordSymbol.parsedOctave = (int)(chars[1] - '0');
+						NoteSymbol.parsedOctave = (int)(chars[1] - '0');
 					}
 					else
 					{
-						ChordSymbol.parsedOctave = 0;
+						NoteSymbol.parsedOctave = 0;
 						if (chars[1] == '#')
 						{
-							ChordSymbol.parsedSharp = true;
+							NoteSymbol.parsedSharp = true;
 						}
 						else if (chars[1] == 'b')
 						{
-							ChordSymbol.parsedFlat = true;
+							NoteSymbol.parsedFlat = true;
 						}
 						else if (chars[1] == 'x')
 						{
-							ChordSymbol.parsedDoubleSharp = true;
+							NoteSymbol.parsedDoubleSharp = true;
 						}
 						else if (chars[1] == 'o')
 						{
-							ChordSymbol.parsedDiminished = true;
+							NoteSymbol.parsedDiminished = true;
 						}
 						else
 						{
@@ -117,7 +117,7 @@ public sealed class ChordSymbol
 							{
 								throw new BoardException(StringTable.Get(-515984055));
 							}
-							ChordSymbol.parsedRest = true;
+							NoteSymbol.parsedRest = true;
 						}
 					}
 				}
@@ -134,22 +134,22 @@ public sealed class ChordSymbol
 				{
 					throw new BoardException(StringTable.Get(-515984055));
 				}
-				ChordSymbol.parsedOctave = (int)(chars[1] - '0');
+				NoteSymbol.parsedOctave = (int)(chars[1] - '0');
 				if (chars[2] == '#')
 				{
-					ChordSymbol.parsedSharp = true;
+					NoteSymbol.parsedSharp = true;
 				}
 				else if (chars[2] == 'b')
 				{
-					ChordSymbol.parsedFlat = true;
+					NoteSymbol.parsedFlat = true;
 				}
 				else if (chars[2] == 'x')
 				{
-					ChordSymbol.parsedDoubleSharp = true;
+					NoteSymbol.parsedDoubleSharp = true;
 				}
 				else if (chars[2] == 'o')
 				{
-					ChordSymbol.parsedDiminished = true;
+					NoteSymbol.parsedDiminished = true;
 				}
 				else
 				{
@@ -157,21 +157,21 @@ public sealed class ChordSymbol
 					{
 						throw new BoardException(StringTable.Get(-515984055));
 					}
-					ChordSymbol.parsedRest = true;
+					NoteSymbol.parsedRest = true;
 				}
 			}
 			// The lowercase letter b is always marked flat, in addition to any suffix parsed
 			// above.
 			if (chars[0] == 'b')
 			{
-				ChordSymbol.parsedFlat = true;
+				NoteSymbol.parsedFlat = true;
 			}
 		}
 		else if (chars[0] >= 'A' && chars[0] <= 'H')
 		{
 			if (notation.Length == 1)
 			{
-				ChordSymbol.parsedOctave = -1;
+				NoteSymbol.parsedOctave = -1;
 			}
 			else if (notation.Length == 2)
 			{
@@ -181,26 +181,26 @@ public sealed class ChordSymbol
 					{
 						// Uppercase octaves count downward: '1' (49) gives -2, and '4' (52) gives
 						// -5.
-						ChordSymbol.parsedOctave = 47 - (int)chars[1];
+						NoteSymbol.parsedOctave = 47 - (int)chars[1];
 					}
 					else
 					{
-						ChordSymbol.parsedOctave = -1;
+						NoteSymbol.parsedOctave = -1;
 						if (chars[1] == '#')
 						{
-							ChordSymbol.parsedSharp = true;
+							NoteSymbol.parsedSharp = true;
 						}
 						else if (chars[1] == 'b')
 						{
-							ChordSymbol.parsedFlat = true;
+							NoteSymbol.parsedFlat = true;
 						}
 						else if (chars[1] == 'x')
 						{
-							ChordSymbol.parsedDoubleSharp = true;
+							NoteSymbol.parsedDoubleSharp = true;
 						}
 						else if (chars[1] == 'o')
 						{
-							ChordSymbol.parsedDiminished = true;
+							NoteSymbol.parsedDiminished = true;
 						}
 						else
 						{
@@ -208,7 +208,7 @@ public sealed class ChordSymbol
 							{
 								throw new BoardException(StringTable.Get(-515984055));
 							}
-							ChordSymbol.parsedRest = true;
+							NoteSymbol.parsedRest = true;
 						}
 					}
 				}
@@ -223,22 +223,22 @@ public sealed class ChordSymbol
 				{
 					throw new BoardException(StringTable.Get(-515984055));
 				}
-				ChordSymbol.parsedOctave = 47 - (int)chars[1];
+				NoteSymbol.parsedOctave = 47 - (int)chars[1];
 				if (chars[2] == '#')
 				{
-					ChordSymbol.parsedSharp = true;
+					NoteSymbol.parsedSharp = true;
 				}
 				else if (chars[2] == 'b')
 				{
-					ChordSymbol.parsedFlat = true;
+					NoteSymbol.parsedFlat = true;
 				}
 				else if (chars[2] == 'x')
 				{
-					ChordSymbol.parsedDoubleSharp = true;
+					NoteSymbol.parsedDoubleSharp = true;
 				}
 				else if (chars[2] == 'o')
 				{
-					ChordSymbol.parsedDiminished = true;
+					NoteSymbol.parsedDiminished = true;
 				}
 				else
 				{
@@ -246,13 +246,13 @@ public sealed class ChordSymbol
 					{
 						throw new BoardException(StringTable.Get(-515984055));
 					}
-					ChordSymbol.parsedRest = true;
+					NoteSymbol.parsedRest = true;
 				}
 			}
 			// The uppercase letter B is always marked flat, like the lowercase b.
 			if (chars[0] == 'B')
 			{
-				ChordSymbol.parsedFlat = true;
+				NoteSymbol.parsedFlat = true;
 			}
 		}
 		else
@@ -271,7 +271,7 @@ public sealed class ChordSymbol
 	private void UpdateQuality()
 	{
 		string letter = this.notation.Substring(0, 1);
-		this.quality = ChordSymbol.ComputeQuality(letter, this.sharp, this.doubleSharp, this.flat, this.diminished);
+		this.quality = NoteSymbol.ComputeQuality(letter, this.sharp, this.doubleSharp, this.flat, this.diminished);
 	}
 	/// <summary>
 	/// Returns the semitone offset within the octave. Only the first matching flag counts, in the
@@ -452,7 +452,7 @@ public sealed class ChordSymbol
 	private int ComputeLetterIndex()
 	{
 		string letter = this.notation.Substring(0, 1);
-		int result = ChordSymbol.GetLetterIndex(letter);
+		int result = NoteSymbol.GetLetterIndex(letter);
 		return result;
 	}
 	/// <summary>
@@ -530,7 +530,7 @@ public sealed class ChordSymbol
 	}
 	public string GetSymbolWithOctave()
 	{
-		return ChordSymbol.AppendOctave(this.notation, this.octave);
+		return NoteSymbol.AppendOctave(this.notation, this.octave);
 	}
 	/// <summary>
 	/// Only octaves 1 to 4, -2 and -3 get a suffix. Every other octave, including 0 and -1, returns
@@ -607,7 +607,7 @@ public sealed class ChordSymbol
 	/// True for the same notation or the same semitone, so two differently spelled symbols that
 	/// share a semitone count as the same.
 	/// </summary>
-	public bool IsSameAs(ChordSymbol other)
+	public bool IsSameAs(NoteSymbol other)
 	{
 		return other.GetNotation().Equals(this.notation) || this.GetSemitone() == other.GetSemitone();
 	}
@@ -620,12 +620,12 @@ public sealed class ChordSymbol
 	/// isRest is taken from the source. If parsing throws BoardException, the message is written to
 	/// the console and null is returned.
 	/// </summary>
-	public static ChordSymbol CloneChord(ChordSymbol source)
+	public static NoteSymbol CloneNote(NoteSymbol source)
 	{
-		ChordSymbol result;
+		NoteSymbol result;
 		try
 		{
-			ChordSymbol copy = new ChordSymbol(source.GetNotation(), source.GetDescription(), source.GetLabel());
+			NoteSymbol copy = new NoteSymbol(source.GetNotation(), source.GetDescription(), source.GetLabel());
 			copy.isSelected = source.isSelected;
 			copy.isRest = source.isRest;
 			copy.index = source.index;
@@ -641,18 +641,18 @@ public sealed class ChordSymbol
 		}
 		return result;
 	}
-	public ChordSymbol Clone()
+	public NoteSymbol Clone()
 	{
-		return ChordSymbol.CloneChord(this);
+		return NoteSymbol.CloneNote(this);
 	}
 	/// <summary>
 	/// Compares notation only, unlike IsSameAs, which also matches equal semitones.
 	/// </summary>
 	public override bool Equals(object obj)
 	{
-		if (obj is ChordSymbol)
+		if (obj is NoteSymbol)
 		{
-			return ((ChordSymbol)obj).GetNotation().Equals(this.notation);
+			return ((NoteSymbol)obj).GetNotation().Equals(this.notation);
 		}
 		return false;
 	}
