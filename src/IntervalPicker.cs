@@ -836,7 +836,7 @@ public sealed class IntervalPicker
     /// </summary>
     private string SpellAlternative(NoteSymbol note)
     {
-        string symbol = note.GetSymbolWithQuality();
+        string symbol = note.GetSymbolWithAccidental();
         bool upperCase = false;
         // Any first character at or below 'H' in char order counts as upper case, including digits
         // and symbols.
@@ -894,7 +894,7 @@ public sealed class IntervalPicker
     /// </summary>
     private string SpellOtherAlternative(NoteSymbol note)
     {
-        string symbol = note.GetSymbolWithQuality();
+        string symbol = note.GetSymbolWithAccidental();
         bool upperCase = false;
         if (Convert.ToChar(symbol.Substring(0, 1)) <= 'H')
         {

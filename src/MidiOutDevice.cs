@@ -888,7 +888,7 @@ public sealed class MidiOutDevice : IDisposable
         // The footer pass applies only to notes with no accidental of their own. A footer pitch is
         // moved one semitone opposite to its own sign before its pitch class is compared. For
         // example, a sharp footer on semitone 6 matches a note with semitone 5.
-        if (themusic.FooterCount() > 0 && !thisNote.isRest && !thisNote.IsSharp() && !thisNote.IsDoubleSharp() && !thisNote.IsFlat() && !thisNote.IsDiminished())
+        if (themusic.FooterCount() > 0 && !thisNote.isNatural && !thisNote.IsSharp() && !thisNote.IsDoubleSharp() && !thisNote.IsFlat() && !thisNote.IsDoubleFlat())
         {
             int matchIndex = -1;
             for (int i = 0; i < themusic.FooterCount(); i++)
@@ -915,7 +915,7 @@ public sealed class MidiOutDevice : IDisposable
             }
         }
 
-        if (!thisNote.isRest && !thisNote.IsSharp() && !thisNote.IsDoubleSharp() && !thisNote.IsFlat() && !thisNote.IsDiminished())
+        if (!thisNote.isNatural && !thisNote.IsSharp() && !thisNote.IsDoubleSharp() && !thisNote.IsFlat() && !thisNote.IsDoubleFlat())
         {
             int shift = NodeHelpers.GetAccidentalShift(themusic, this_note);
             // A real shift from GetAccidentalShift is added to the pitch. The -5 sentinel is never

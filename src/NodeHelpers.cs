@@ -148,13 +148,13 @@ public sealed class NodeHelpers
     public static int GetPitchValue( NoteRow pa, int idx )
     {
         int return_val = pa.GetField( idx ).GetSemitone();
-        // Only a natural, non-rest field can be changed by a footer.
+        // Only a field with no sign of its own, not even a natural, can be changed by a footer.
         if ( pa.FooterCount() > 0 &&
-            false == pa.GetField( idx ).isRest &&
+            false == pa.GetField( idx ).isNatural &&
             false == pa.GetField( idx ).IsSharp() &&
             false == pa.GetField( idx ).IsDoubleSharp() &&
             false == pa.GetField( idx ).IsFlat() &&
-            false == pa.GetField( idx ).IsDiminished() )
+            false == pa.GetField( idx ).IsDoubleFlat() )
         {
             int del_piece_idx = -1;
             for ( int i = 0; i < pa.FooterCount(); ++i )
@@ -199,11 +199,11 @@ public sealed class NodeHelpers
         }
         // Otherwise an accidental on an earlier field with the same letter carries over and is
         // added, for example +1 after a sharp.
-        if ( false == pa.GetField( idx ).isRest &&
+        if ( false == pa.GetField( idx ).isNatural &&
             false == pa.GetField( idx ).IsSharp() &&
             false == pa.GetField( idx ).IsDoubleSharp() &&
             false == pa.GetField( idx ).IsFlat() &&
-            false == pa.GetField( idx ).IsDiminished() )
+            false == pa.GetField( idx ).IsDoubleFlat() )
         {
             int n_analyze = GetAccidentalShift( pa, idx );
             if ( -5 != n_analyze )
@@ -216,7 +216,7 @@ public sealed class NodeHelpers
 
     /// <summary>
     /// This returns the accidental of the last earlier field with the same first letter: 1, 2, -1,
-    /// -2, or 0 for a rest. It returns -5 when no earlier field matches.
+    /// -2, or 0 for a natural. It returns -5 when no earlier field matches.
     /// </summary>
     public static int GetAccidentalShift( NoteRow pa, int idx )
     {
@@ -251,11 +251,11 @@ public sealed class NodeHelpers
                 {
                     return_val = -1;
                 }
-                else if ( temp.GetField( i ).IsDiminished() )
+                else if ( temp.GetField( i ).IsDoubleFlat() )
                 {
                     return_val = -2;
                 }
-                else if ( temp.GetField( i ).isRest )
+                else if ( temp.GetField( i ).isNatural )
                 {
                     return_val = 0;
                 }
@@ -279,11 +279,11 @@ public sealed class NodeHelpers
         {
             return_val = 1;
         }
-        else if ( pa.GetField( idx ).IsFlat() == true || pa.GetField( idx ).IsDiminished() == true )
+        else if ( pa.GetField( idx ).IsFlat() == true || pa.GetField( idx ).IsDoubleFlat() == true )
         {
             return_val = -1;
         }
-        else if ( pa.GetField( idx ).isRest == false && pa.FooterCount() > 0 )
+        else if ( pa.GetField( idx ).isNatural == false && pa.FooterCount() > 0 )
         {
             int del_piece_idx = -1;
             for ( int i = 0; i < pa.FooterCount(); ++i )
@@ -320,11 +320,11 @@ public sealed class NodeHelpers
                 }
             }
         }
-        if ( false == pa.GetField( idx ).isRest &&
+        if ( false == pa.GetField( idx ).isNatural &&
             false == pa.GetField( idx ).IsSharp() &&
             false == pa.GetField( idx ).IsFlat() &&
             false == pa.GetField( idx ).IsDoubleSharp() &&
-            false == pa.GetField( idx ).IsDiminished() )
+            false == pa.GetField( idx ).IsDoubleFlat() )
         {
             int n_analyze = GetAccidentalShift( pa, idx );
             if ( -5 != n_analyze )
@@ -371,16 +371,16 @@ public sealed class NodeHelpers
     }
 
     /// <summary>
-    /// This returns 1 or -1 when a natural pb matches a sharp or a flat footer of pa by pitch
-    /// class, and 0 otherwise.
+    /// This returns 1 or -1 when pb, with no sign of its own, matches a sharp or a flat footer of pa
+    /// by pitch class, and 0 otherwise.
     /// </summary>
     public static int GetNoteDirection( NoteRow pa, NoteSymbol pb )
     {
-        if ( false == pb.isRest &&
+        if ( false == pb.isNatural &&
             false == pb.IsSharp() &&
             false == pb.IsDoubleSharp() &&
             false == pb.IsFlat() &&
-            false == pb.IsDiminished() )
+            false == pb.IsDoubleFlat() )
         {
             int del_piece_idx = -1;
             for ( int i = 0; i < pa.FooterCount(); ++i )

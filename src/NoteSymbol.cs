@@ -6,13 +6,13 @@ public sealed class NoteSymbol
 {
 	private string notation = string.Empty;
 	private int octave = 1;
-	private int quality;
+	private int pitchClass;
 	private string label = string.Empty;
 	private bool sharp;
 	private bool doubleSharp;
 	private bool flat;
-	private bool diminished;
-	public bool isRest;
+	private bool doubleFlat;
+	public bool isNatural;
 	private bool hasDescription = false;
 	private string description = string.Empty;
 	public bool isSelected = false;
@@ -29,8 +29,8 @@ public sealed class NoteSymbol
 	private static bool parsedSharp = false;
 	private static bool parsedDoubleSharp = false;
 	private static bool parsedFlat = false;
-	private static bool parsedDiminished = false;
-	private static bool parsedRest = false;
+	private static bool parsedDoubleFlat = false;
+	private static bool parsedNatural = false;
 	/// <summary>
 	/// Parse writes its results into static fields. That shared state makes Initialize
 	/// non-reentrant across threads.
@@ -57,8 +57,8 @@ public sealed class NoteSymbol
 		NoteSymbol.parsedSharp = false;
 		NoteSymbol.parsedDoubleSharp = false;
 		NoteSymbol.parsedFlat = false;
-		NoteSymbol.parsedDiminished = false;
-		NoteSymbol.parsedRest = false;
+		NoteSymbol.parsedDoubleFlat = false;
+		NoteSymbol.parsedNatural = false;
 		// Throws BoardException on an unknown letter, digit or suffix, and the instance fields are
 		// then left unassigned.
 		NoteSymbol.Parse(notation);
@@ -66,9 +66,9 @@ public sealed class NoteSymbol
 		this.sharp = NoteSymbol.parsedSharp;
 		this.doubleSharp = NoteSymbol.parsedDoubleSharp;
 		this.flat = NoteSymbol.parsedFlat;
-		this.diminished = NoteSymbol.parsedDiminished;
-		this.isRest = NoteSymbol.parsedRest;
-		this.UpdateQuality();
+		this.doubleFlat = NoteSymbol.parsedDoubleFlat;
+		this.isNatural = NoteSymbol.parsedNatural;
+		this.UpdatePitchClass();
 	}
 	private static void Parse(string notation)
 	{
@@ -109,7 +109,7 @@ public sealed class NoteSymbol
 						}
 						else if (chars[1] == 'o')
 						{
-							NoteSymbol.parsedDiminished = true;
+							NoteSymbol.parsedDoubleFlat = true;
 						}
 						else
 						{
@@ -117,7 +117,7 @@ public sealed class NoteSymbol
 							{
 								throw new BoardException(StringTable.Get(-515984055));
 							}
-							NoteSymbol.parsedRest = true;
+							NoteSymbol.parsedNatural = true;
 						}
 					}
 				}
@@ -149,7 +149,7 @@ public sealed class NoteSymbol
 				}
 				else if (chars[2] == 'o')
 				{
-					NoteSymbol.parsedDiminished = true;
+					NoteSymbol.parsedDoubleFlat = true;
 				}
 				else
 				{
@@ -157,7 +157,7 @@ public sealed class NoteSymbol
 					{
 						throw new BoardException(StringTable.Get(-515984055));
 					}
-					NoteSymbol.parsedRest = true;
+					NoteSymbol.parsedNatural = true;
 				}
 			}
 			// The lowercase letter b is always marked flat, in addition to any suffix parsed
@@ -200,7 +200,7 @@ public sealed class NoteSymbol
 						}
 						else if (chars[1] == 'o')
 						{
-							NoteSymbol.parsedDiminished = true;
+							NoteSymbol.parsedDoubleFlat = true;
 						}
 						else
 						{
@@ -208,7 +208,7 @@ public sealed class NoteSymbol
 							{
 								throw new BoardException(StringTable.Get(-515984055));
 							}
-							NoteSymbol.parsedRest = true;
+							NoteSymbol.parsedNatural = true;
 						}
 					}
 				}
@@ -238,7 +238,7 @@ public sealed class NoteSymbol
 				}
 				else if (chars[2] == 'o')
 				{
-					NoteSymbol.parsedDiminished = true;
+					NoteSymbol.parsedDoubleFlat = true;
 				}
 				else
 				{
@@ -246,7 +246,7 @@ public sealed class NoteSymbol
 					{
 						throw new BoardException(StringTable.Get(-515984055));
 					}
-					NoteSymbol.parsedRest = true;
+					NoteSymbol.parsedNatural = true;
 				}
 			}
 			// The uppercase letter B is always marked flat, like the lowercase b.
@@ -268,17 +268,17 @@ public sealed class NoteSymbol
 	{
 		return this.hasDescription;
 	}
-	private void UpdateQuality()
+	private void UpdatePitchClass()
 	{
 		string letter = this.notation.Substring(0, 1);
-		this.quality = NoteSymbol.ComputeQuality(letter, this.sharp, this.doubleSharp, this.flat, this.diminished);
+		this.pitchClass = NoteSymbol.ComputePitchClass(letter, this.sharp, this.doubleSharp, this.flat, this.doubleFlat);
 	}
 	/// <summary>
 	/// Returns the semitone offset within the octave. Only the first matching flag counts, in the
-	/// order sharp, double sharp, flat, diminished; with no flag the base value is returned. A
+	/// order sharp, double sharp, flat, double flat; with no flag the base value is returned. A
 	/// letter that matches no pair returns 0.
 	/// </summary>
-	private static int ComputeQuality(string letter, bool sharp, bool doubleSharp, bool flat, bool diminished)
+	private static int ComputePitchClass(string letter, bool sharp, bool doubleSharp, bool flat, bool doubleFlat)
 	{
 		int result = 0;
 		if (letter.Equals(StringTable.Get(-515983968)) || letter.Equals(StringTable.Get(-515984440)))
@@ -295,7 +295,7 @@ public sealed class NoteSymbol
 			{
 				result = -1;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = -2;
 			}
@@ -318,7 +318,7 @@ public sealed class NoteSymbol
 			{
 				result = 1;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = 0;
 			}
@@ -341,7 +341,7 @@ public sealed class NoteSymbol
 			{
 				result = 3;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = 2;
 			}
@@ -364,7 +364,7 @@ public sealed class NoteSymbol
 			{
 				result = 4;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = 3;
 			}
@@ -387,7 +387,7 @@ public sealed class NoteSymbol
 			{
 				result = 6;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = 5;
 			}
@@ -410,7 +410,7 @@ public sealed class NoteSymbol
 			{
 				result = 8;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = 7;
 			}
@@ -433,7 +433,7 @@ public sealed class NoteSymbol
 			{
 				result = 10;
 			}
-			else if (diminished)
+			else if (doubleFlat)
 			{
 				result = 9;
 			}
@@ -492,10 +492,10 @@ public sealed class NoteSymbol
 		return -1;
 	}
 	/// <summary>
-	/// Appends at most one marker. The check order here is sharp, flat, double sharp, diminished,
-	/// rest, which differs from ComputeQuality.
+	/// Appends at most one marker. The check order here is sharp, flat, double sharp, double flat,
+	/// natural, which differs from ComputePitchClass.
 	/// </summary>
-	public string GetSymbolWithQuality()
+	public string GetSymbolWithAccidental()
 	{
 		string text = this.notation.Substring(0, 1);
 		if (this.sharp)
@@ -510,11 +510,11 @@ public sealed class NoteSymbol
 		{
 			text += StringTable.Get(-515983896);
 		}
-		else if (this.diminished)
+		else if (this.doubleFlat)
 		{
 			text += StringTable.Get(-515983904);
 		}
-		else if (this.isRest)
+		else if (this.isNatural)
 		{
 			text += StringTable.Get(-515983912);
 		}
@@ -587,21 +587,21 @@ public sealed class NoteSymbol
 	{
 		return this.flat;
 	}
-	public bool IsDiminished()
+	public bool IsDoubleFlat()
 	{
-		return this.diminished;
+		return this.doubleFlat;
 	}
-	public int GetQuality()
+	public int GetPitchClass()
 	{
-		return this.quality;
+		return this.pitchClass;
 	}
 	/// <summary>
-	/// Twelve semitones per octave plus the quality offset. For example, octave 3 with quality 4
-	/// gives 40.
+	/// Twelve semitones per octave plus the pitch class offset. For example, octave 3 with pitch
+	/// class 4 gives 40.
 	/// </summary>
 	public int GetSemitone()
 	{
-		return this.octave * 12 + this.quality;
+		return this.octave * 12 + this.pitchClass;
 	}
 	/// <summary>
 	/// True for the same notation or the same semitone, so two differently spelled symbols that
@@ -617,7 +617,7 @@ public sealed class NoteSymbol
 	}
 	/// <summary>
 	/// Rebuilds the copy from its notation, then copies the public fields over the parsed ones;
-	/// isRest is taken from the source. If parsing throws BoardException, the message is written to
+	/// isNatural is taken from the source. If parsing throws BoardException, the message is written to
 	/// the console and null is returned.
 	/// </summary>
 	public static NoteSymbol CloneNote(NoteSymbol source)
@@ -627,7 +627,7 @@ public sealed class NoteSymbol
 		{
 			NoteSymbol copy = new NoteSymbol(source.GetNotation(), source.GetDescription(), source.GetLabel());
 			copy.isSelected = source.isSelected;
-			copy.isRest = source.isRest;
+			copy.isNatural = source.isNatural;
 			copy.index = source.index;
 			copy.tag = source.tag;
 			copy.isLocked = source.isLocked;

@@ -393,9 +393,9 @@ public sealed class PlayerController
 				string text = note.GetSymbolWithOctave();
 				if (selected.FooterCount() > 0)
 				{
-					// Only a plain natural note takes a suffix; a rest or a note already carrying
-					// an accidental keeps its own notation.
-					if (!note.isRest && !note.IsSharp() && !note.IsDoubleSharp() && !note.IsFlat() && !note.IsDiminished())
+					// Only a note with no sign takes a suffix; a note already carrying a natural or
+					// another accidental keeps its own notation.
+					if (!note.isNatural && !note.IsSharp() && !note.IsDoubleSharp() && !note.IsFlat() && !note.IsDoubleFlat())
 					{
 						int direction = 0;
 						// Looks for a footer that lies one semitone away from the note (a sharp
@@ -502,7 +502,7 @@ public sealed class PlayerController
 						text = note.GetNotation();
 					}
 				}
-				else if (!note.isRest && !note.IsSharp() && !note.IsDoubleSharp() && !note.IsFlat() && !note.IsDiminished())
+				else if (!note.isNatural && !note.IsSharp() && !note.IsDoubleSharp() && !note.IsFlat() && !note.IsDoubleFlat())
 				{
 					if (hintLevel == 1)
 					{
@@ -539,7 +539,7 @@ public sealed class PlayerController
 
 	/// <summary>
 	/// Raises the accidental hint by one step. The ceiling depends on the selected note: 2 for
-	/// diminished, flat or downward notes, 1 for sharp or upward, 0 for double sharp.
+	/// double flat, flat or downward notes, 1 for sharp or upward, 0 for double sharp.
 	/// </summary>
 	public void AdvanceHint()
 	{
@@ -554,7 +554,7 @@ public sealed class PlayerController
 		}
 		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
 		NoteSymbol note = row.GetField(0);
-		if (note.IsDiminished())
+		if (note.IsDoubleFlat())
 		{
 			if (hintLevel < 2)
 			{
@@ -607,7 +607,7 @@ public sealed class PlayerController
 	}
 
 	/// <summary>
-	/// Lowers the hint by one step. The floor is 0 for diminished, -1 for flat or downward notes,
+	/// Lowers the hint by one step. The floor is 0 for double flat, -1 for flat or downward notes,
 	/// and -2 otherwise.
 	/// </summary>
 	public void RetreatHint()
@@ -622,7 +622,7 @@ public sealed class PlayerController
 		}
 		NoteRow row = GetCurrentPage().GetCurrentCard().GetItem(selectedIndex);
 		NoteSymbol note = row.GetField(0);
-		if (note.IsDiminished())
+		if (note.IsDoubleFlat())
 		{
 			if (hintLevel > 0)
 			{

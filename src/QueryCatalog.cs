@@ -247,13 +247,13 @@ public sealed class QueryCatalog : IEngine
       // they are built again on next use.
       this.stageFactory = (StageFactory) null;
       this.thresholdHolder = (ThresholdHolder) null;
-      // In this mode, four fixed cells are marked as not rests, when a table is there.
+      // In this mode, four fixed cells lose their natural sign, when a table is there.
       if (PlayerController.ReverseMode == -1 && QueryCatalog.CachedResult != null)
       {
-        QueryCatalog.CachedResult.GetCard(18).GetItem(0).GetField(1).isRest = false;
-        QueryCatalog.CachedResult.GetCard(19).GetItem(1).GetField(1).isRest = false;
-        QueryCatalog.CachedResult.GetCard(20).GetItem(1).GetField(1).isRest = false;
-        QueryCatalog.CachedResult.GetCard(23).GetItem(5).GetField(1).isRest = false;
+        QueryCatalog.CachedResult.GetCard(18).GetItem(0).GetField(1).isNatural = false;
+        QueryCatalog.CachedResult.GetCard(19).GetItem(1).GetField(1).isNatural = false;
+        QueryCatalog.CachedResult.GetCard(20).GetItem(1).GetField(1).isNatural = false;
+        QueryCatalog.CachedResult.GetCard(23).GetItem(5).GetField(1).isNatural = false;
       }
     }
     else if (QueryCatalog.parentIndex == 1)

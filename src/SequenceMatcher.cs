@@ -92,7 +92,7 @@ public sealed class SequenceMatcher
 
     /// <summary>
     /// Returns the semitone a field sounds with once a sign carried from an earlier field with the
-    /// same letter, or a footer sign, is applied. Fields with their own sign or marked as rests
+    /// same letter, or a footer sign, is applied. Fields with their own sign, a natural included,
     /// keep their plain semitone.
     /// </summary>
     public static int ComputeShift(NoteRow row, NoteSymbol elem, int actPosition)
@@ -101,7 +101,7 @@ public sealed class SequenceMatcher
         #region Try
         // Footer signs are tried only for fields without their own sign and only when the row has
         // footers.
-        if (row.FooterCount() > 0 && !elem.isRest && !elem.IsSharp() && !elem.IsDoubleSharp() && !elem.IsFlat() && !elem.IsDiminished())
+        if (row.FooterCount() > 0 && !elem.isNatural && !elem.IsSharp() && !elem.IsDoubleSharp() && !elem.IsFlat() && !elem.IsDoubleFlat())
         {
             #region Always try signs of the footers (preference)
             int posSign = -1;
@@ -153,7 +153,7 @@ public sealed class SequenceMatcher
         #region Another if not
         // Reached when no footer applied; an earlier field's sign for the same letter is added,
         // and -5 means none was found.
-        if ((!elem.isRest && !elem.IsSharp() && !elem.IsDoubleSharp() && !elem.IsFlat() && !elem.IsDiminished()))
+        if ((!elem.isNatural && !elem.IsSharp() && !elem.IsDoubleSharp() && !elem.IsFlat() && !elem.IsDoubleFlat()))
         {
             try
             {
@@ -213,11 +213,11 @@ public sealed class SequenceMatcher
                 {
                     ret = -1;
                 }
-                else if (row.GetField(i).IsDiminished())
+                else if (row.GetField(i).IsDoubleFlat())
                 {
                     ret = -2;
                 }
-                else if (row.GetField(i).isRest)
+                else if (row.GetField(i).isNatural)
                 {
                     ret = 0;
                 }
@@ -507,7 +507,7 @@ public sealed class SequenceMatcher
 
             // The field's own sign is written again after the letter, so only the octave changes;
             // footers are not copied to the new row.
-            if (e.isRest)
+            if (e.isNatural)
                 s += StringTable.pw(-515983912);
             else if (e.IsSharp())
                 s += StringTable.pw(-515976063);
@@ -515,7 +515,7 @@ public sealed class SequenceMatcher
                 s += StringTable.pw(-515968752);
             else if (e.IsDoubleSharp())
                 s += StringTable.pw(-515983896);
-            else if (e.IsDiminished())
+            else if (e.IsDoubleFlat())
                 s += StringTable.pw(-515983904);
 
             try
@@ -613,7 +613,7 @@ public sealed class SequenceMatcher
                             s = s + (-pos2 - 1);
                         }
                     }
-                    if (e.isRest)
+                    if (e.isNatural)
                         s += StringTable.pw(-515983912);
                     else if (e.IsSharp())
                         s += StringTable.pw(-515976063);
@@ -621,7 +621,7 @@ public sealed class SequenceMatcher
                         s += StringTable.pw(-515968752);
                     else if (e.IsDoubleSharp())
                         s += StringTable.pw(-515983896);
-                    else if (e.IsDiminished())
+                    else if (e.IsDoubleFlat())
                         s += StringTable.pw(-515983904);
                     try
                     {
@@ -656,7 +656,7 @@ public sealed class SequenceMatcher
                             s = s + (-pos2 - 1);
                         }
                     }
-                    if (e.isRest)
+                    if (e.isNatural)
                         s += StringTable.pw(-515983912);
                     else if (e.IsSharp())
                         s += StringTable.pw(-515976063);
@@ -664,7 +664,7 @@ public sealed class SequenceMatcher
                         s += StringTable.pw(-515968752);
                     else if (e.IsDoubleSharp())
                         s += StringTable.pw(-515983896);
-                    else if (e.IsDiminished())
+                    else if (e.IsDoubleFlat())
                         s += StringTable.pw(-515983904);
                     try
                     {

@@ -8,15 +8,15 @@ public class ModelTests
     {
         NoteSymbol c1 = new NoteSymbol("c1", string.Empty, string.Empty);
         Assert.Equal(1, c1.GetOctave());
-        Assert.False(c1.IsSharp() || c1.IsFlat() || c1.isRest);
+        Assert.False(c1.IsSharp() || c1.IsFlat() || c1.isNatural);
         NoteSymbol fSharp = new NoteSymbol("f#", string.Empty, string.Empty);
         Assert.Equal(0, fSharp.GetOctave());
         Assert.True(fSharp.IsSharp());
         Assert.True(new NoteSymbol("b", string.Empty, string.Empty).IsFlat());
         Assert.Equal(-3, new NoteSymbol("C2", string.Empty, string.Empty).GetOctave());
         Assert.True(new NoteSymbol("d3x", string.Empty, string.Empty).IsDoubleSharp());
-        Assert.True(new NoteSymbol("e2o", string.Empty, string.Empty).IsDiminished());
-        Assert.True(new NoteSymbol("a1r", string.Empty, string.Empty).isRest);
+        Assert.True(new NoteSymbol("e2o", string.Empty, string.Empty).IsDoubleFlat());
+        Assert.True(new NoteSymbol("a1r", string.Empty, string.Empty).isNatural);
         Assert.Equal(24, new NoteSymbol("g2", string.Empty, string.Empty).GetSemitone() - new NoteSymbol("g", string.Empty, string.Empty).GetSemitone());
         foreach (string bad in new[] { "c5", "z1", "c1q", "cq", "c1#x" })
         {
