@@ -4,7 +4,5 @@
 public enum Choice
 {
     Sections,
-    Catalog,
-    GSS = Sections,
-    KZ = Catalog
+    Catalog
 }

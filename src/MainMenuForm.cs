@@ -21,7 +21,7 @@ public sealed class MainMenuForm : Form {
    /// The constructor sets the mode again, so opening this menu by any route selects that mode.
    /// </summary>
    public MainMenuForm(GameForm gameForm) {
-      PlayerController.SetMode(Choice.KZ);
+      PlayerController.SetMode(Choice.Catalog);
       this.gameForm = gameForm;
       this.InitializeComponent();
    }

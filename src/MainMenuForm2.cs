@@ -21,7 +21,7 @@ public sealed class MainMenuForm2 : Form {
    /// The constructor sets the mode again, so opening this menu by any route selects that mode.
    /// </summary>
    public MainMenuForm2(GameForm gameForm) {
-      PlayerController.SetMode(Choice.GSS);
+      PlayerController.SetMode(Choice.Sections);
       this.gameForm = gameForm;
       this.InitializeComponent();
    }

@@ -127,7 +127,7 @@ public sealed class TitleForm : Form {
    /// so it opens after this handler returns and this dialog has finished closing.
    /// </summary>
    private void FirstModeButtonClick(object sender, EventArgs e) {
-      PlayerController.SetMode(Choice.GSS);
+      PlayerController.SetMode(Choice.Sections);
       this.Close();
       this.gameForm.BeginInvoke(new TitleForm.FormOpenAction(this.ShowSecondMainMenu));
    }
@@ -136,7 +136,7 @@ public sealed class TitleForm : Form {
    /// Same ordering as the first mode, but sets the other mode and opens the other menu.
    /// </summary>
    private void SecondModeButtonClick(object sender, EventArgs e) {
-      PlayerController.SetMode(Choice.KZ);
+      PlayerController.SetMode(Choice.Catalog);
       this.Close();
       this.gameForm.BeginInvoke(new TitleForm.FormOpenAction(this.ShowMainMenu));
    }
