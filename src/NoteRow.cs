@@ -24,12 +24,9 @@ public sealed class NoteRow
     /// <summary>
     /// No bounds check: a 21st field throws IndexOutOfRangeException from the array.
     /// </summary>
-    public void AddField(NoteSymbol chord)
+    public void AddField(NoteSymbol note)
     {
-        NoteSymbol[] target = fields;
-        int index;
-        fieldCount = (index = fieldCount) + 1;
-        target[index] = (chord);
+        fields[fieldCount++] = note;
     }
     public void ClearFields()
     {
@@ -49,12 +46,9 @@ public sealed class NoteRow
     {
         return fieldCount;
     }
-    public void AddFooter(NoteSymbol chord)
+    public void AddFooter(NoteSymbol note)
     {
-        NoteSymbol[] target = footers;
-        int index;
-        footerCount = (index = footerCount) + 1;
-        target[index] = (chord);
+        footers[footerCount++] = note;
     }
     public NoteSymbol GetFooter(int index)
     {
@@ -84,13 +78,13 @@ public sealed class NoteRow
         copy.priority = source.priority;
         for (int i = 0; i < source.fieldCount; ++i)
         {
-            NoteSymbol chord = NoteSymbol.CloneNote(source.GetField(i));
-            copy.AddField(chord);
+            NoteSymbol note = NoteSymbol.CloneNote(source.GetField(i));
+            copy.AddField(note);
         }
         for (int i = 0; i < source.FooterCount(); ++i)
         {
-            NoteSymbol chord = NoteSymbol.CloneNote(source.GetFooter(i));
-            copy.AddFooter(chord);
+            NoteSymbol note = NoteSymbol.CloneNote(source.GetFooter(i));
+            copy.AddFooter(note);
         }
         return copy;
     }
