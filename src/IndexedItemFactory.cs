@@ -14,7 +14,7 @@ public sealed class IndexedItemFactory
 	public Player CreateIndexedItem (int index)
 	{
 		MarkerType markerType = new MarkerType ();
-		Player source = markerType.CreateForIndex (index);
+		Player source = markerType.Build (index);
 		NoteSymbol[] markers = new NoteSymbol[2];
 		markers[0] = new NoteSymbol (StringTable.Get (-515968193), string.Empty, string.Empty);
 		markers[1] = new NoteSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);

@@ -15,19 +15,4 @@ public sealed class ListSource
     {
         throw new BoardException(Absent);
     }
-
-    public Player ls(int index)
-    {
-        return Load(index);
-    }
-
-    public Player GetPlayer(int index)
-    {
-        return Load(index);
-    }
-
-    public Player CreateList(int index)
-    {
-        return Load(index);
-    }
 }

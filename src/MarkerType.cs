@@ -15,19 +15,4 @@ public sealed class MarkerType
     {
         throw new BoardException(Absent);
     }
-
-    public Player io(int index)
-    {
-        return Build(index);
-    }
-
-    public Player GetPlayer(int index)
-    {
-        return Build(index);
-    }
-
-    public Player CreateForIndex(int index)
-    {
-        return Build(index);
-    }
 }

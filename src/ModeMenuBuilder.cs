@@ -16,7 +16,7 @@ public sealed class ModeMenuBuilder
     public Player CreateModeMenu(Int32 mode)
     {
         ListSource listSource = new ListSource();
-        Player source = listSource.CreateList(mode);
+        Player source = listSource.Load(mode);
 
         NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
         SequenceMatcher matcher = new SequenceMatcher();

@@ -7,7 +7,7 @@ public sealed class ModeReports {
     /// leaves report null, so the SetName call below throws NullReferenceException.
     /// </summary>
     public Player CreateModeReport(int i) {
-        Player document = new ModeSource().GetModeDocument(i);
+        Player document = new ModeSource().Create(i);
         NoteSymbol symbol = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
         NoteSymbol symbol2 = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
         NoteSymbol symbol3 = new NoteSymbol(StringTable.Get(-515968221), string.Empty, string.Empty);

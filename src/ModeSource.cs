@@ -15,9 +15,4 @@ public sealed class ModeSource
     {
         throw new BoardException(Absent);
     }
-
-    public Player GetModeDocument(int index)
-    {
-        return Create(index);
-    }
 }

@@ -21,7 +21,7 @@ public sealed class Provider18
     };
     // The id offset is 103, and the two sibling methods use 104 and 105. These sit apart from
     // SortedViewFactory's 112 to 114 on the same templates.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.ir(), 1, 0, _ColumnNameDataArray);
+    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildFirstSet(), 1, 0, _ColumnNameDataArray);
     _DatGri.SetName(StringTable.pw(-515965917));
     _DatGri.Rank = 1;
     _DatGri.SetTitle(StringTable.pw(-515965917));
@@ -42,7 +42,7 @@ public sealed class Provider18
       new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.it(), 1, 0, _ColumnNameDataArray);
+    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildSecondSet(), 1, 0, _ColumnNameDataArray);
     _DatGri.SetName(StringTable.pw(-515965936));
     _DatGri.Rank = 1;
     _DatGri.SetTitle(StringTable.pw(-515965936));
@@ -63,7 +63,7 @@ public sealed class Provider18
       new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.iu(), 1, 0, _ColumnNameDataArray);
+    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildThirdSet(), 1, 0, _ColumnNameDataArray);
     _DatGri.SetName(StringTable.pw(-515965947));
     _DatGri.Rank = 1;
     _DatGri.SetTitle(StringTable.pw(-515965947));

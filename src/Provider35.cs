@@ -9,7 +9,7 @@ public sealed class Provider35
   public Player CreateRangeView(int _Index)
   {
     ListSource _Dat_eSer = new ListSource();
-    Player _CVDGri = _Dat_eSer.ls(_Index);
+    Player _CVDGri = _Dat_eSer.Load(_Index);
     NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),

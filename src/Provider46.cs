@@ -9,7 +9,7 @@ public sealed class Provider46
   public Player CreateDetailResult(int _Index)
   {
     MarkerType _Dat_eSer = new MarkerType();
-    Player _CVDGri = _Dat_eSer.io(_Index);
+    Player _CVDGri = _Dat_eSer.Build(_Index);
     NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[3] {
       new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),

@@ -9,7 +9,7 @@ public sealed class Provider58
   public Player CreateProfileView(int _Index)
   {
     MarkerType _Dat_eSer = new MarkerType();
-    Player _CVDGri = _Dat_eSer.io(_Index);
+    Player _CVDGri = _Dat_eSer.Build(_Index);
     NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),

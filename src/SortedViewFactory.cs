@@ -17,7 +17,7 @@ public sealed class SortedViewFactory
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.ir(), 3, 2, _ColumnNameDataArray);
+    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildFirstSet(), 3, 2, _ColumnNameDataArray);
     // Walks every card and every row in it. A matching row is replaced where it stands, so the row
     // count and the indices never change during the loop.
     for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
@@ -56,7 +56,7 @@ public sealed class SortedViewFactory
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
     // Same steps as CreateFirstView, but on the it() template, with id offset 113.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.it(), 3, 2, _ColumnNameDataArray);
+    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildSecondSet(), 3, 2, _ColumnNameDataArray);
     for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
       for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)
@@ -87,7 +87,7 @@ public sealed class SortedViewFactory
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
     // Same steps as CreateFirstView, but on the iu() template, with id offset 114.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.iu(), 3, 2, _ColumnNameDataArray);
+    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildThirdSet(), 3, 2, _ColumnNameDataArray);
     for (int index1 = 0; index1 < _DatGri.Hand.GetGroupCount(); ++index1)
     {
       for (int index2 = 0; index2 < _DatGri.Hand.GetGroup(index1).ItemCount(); ++index2)

@@ -25,19 +25,4 @@ public sealed class TokenMarker
     {
         throw new BoardException(Absent);
     }
-
-    public Player ir()
-    {
-        return BuildFirstSet();
-    }
-
-    public Player it()
-    {
-        return BuildSecondSet();
-    }
-
-    public Player iu()
-    {
-        return BuildThirdSet();
-    }
 }

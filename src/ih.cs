@@ -11,7 +11,7 @@ public sealed class SectionNodeFactory {
 	/// </summary>
 	public Player BuildSectionNode(int index) {
 		ListSource source = new ListSource();
-		Player basePlayer = source.GetPlayer(index);
+		Player basePlayer = source.Load(index);
 		// These seven keys match those in TemplateNodeFactory, and their order is the order handed
 		// to the matcher.
 		NoteSymbol[] symbols = new NoteSymbol[7];
@@ -175,7 +175,7 @@ public sealed class PanelNodeFactory {
 	/// </summary>
 	public Player BuildPanelNode(int index) {
 		MarkerType markers = new MarkerType();
-		Player basePlayer = markers.GetPlayer(index);
+		Player basePlayer = markers.Build(index);
 		NoteSymbol[] symbols = new NoteSymbol[4];
 		symbols[0] = new NoteSymbol(StringTable.Get(-515968193), string.Empty, string.Empty);
 		symbols[1] = new NoteSymbol(StringTable.Get(-515968203), string.Empty, string.Empty);
