@@ -1,16 +1,16 @@
 using System.Windows.Forms;
 
 /// <summary>
-/// Builds three total tables from PatternLibrary templates, with seven columns, search grid -1 and
-/// data column 0, and no row shifting.
+/// Builds three exercises from PatternLibrary templates, moved with seven footers, shift -1 and 0
+/// steps, and no row shifting.
 /// </summary>
 public sealed class Provider03
 {
   public Player CreateRecentTotals()
   {
-    PatternLibrary _Dat_eSer = new PatternLibrary();
-    SequenceMatcher _matcher = new SequenceMatcher();
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+    PatternLibrary source = new PatternLibrary();
+    SequenceMatcher matcher = new SequenceMatcher();
+    NoteSymbol[] footers = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
@@ -21,19 +21,19 @@ public sealed class Provider03
     };
     // Name and title share one string. The id is RequestFactory.BaseOffset + 13, and the other two
     // methods use + 14 and + 15.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildFirstPattern(), -1, 0, _ColumnNameDataArray);
-    _DatGri.SetName(StringTable.pw(-515972807));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515972807));
-    _DatGri.SetLevel(RequestFactory.BaseOffset + 13);
-    return _DatGri;
+    Player player = matcher.ApplyRuleToDocument(source.BuildFirstPattern(), -1, 0, footers);
+    player.SetName(StringTable.pw(-515972807));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515972807));
+    player.SetLevel(RequestFactory.BaseOffset + 13);
+    return player;
   }
 
   public Player CreateMonthlyTotals()
   {
-    PatternLibrary _Dat_eSer = new PatternLibrary();
-    SequenceMatcher _matcher = new SequenceMatcher();
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+    PatternLibrary source = new PatternLibrary();
+    SequenceMatcher matcher = new SequenceMatcher();
+    NoteSymbol[] footers = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
@@ -43,19 +43,19 @@ public sealed class Provider03
       new NoteSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
     };
     // Same steps as CreateRecentTotals, but on the second pattern, with id offset 14.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildSecondPattern(), -1, 0, _ColumnNameDataArray);
-    _DatGri.SetName(StringTable.pw(-515972818));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515972818));
-    _DatGri.SetLevel(RequestFactory.BaseOffset + 14);
-    return _DatGri;
+    Player player = matcher.ApplyRuleToDocument(source.BuildSecondPattern(), -1, 0, footers);
+    player.SetName(StringTable.pw(-515972818));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515972818));
+    player.SetLevel(RequestFactory.BaseOffset + 14);
+    return player;
   }
 
   public Player CreateYearlyTotals()
   {
-    PatternLibrary _Dat_eSer = new PatternLibrary();
-    SequenceMatcher _matcher = new SequenceMatcher();
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+    PatternLibrary source = new PatternLibrary();
+    SequenceMatcher matcher = new SequenceMatcher();
+    NoteSymbol[] footers = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty),
@@ -65,11 +65,11 @@ public sealed class Provider03
       new NoteSymbol(StringTable.pw(-515965737), string.Empty, string.Empty)
     };
     // Same steps as CreateRecentTotals, but on the third pattern, with id offset 15.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildThirdPattern(), -1, 0, _ColumnNameDataArray);
-    _DatGri.SetName(StringTable.pw(-515972845));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515972845));
-    _DatGri.SetLevel(RequestFactory.BaseOffset + 15);
-    return _DatGri;
+    Player player = matcher.ApplyRuleToDocument(source.BuildThirdPattern(), -1, 0, footers);
+    player.SetName(StringTable.pw(-515972845));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515972845));
+    player.SetLevel(RequestFactory.BaseOffset + 15);
+    return player;
   }
 }

@@ -2,15 +2,15 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Uses the same three TokenMarker templates as SortedViewFactory, but with a different
-/// seven-column set, search grid 1 and data column 0, and no row shifting.
+/// set of seven footers, shift 1 and 0 steps, and no row shifting.
 /// </summary>
 public sealed class Provider18
 {
   public Player CreateDraftView()
   {
-    TokenMarker _Dat_eSer = new TokenMarker();
-    SequenceMatcher _matcher = new SequenceMatcher();
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+    TokenMarker source = new TokenMarker();
+    SequenceMatcher matcher = new SequenceMatcher();
+    NoteSymbol[] footers = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
@@ -21,19 +21,19 @@ public sealed class Provider18
     };
     // The id offset is 103, and the two sibling methods use 104 and 105. These sit apart from
     // SortedViewFactory's 112 to 114 on the same templates.
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildFirstSet(), 1, 0, _ColumnNameDataArray);
-    _DatGri.SetName(StringTable.pw(-515965917));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515965917));
-    _DatGri.SetLevel(RequestFactory.BaseOffset + 103);
-    return _DatGri;
+    Player player = matcher.ApplyRuleToDocument(source.BuildFirstSet(), 1, 0, footers);
+    player.SetName(StringTable.pw(-515965917));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515965917));
+    player.SetLevel(RequestFactory.BaseOffset + 103);
+    return player;
   }
 
   public Player CreatePublishedView()
   {
-    TokenMarker _Dat_eSer = new TokenMarker();
-    SequenceMatcher _matcher = new SequenceMatcher();
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+    TokenMarker source = new TokenMarker();
+    SequenceMatcher matcher = new SequenceMatcher();
+    NoteSymbol[] footers = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
@@ -42,19 +42,19 @@ public sealed class Provider18
       new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildSecondSet(), 1, 0, _ColumnNameDataArray);
-    _DatGri.SetName(StringTable.pw(-515965936));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515965936));
-    _DatGri.SetLevel(RequestFactory.BaseOffset + 104);
-    return _DatGri;
+    Player player = matcher.ApplyRuleToDocument(source.BuildSecondSet(), 1, 0, footers);
+    player.SetName(StringTable.pw(-515965936));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515965936));
+    player.SetLevel(RequestFactory.BaseOffset + 104);
+    return player;
   }
 
   public Player CreateArchivedView()
   {
-    TokenMarker _Dat_eSer = new TokenMarker();
-    SequenceMatcher _matcher = new SequenceMatcher();
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[7] {
+    TokenMarker source = new TokenMarker();
+    SequenceMatcher matcher = new SequenceMatcher();
+    NoteSymbol[] footers = new NoteSymbol[7] {
       new NoteSymbol(StringTable.pw(-515968193), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968203), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968221), string.Empty, string.Empty),
@@ -63,11 +63,11 @@ public sealed class Provider18
       new NoteSymbol(StringTable.pw(-515965889), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515965899), string.Empty, string.Empty)
     };
-    Player _DatGri = _matcher.ApplyRuleToDocument(_Dat_eSer.BuildThirdSet(), 1, 0, _ColumnNameDataArray);
-    _DatGri.SetName(StringTable.pw(-515965947));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515965947));
-    _DatGri.SetLevel(RequestFactory.BaseOffset + 105);
-    return _DatGri;
+    Player player = matcher.ApplyRuleToDocument(source.BuildThirdSet(), 1, 0, footers);
+    player.SetName(StringTable.pw(-515965947));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515965947));
+    player.SetLevel(RequestFactory.BaseOffset + 105);
+    return player;
   }
 }

@@ -3,44 +3,44 @@ using System.Windows.Forms;
 public sealed class Provider46
 {
   /// <summary>
-  /// Only indices 0 to 2 are handled. Any other value leaves _DatGri null, and SetName then throws
+  /// Only indices 0 to 2 are handled. Any other value leaves player null, and SetName then throws
   /// a NullReferenceException.
   /// </summary>
-  public Player CreateDetailResult(int _Index)
+  public Player CreateDetailResult(int index)
   {
-    MarkerType _Dat_eSer = new MarkerType();
-    Player _CVDGri = _Dat_eSer.Build(_Index);
-    NoteSymbol[] _ColumnNameDataArray = new NoteSymbol[3] {
+    MarkerType source = new MarkerType();
+    Player sourcePlayer = source.Build(index);
+    NoteSymbol[] footers = new NoteSymbol[3] {
       new NoteSymbol(StringTable.pw(-515969003), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515968700), string.Empty, string.Empty),
       new NoteSymbol(StringTable.pw(-515967212), string.Empty, string.Empty)
     };
-    SequenceMatcher _matcher = new SequenceMatcher();
-    Player _DatGri = (Player) null;
-    int SearchGridIndex = 3;
-    int SearchDataColumnIndex = 2;
-    if (_Index == 0)
+    SequenceMatcher matcher = new SequenceMatcher();
+    Player player = null;
+    int expectedShift = 3;
+    int steps = 2;
+    if (index == 0)
     {
-      _DatGri = _matcher.ApplyRuleToDocumentLimited(_CVDGri, SearchGridIndex, SearchDataColumnIndex, _ColumnNameDataArray, _Index);
+      player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
       // Ids are ItemFactory.BaseId + 112 to + 114, one per index.
-      _DatGri.SetLevel(ItemFactory.BaseId + 112);
+      player.SetLevel(ItemFactory.BaseId + 112);
     }
-    else if (_Index == 1)
+    else if (index == 1)
     {
-      // Index 1 alone searches with grid -9 and column -5. Indices 0 and 2 keep 3 and 2.
-      SearchGridIndex = -9;
-      SearchDataColumnIndex = -5;
-      _DatGri = _matcher.ApplyRuleToDocumentLimited(_CVDGri, SearchGridIndex, SearchDataColumnIndex, _ColumnNameDataArray, _Index);
-      _DatGri.SetLevel(ItemFactory.BaseId + 113);
+      // Index 1 alone moves with shift -9 and -5 steps. Indices 0 and 2 keep 3 and 2.
+      expectedShift = -9;
+      steps = -5;
+      player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
+      player.SetLevel(ItemFactory.BaseId + 113);
     }
-    else if (_Index == 2)
+    else if (index == 2)
     {
-      _DatGri = _matcher.ApplyRuleToDocumentLimited(_CVDGri, SearchGridIndex, SearchDataColumnIndex, _ColumnNameDataArray, _Index);
-      _DatGri.SetLevel(ItemFactory.BaseId + 114);
+      player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
+      player.SetLevel(ItemFactory.BaseId + 114);
     }
-    _DatGri.SetName(StringTable.pw(-515972383));
-    _DatGri.Rank = 1;
-    _DatGri.SetTitle(StringTable.pw(-515972407));
-    return _DatGri;
+    player.SetName(StringTable.pw(-515972383));
+    player.Rank = 1;
+    player.SetTitle(StringTable.pw(-515972407));
+    return player;
   }
 }
