@@ -13,7 +13,7 @@ public sealed class CommandSetBuilder
 
     /// <summary>
     /// Builds the preset for one mode by passing the document from DocumentFactory2 through the
-    /// matching rule. Each mode gets its own offset, length and level.
+    /// matching rule. Each mode gets its own shift, steps and level.
     /// </summary>
     public Player CreateCommandSet(Int32 mode)
     {
@@ -28,30 +28,30 @@ public sealed class CommandSetBuilder
 
         // Mode 0 uses these starting values (-8, -5). Modes 1 and 2 overwrite them with 4 and 2
         // before matching.
-        Int32 offset = -8;
-        Int32 length = -5;
+        Int32 expectedShift = -8;
+        Int32 steps = -5;
 
         // The mode checks are separate ifs, not else-ifs. Only 0, 1 and 2 assign result, so any
         // other mode leaves it null and the SetName call below throws.
         if (mode == 0)
         {
-            result = matcher.ApplyRuleToDocumentLimited(source, offset, length, symbols, mode);
+            result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, symbols, mode);
             // The levels are ItemFactory.BaseId plus 139, 140 and 141 for modes 0, 1 and 2. With a
             // BaseId of 1000, mode 1 gets level 1140.
             result.SetLevel(ItemFactory.BaseId + 139);
         }
         if (mode == 1)
         {
-            offset = 4;
-            length = 2;
-            result = matcher.ApplyRuleToDocumentLimited(source, offset, length, symbols, mode);
+            expectedShift = 4;
+            steps = 2;
+            result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, symbols, mode);
             result.SetLevel(ItemFactory.BaseId + 140);
         }
         if (mode == 2)
         {
-            offset = 4;
-            length = 2;
-            result = matcher.ApplyRuleToDocumentLimited(source, offset, length, symbols, mode);
+            expectedShift = 4;
+            steps = 2;
+            result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, symbols, mode);
             result.SetLevel(ItemFactory.BaseId + 141);
         }
         // Name, rank and title are the same for every mode; only the level differs.

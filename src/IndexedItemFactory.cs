@@ -20,22 +20,22 @@ public sealed class IndexedItemFactory
 		markers[1] = new NoteSymbol (StringTable.Get (-515968203), string.Empty, string.Empty);
 		SequenceMatcher matcher = new SequenceMatcher ();
 		Player result = null;
-		int length = 2;
-		int offset = 1;
+		int expectedShift = 2;
+		int steps = 1;
 		if (index == 0)
 		{
-			result = matcher.ApplyRuleToDocumentLimited (source, length, offset, markers, index);
+			result = matcher.ApplyRuleToDocumentLimited (source, expectedShift, steps, markers, index);
 			// Levels run from ItemFactory.BaseId + 142 up to + 144, following the index.
 			result.SetLevel (ItemFactory.BaseId + 142);
 		}
 		else if (index == 1)
 		{
-			result = matcher.ApplyRuleToDocumentLimited (source, length, offset, markers, index);
+			result = matcher.ApplyRuleToDocumentLimited (source, expectedShift, steps, markers, index);
 			result.SetLevel (ItemFactory.BaseId + 143);
 		}
 		else if (index == 2)
 		{
-			result = matcher.ApplyRuleToDocumentLimited (source, length, offset, markers, index);
+			result = matcher.ApplyRuleToDocumentLimited (source, expectedShift, steps, markers, index);
 			result.SetLevel (ItemFactory.BaseId + 144);
 		}
 		// The name and the title come from different string-table entries here, unlike in

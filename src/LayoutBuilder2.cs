@@ -15,7 +15,7 @@ public sealed class LayoutBuilder2
         PatternBuilder patterns = new PatternBuilder();
         SequenceMatcher matcher = new SequenceMatcher();
         NoteSymbol[] symbols = new NoteSymbol[1];
-        // A single symbol is applied with size 1 and type 1 on top of the first pattern, which
+        // A single symbol is applied with shift 1 and 1 step on top of the first pattern, which
         // already had its own rules applied.
         symbols[0] = new NoteSymbol( StringTable.Get( -515969003 ), string.Empty, string.Empty );
         Player n = matcher.ApplyRuleToDocument(

@@ -17,7 +17,7 @@ public sealed class ListViewBuilder
         PatternLibrary patterns = new PatternLibrary();
         SequenceMatcher matcher = new SequenceMatcher();
         NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
-        // Offset and length are both -1 here, and the plain ApplyRuleToDocument takes no mode
+        // Shift and steps are both -1 here, and the plain ApplyRuleToDocument takes no mode
         // argument. The limited variant is used only by the mode-based builders.
         Player result = matcher.ApplyRuleToDocument(patterns.BuildFirstPattern(), -1, -1, symbols);
         // The same string key supplies both the name and the title, so the two always match for
@@ -52,7 +52,7 @@ public sealed class ListViewBuilder
         PatternLibrary patterns = new PatternLibrary();
         SequenceMatcher matcher = new SequenceMatcher();
         NoteSymbol[] symbols = new NoteSymbol[5] { new NoteSymbol(StringTable.GetString(-515968193), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968203), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968221), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968690), string.Empty, string.Empty), new NoteSymbol(StringTable.GetString(-515968679), string.Empty, string.Empty) };
-        // This is the third pattern, again with offset and length of -1.
+        // This is the third pattern, again with shift and steps of -1.
         Player result = matcher.ApplyRuleToDocument(patterns.BuildThirdPattern(), -1, -1, symbols);
         result.SetName(StringTable.GetString(-515978055));
         result.Rank = 1;

@@ -6,9 +6,9 @@ public sealed class MenuFactory
 	/// </summary>
 	public Player BuildFirstPanel()
 	{
-		TokenMarker item = new TokenMarker();
-		SequenceMatcher item2 = new SequenceMatcher();
-		NoteSymbol[] list = new NoteSymbol[7]
+		TokenMarker source = new TokenMarker();
+		SequenceMatcher matcher = new SequenceMatcher();
+		NoteSymbol[] footers = new NoteSymbol[7]
 		{
 			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
@@ -18,19 +18,19 @@ public sealed class MenuFactory
 			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
-		Player item3 = item2.ApplyRuleToDocument(item.BuildFirstSet(), -1, 0, list);
-		item3.SetName(StringTable.Get(-515965747));
-		item3.Rank = 1;
-		item3.SetTitle(StringTable.Get(-515965747));
-		item3.SetLevel(RequestFactory.DefaultTimeout + 106);
-		return item3;
+		Player player = matcher.ApplyRuleToDocument(source.BuildFirstSet(), -1, 0, footers);
+		player.SetName(StringTable.Get(-515965747));
+		player.Rank = 1;
+		player.SetTitle(StringTable.Get(-515965747));
+		player.SetLevel(RequestFactory.DefaultTimeout + 106);
+		return player;
 	}
 
 	public Player BuildSecondPanel()
 	{
-		TokenMarker item = new TokenMarker();
-		SequenceMatcher item2 = new SequenceMatcher();
-		NoteSymbol[] list = new NoteSymbol[7]
+		TokenMarker source = new TokenMarker();
+		SequenceMatcher matcher = new SequenceMatcher();
+		NoteSymbol[] footers = new NoteSymbol[7]
 		{
 			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
@@ -40,19 +40,19 @@ public sealed class MenuFactory
 			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
-		Player item3 = item2.ApplyRuleToDocument(item.BuildSecondSet(), -1, 0, list);
-		item3.SetName(StringTable.Get(-515972302));
-		item3.Rank = 1;
-		item3.SetTitle(StringTable.Get(-515972302));
-		item3.SetLevel(RequestFactory.DefaultTimeout + 107);
-		return item3;
+		Player player = matcher.ApplyRuleToDocument(source.BuildSecondSet(), -1, 0, footers);
+		player.SetName(StringTable.Get(-515972302));
+		player.Rank = 1;
+		player.SetTitle(StringTable.Get(-515972302));
+		player.SetLevel(RequestFactory.DefaultTimeout + 107);
+		return player;
 	}
 
 	public Player BuildThirdPanel()
 	{
-		TokenMarker item = new TokenMarker();
-		SequenceMatcher item2 = new SequenceMatcher();
-		NoteSymbol[] list = new NoteSymbol[7]
+		TokenMarker source = new TokenMarker();
+		SequenceMatcher matcher = new SequenceMatcher();
+		NoteSymbol[] footers = new NoteSymbol[7]
 		{
 			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
@@ -62,11 +62,11 @@ public sealed class MenuFactory
 			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
-		Player item3 = item2.ApplyRuleToDocument(item.BuildThirdSet(), -1, 0, list);
-		item3.SetName(StringTable.Get(-515972313));
-		item3.Rank = 1;
-		item3.SetTitle(StringTable.Get(-515972313));
-		item3.SetLevel(RequestFactory.DefaultTimeout + 108);
-		return item3;
+		Player player = matcher.ApplyRuleToDocument(source.BuildThirdSet(), -1, 0, footers);
+		player.SetName(StringTable.Get(-515972313));
+		player.Rank = 1;
+		player.SetTitle(StringTable.Get(-515972313));
+		player.SetLevel(RequestFactory.DefaultTimeout + 108);
+		return player;
 	}
 }

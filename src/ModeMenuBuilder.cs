@@ -22,31 +22,31 @@ public sealed class ModeMenuBuilder
         SequenceMatcher matcher = new SequenceMatcher();
         Player result = null;
 
-        // -1 is kept for modes 0 and 2. Mode 1 replaces it with offset 11 and length 6 before
+        // -1 is kept for modes 0 and 2. Mode 1 replaces it with shift 11 and 6 steps before
         // matching.
-        Int32 offset = -1;
-        Int32 length = -1;
+        Int32 expectedShift = -1;
+        Int32 steps = -1;
 
         // As in CommandSetBuilder, a mode outside 0 to 2 leaves result null, so SetName below
         // throws.
         if (mode == 0)
         {
-            result = matcher.ApplyRuleToDocumentLimited(source, offset, length, symbols, mode);
+            result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, symbols, mode);
             // The levels are ItemFactory.BaseId plus 43, 44 and 45 for modes 0, 1 and 2.
             result.SetLevel(ItemFactory.BaseId + 43);
         }
 
         if (mode == 1)
         {
-            offset = 11;
-            length = 6;
-            result = matcher.ApplyRuleToDocumentLimited(source, offset, length, symbols, mode);
+            expectedShift = 11;
+            steps = 6;
+            result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, symbols, mode);
             result.SetLevel(ItemFactory.BaseId + 44);
         }
 
         if (mode == 2)
         {
-            result = matcher.ApplyRuleToDocumentLimited(source, offset, length, symbols, mode);
+            result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, symbols, mode);
             result.SetLevel(ItemFactory.BaseId + 45);
         }
         result.SetName(StringTable.GetString(-515978067));

@@ -1,14 +1,14 @@
 public sealed class OptionFactory
 {
 	/// <summary>
-	/// Style 0, 1 or 2 picks the level offset 106–108; any other style leaves result2 null and
+	/// Index 0, 1 or 2 picks the level offset 106–108; any other index leaves player null and
 	/// throws at SetName.
 	/// </summary>
-	public Player BuildSettingsScreen(int asSingleAnimationStyle)
+	public Player BuildSettingsScreen(int index)
 	{
-		MarkerType item = new MarkerType();
-		Player result = item.Build(asSingleAnimationStyle);
-		NoteSymbol[] list = new NoteSymbol[7]
+		MarkerType source = new MarkerType();
+		Player sourcePlayer = source.Build(index);
+		NoteSymbol[] footers = new NoteSymbol[7]
 		{
 			new NoteSymbol(StringTable.Get(-515969003), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515968700), string.Empty, string.Empty),
@@ -18,28 +18,28 @@ public sealed class OptionFactory
 			new NoteSymbol(StringTable.Get(-515965735), string.Empty, string.Empty),
 			new NoteSymbol(StringTable.Get(-515965737), string.Empty, string.Empty)
 		};
-		SequenceMatcher item2 = new SequenceMatcher();
-		Player result2 = null;
-		int num = -1;
-		int num2 = 0;
-		if (asSingleAnimationStyle == 0)
+		SequenceMatcher matcher = new SequenceMatcher();
+		Player player = null;
+		int expectedShift = -1;
+		int steps = 0;
+		if (index == 0)
 		{
-			result2 = item2.ApplyRuleToDocumentLimited(result, num, num2, list, asSingleAnimationStyle);
-			result2.SetLevel(ItemFactory.CurrentIndex + 106);
+			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
+			player.SetLevel(ItemFactory.CurrentIndex + 106);
 		}
-		else if (asSingleAnimationStyle == 1)
+		else if (index == 1)
 		{
-			result2 = item2.ApplyRuleToDocumentLimited(result, num, num2, list, asSingleAnimationStyle);
-			result2.SetLevel(ItemFactory.CurrentIndex + 107);
+			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
+			player.SetLevel(ItemFactory.CurrentIndex + 107);
 		}
-		else if (asSingleAnimationStyle == 2)
+		else if (index == 2)
 		{
-			result2 = item2.ApplyRuleToDocumentLimited(result, num, num2, list, asSingleAnimationStyle);
-			result2.SetLevel(ItemFactory.CurrentIndex + 108);
+			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
+			player.SetLevel(ItemFactory.CurrentIndex + 108);
 		}
-		result2.SetName(StringTable.Get(-515972342));
-		result2.Rank = 1;
-		result2.SetTitle(StringTable.Get(-515972239));
-		return result2;
+		player.SetName(StringTable.Get(-515972342));
+		player.Rank = 1;
+		player.SetTitle(StringTable.Get(-515972239));
+		return player;
 	}
 }

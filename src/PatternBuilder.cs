@@ -14,7 +14,7 @@ public sealed class PatternBuilder
     {
         TreeBuilder2 trees = new TreeBuilder2();
         SequenceMatcher matcher = new SequenceMatcher();
-        // All three patterns use the same four symbols with size 2 and type 1; they differ only in
+        // All three patterns use the same four symbols with shift 2 and 1 step; they differ only in
         // the tree they start from, their name and their level offset (25, 26 or 27).
         NoteSymbol[] symbols = new NoteSymbol[4];
         symbols[0] = new NoteSymbol( StringTable.Get( -515968193 ), string.Empty, string.Empty );

@@ -24,19 +24,19 @@ public sealed class SectionNodeFactory {
 		symbols[6] = new NoteSymbol(StringTable.Get(-515965899), string.Empty, string.Empty);
 		SequenceMatcher matcher = new SequenceMatcher();
 		Player player = null;
-		// Shift 1 and offset 0 are the same for all three indexes; only the level changes.
-		int shift = 1;
-		int offset = 0;
+		// Shift 1 and 0 steps are the same for all three indexes; only the level changes.
+		int expectedShift = 1;
+		int steps = 0;
 		if ((index == 0) == true) {
-			player = matcher.ApplyRuleToDocumentLimited(basePlayer, shift, offset, symbols, index);
+			player = matcher.ApplyRuleToDocumentLimited(basePlayer, expectedShift, steps, symbols, index);
 			// Levels are ItemFactory.BaseId plus 16, 17 or 18 for indexes 0, 1 and 2, so index 2
 			// gives BaseId + 18.
 			player.SetLevel(ItemFactory.BaseId + 16);
 		} else if ((index == 1) == true) {
-			player = matcher.ApplyRuleToDocumentLimited(basePlayer, shift, offset, symbols, index);
+			player = matcher.ApplyRuleToDocumentLimited(basePlayer, expectedShift, steps, symbols, index);
 			player.SetLevel(ItemFactory.BaseId + 17);
 		} else if ((index == 2) == true) {
-			player = matcher.ApplyRuleToDocumentLimited(basePlayer, shift, offset, symbols, index);
+			player = matcher.ApplyRuleToDocumentLimited(basePlayer, expectedShift, steps, symbols, index);
 			player.SetLevel(ItemFactory.BaseId + 18);
 		}
 		// Name and title use two different keys, unlike the other factories, where one key serves
@@ -48,7 +48,7 @@ public sealed class SectionNodeFactory {
 	}
 }
 /// <summary>
-/// Each method applies the same seven symbols, with shift 1 and offset 0, to a different
+/// Each method applies the same seven symbols, with shift 1 and 0 steps, to a different
 /// PatternLibrary pattern.
 /// </summary>
 public sealed class TemplateNodeFactory {
@@ -170,7 +170,7 @@ public sealed class PanelNodeFactory {
 	public PanelNodeFactory() {
 	}
 	/// <summary>
-	/// Index 1 uses shift -8 and offset -5 in place of the default 4 and 2; an index outside 0 to 2
+	/// Index 1 uses shift -8 and -5 steps in place of the default 4 and 2; an index outside 0 to 2
 	/// leaves player null and throws below.
 	/// </summary>
 	public Player BuildPanelNode(int index) {
@@ -183,21 +183,21 @@ public sealed class PanelNodeFactory {
 		symbols[3] = new NoteSymbol(StringTable.Get(-515968690), string.Empty, string.Empty);
 		SequenceMatcher matcher = new SequenceMatcher();
 		Player player = null;
-		int shift = 4;
-		int offset = 2;
+		int expectedShift = 4;
+		int steps = 2;
 		if ((index == 0) == true) {
-			player = matcher.ApplyRuleToDocumentLimited(basePlayer, shift, offset, symbols, index);
+			player = matcher.ApplyRuleToDocumentLimited(basePlayer, expectedShift, steps, symbols, index);
 			// Levels are ItemFactory.BaseId plus 115, 116 or 117, matching the offsets
 			// DetailNodeFactory uses on a different base.
 			player.SetLevel(ItemFactory.BaseId + 115);
 		} else if ((index == 1) == true) {
-			// These values are set only for index 1, so indexes 0 and 2 keep shift 4 and offset 2.
-			shift = -8;
-			offset = -5;
-			player = matcher.ApplyRuleToDocumentLimited(basePlayer, shift, offset, symbols, index);
+			// These values are set only for index 1, so indexes 0 and 2 keep shift 4 and 2 steps.
+			expectedShift = -8;
+			steps = -5;
+			player = matcher.ApplyRuleToDocumentLimited(basePlayer, expectedShift, steps, symbols, index);
 			player.SetLevel(ItemFactory.BaseId + 116);
 		} else if ((index == 2) == true) {
-			player = matcher.ApplyRuleToDocumentLimited(basePlayer, shift, offset, symbols, index);
+			player = matcher.ApplyRuleToDocumentLimited(basePlayer, expectedShift, steps, symbols, index);
 			player.SetLevel(ItemFactory.BaseId + 117);
 		}
 		player.SetName(StringTable.Get(-515969161));
