@@ -7,14 +7,6 @@ public sealed class ItemFactory
 {
     public static int BaseId = 1000;
 
-    /// <summary>
-    /// The same base as BaseId, under the name ScreenFactory and OptionFactory read.
-    /// </summary>
-    public static int CurrentIndex
-    {
-        get { return BaseId; }
-    }
-
     public ItemFactory()
     {
     }

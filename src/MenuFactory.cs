@@ -22,7 +22,7 @@ public sealed class MenuFactory
 		player.SetName(StringTable.Get(-515965747));
 		player.Rank = 1;
 		player.SetTitle(StringTable.Get(-515965747));
-		player.SetLevel(RequestFactory.DefaultTimeout + 106);
+		player.SetLevel(RequestFactory.BaseOffset + 106);
 		return player;
 	}
 
@@ -44,7 +44,7 @@ public sealed class MenuFactory
 		player.SetName(StringTable.Get(-515972302));
 		player.Rank = 1;
 		player.SetTitle(StringTable.Get(-515972302));
-		player.SetLevel(RequestFactory.DefaultTimeout + 107);
+		player.SetLevel(RequestFactory.BaseOffset + 107);
 		return player;
 	}
 
@@ -66,7 +66,7 @@ public sealed class MenuFactory
 		player.SetName(StringTable.Get(-515972313));
 		player.Rank = 1;
 		player.SetTitle(StringTable.Get(-515972313));
-		player.SetLevel(RequestFactory.DefaultTimeout + 108);
+		player.SetLevel(RequestFactory.BaseOffset + 108);
 		return player;
 	}
 }

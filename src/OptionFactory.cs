@@ -25,17 +25,17 @@ public sealed class OptionFactory
 		if (index == 0)
 		{
 			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
-			player.SetLevel(ItemFactory.CurrentIndex + 106);
+			player.SetLevel(ItemFactory.BaseId + 106);
 		}
 		else if (index == 1)
 		{
 			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
-			player.SetLevel(ItemFactory.CurrentIndex + 107);
+			player.SetLevel(ItemFactory.BaseId + 107);
 		}
 		else if (index == 2)
 		{
 			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
-			player.SetLevel(ItemFactory.CurrentIndex + 108);
+			player.SetLevel(ItemFactory.BaseId + 108);
 		}
 		player.SetName(StringTable.Get(-515972342));
 		player.Rank = 1;

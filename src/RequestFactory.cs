@@ -7,14 +7,6 @@ public sealed class RequestFactory
 {
     public static int BaseOffset = 2000;
 
-    /// <summary>
-    /// The same base as BaseOffset, under the name MenuFactory reads.
-    /// </summary>
-    public static int DefaultTimeout
-    {
-        get { return BaseOffset; }
-    }
-
     public RequestFactory()
     {
     }

@@ -22,7 +22,7 @@ public sealed class ScreenFactory
 		if (index == 0)
 		{
 			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
-			player.SetLevel(ItemFactory.CurrentIndex + 4);
+			player.SetLevel(ItemFactory.BaseId + 4);
 		}
 		else if (index == 1)
 		{
@@ -30,7 +30,7 @@ public sealed class ScreenFactory
 			expectedShift = 8;
 			steps = 5;
 			player = matcher.ApplyRuleToDocumentLimited(sourcePlayer, expectedShift, steps, footers, index);
-			player.SetLevel(ItemFactory.CurrentIndex + 5);
+			player.SetLevel(ItemFactory.BaseId + 5);
 		}
 		else if (index == 2)
 		{
@@ -57,7 +57,7 @@ public sealed class ScreenFactory
 			shifted = matcher.ShiftIndices(row, 1);
 			matcher.CopyFormatting(shifted, row);
 			player.Hand.GetGroup(8).SetItem(shifted, 0);
-			player.SetLevel(ItemFactory.CurrentIndex + 6);
+			player.SetLevel(ItemFactory.BaseId + 6);
 		}
 		player.SetName(StringTable.Get(-515965821));
 		player.Rank = 1;

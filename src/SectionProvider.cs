@@ -9,7 +9,7 @@ public sealed class SectionProvider : IEngine
 {
     private ItemFactory itemFactory;
     private RequestFactory requestFactory;
-    private StageFactory requestBuilder;
+    private StageFactory stageFactory;
 
     public SectionProvider()
         : base()
@@ -330,7 +330,7 @@ public sealed class SectionProvider : IEngine
                 // Drops the factories of the other kinds so only the one in use stays alive;
                 // skipped when a build throws.
                 requestFactory = null;
-                requestBuilder = null;
+                stageFactory = null;
             }
             catch (BoardException ex)
             {
@@ -353,16 +353,16 @@ public sealed class SectionProvider : IEngine
             // changes shared IntervalPicker state as a side effect.
             try
             {
-                if (requestBuilder == null)
+                if (stageFactory == null)
                 {
-                    requestBuilder = new StageFactory();
+                    stageFactory = new StageFactory();
                 }
 
                 // Indexes 0 to 3 use secondary builds with IntervalPicker variant 0, 4 to 7 primary
                 // builds with variant 1; modes run 1, 2, 3, 0 in both halves.
                 if (idx == 0)
                 {
-                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967354), StringTable.Get(-515965396));
+                    currentSection = stageFactory.CreateCompactStage(StringTable.Get(-515967354), StringTable.Get(-515965396));
                     // Levels run BaseId + 1 to BaseId + 8 for idx 0 to 7, so idx 5 gets BaseId +
                     // 6.
                     currentSection.SetLevel(StageFactory.BaseId + 1);
@@ -371,49 +371,49 @@ public sealed class SectionProvider : IEngine
                 }
                 else if (idx == 1)
                 {
-                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967259), StringTable.Get(-515965428));
+                    currentSection = stageFactory.CreateCompactStage(StringTable.Get(-515967259), StringTable.Get(-515965428));
                     currentSection.SetLevel(StageFactory.BaseId + 2);
                     IntervalPicker.SetMode(2);
                     IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 2)
                 {
-                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967292), StringTable.Get(-515965332));
+                    currentSection = stageFactory.CreateCompactStage(StringTable.Get(-515967292), StringTable.Get(-515965332));
                     currentSection.SetLevel(StageFactory.BaseId + 3);
                     IntervalPicker.SetMode(3);
                     IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 3)
                 {
-                    currentSection = requestBuilder.CreateCompactStage(StringTable.Get(-515967717), StringTable.Get(-515988737));
+                    currentSection = stageFactory.CreateCompactStage(StringTable.Get(-515967717), StringTable.Get(-515988737));
                     currentSection.SetLevel(StageFactory.BaseId + 4);
                     IntervalPicker.SetMode(0);
                     IntervalPicker.SetVariant(0);
                 }
                 else if (idx == 4)
                 {
-                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967621), StringTable.Get(-515965364));
+                    currentSection = stageFactory.CreateStage(StringTable.Get(-515967621), StringTable.Get(-515965364));
                     currentSection.SetLevel(StageFactory.BaseId + 5);
                     IntervalPicker.SetMode(1);
                     IntervalPicker.SetVariant(1);
                 }
                 else if (idx == 5)
                 {
-                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967644), StringTable.Get(-515965266));
+                    currentSection = stageFactory.CreateStage(StringTable.Get(-515967644), StringTable.Get(-515965266));
                     currentSection.SetLevel(StageFactory.BaseId + 6);
                     IntervalPicker.SetMode(2);
                     IntervalPicker.SetVariant(1);
                 }
                 else if (idx == 6)
                 {
-                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967675), StringTable.Get(-515965304));
+                    currentSection = stageFactory.CreateStage(StringTable.Get(-515967675), StringTable.Get(-515965304));
                     currentSection.SetLevel(StageFactory.BaseId + 7);
                     IntervalPicker.SetMode(3);
                     IntervalPicker.SetVariant(1);
                 }
                 else if (idx == 7)
                 {
-                    currentSection = requestBuilder.CreateStage(StringTable.Get(-515967578), StringTable.Get(-515988776));
+                    currentSection = stageFactory.CreateStage(StringTable.Get(-515967578), StringTable.Get(-515988776));
                     currentSection.SetLevel(StageFactory.BaseId + 8);
                     IntervalPicker.SetMode(0);
                     IntervalPicker.SetVariant(1);
@@ -816,7 +816,7 @@ public sealed class SectionProvider : IEngine
                 // Reached only when no exception was thrown, so the other factories survive a
                 // failed build.
                 itemFactory = null;
-                requestBuilder = null;
+                stageFactory = null;
             }
             catch (BoardException ex)
             {
