@@ -29,7 +29,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
 
         // The attribute must be set before FillColumnNames so the list is built for this picker.
         QueryCatalog.SetParentIndex(1);
-        QueryCatalog.SetFilterType(0);
+        QueryCatalog.SetCategoryIndex(0);
         QueryCatalog.FillColumnNames();
 
         PlayerController.ReverseMode = 1;
@@ -232,14 +232,14 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
         {
             case 0:
                 {
-                    QueryCatalog.SetFilterType(0);
+                    QueryCatalog.SetCategoryIndex(0);
                     QueryCatalog.FillColumnNames();
                     View();
                 }
                 break;
             case 1:
                 {
-                    QueryCatalog.SetFilterType(1);
+                    QueryCatalog.SetCategoryIndex(1);
                     QueryCatalog.FillColumnNames();
                     View();
                 }

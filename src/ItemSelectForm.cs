@@ -32,7 +32,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         // The catalog settings must be in place before FillColumnNames, because the list built by
         // View reads ColumnNames.
         QueryCatalog.SetParentIndex(2);
-        QueryCatalog.SetFilterType(0);
+        QueryCatalog.SetCategoryIndex(0);
         QueryCatalog.FillColumnNames();
 
         PlayerController.ReverseMode = 1;
@@ -155,12 +155,12 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         {
             case 0:
                 {
-                    QueryCatalog.SetFilterType(0);
+                    QueryCatalog.SetCategoryIndex(0);
                 }
                 break;
             case 1:
                 {
-                    QueryCatalog.SetFilterType(1);
+                    QueryCatalog.SetCategoryIndex(1);
                 }
                 break;
         }
@@ -175,14 +175,14 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         {
             case 0:
                 {
-                    QueryCatalog.SetFilterType(0);
+                    QueryCatalog.SetCategoryIndex(0);
                     // The checkbox is hidden here because this condition never reads it.
                     cb_Click.Visible = false;
                 }
                 break;
             case 1:
                 {
-                    QueryCatalog.SetFilterType(1);
+                    QueryCatalog.SetCategoryIndex(1);
                     cb_Click.Visible = true;
                 }
                 break;

@@ -11,7 +11,7 @@ public sealed class LimitHolder
     {
     }
 
-    public Player lb()
+    public Player Build()
     {
         throw new BoardException(Absent);
     }

@@ -31,9 +31,9 @@ public sealed class QueryCatalog : IEngine
   /// Every index setter clears the cache. The cache key is only the row index, so a table from
   /// another node would otherwise come back for the same number.
   /// </summary>
-  public static void SetParentIndex(int _TreeParentNodeIndex)
+  public static void SetParentIndex(int index)
   {
-    QueryCatalog.parentIndex = _TreeParentNodeIndex;
+    QueryCatalog.parentIndex = index;
     QueryCatalog.CachedResult = (Player) null;
     QueryCatalog.CachedIndex = -1;
   }
@@ -43,9 +43,9 @@ public sealed class QueryCatalog : IEngine
     return QueryCatalog.parentIndex;
   }
 
-  public static void SetCategoryIndex(int _IndexNo)
+  public static void SetCategoryIndex(int index)
   {
-    QueryCatalog.categoryIndex = _IndexNo;
+    QueryCatalog.categoryIndex = index;
     QueryCatalog.CachedResult = (Player) null;
     QueryCatalog.CachedIndex = -1;
   }
@@ -55,14 +55,9 @@ public sealed class QueryCatalog : IEngine
     return QueryCatalog.categoryIndex;
   }
 
-  public static void SetFilterType(int _IndexNo)
+  public static void SetVariantIndex(int index)
   {
-    QueryCatalog.SetCategoryIndex(_IndexNo);
-  }
-
-  public static void SetVariantIndex(int _IndexNo)
-  {
-    QueryCatalog.variantIndex = _IndexNo;
+    QueryCatalog.variantIndex = index;
     QueryCatalog.CachedResult = (Player) null;
     QueryCatalog.CachedIndex = -1;
   }
@@ -76,9 +71,9 @@ public sealed class QueryCatalog : IEngine
   /// subIndex is stored and the cache is cleared, but LoadResult and FillColumnNames never read
   /// this value.
   /// </summary>
-  public static void SetSubIndex(int _IndexNo)
+  public static void SetSubIndex(int index)
   {
-    QueryCatalog.subIndex = _IndexNo;
+    QueryCatalog.subIndex = index;
     QueryCatalog.CachedResult = (Player) null;
     QueryCatalog.CachedIndex = -1;
   }
@@ -220,9 +215,9 @@ public sealed class QueryCatalog : IEngine
   /// Returns the cached table if the index matches. For parent 0, the index is ignored and the
   /// cache key is forced to 0, so any index other than 0 rebuilds the single table.
   /// </summary>
-  public Player LoadResult(int _Index)
+  public Player LoadResult(int index)
   {
-    if (_Index == QueryCatalog.CachedIndex)
+    if (index == QueryCatalog.CachedIndex)
     {
       return QueryCatalog.CachedResult;
     }
@@ -236,7 +231,7 @@ public sealed class QueryCatalog : IEngine
       // before, which may be null.
       try
       {
-        QueryCatalog.CachedResult = this.limitHolder.lb();
+        QueryCatalog.CachedResult = this.limitHolder.Build();
       }
       catch (BoardException ex)
       {
@@ -268,47 +263,47 @@ public sealed class QueryCatalog : IEngine
         }
         if (QueryCatalog.categoryIndex == 0)
         {
-          if (_Index == 0)
+          if (index == 0)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageOne();
           }
-          else if (_Index == 1)
+          else if (index == 1)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageTwo();
           }
-          else if (_Index == 2)
+          else if (index == 2)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageThree();
           }
-          else if (_Index == 3)
+          else if (index == 3)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageFour();
           }
-          else if (_Index == 4)
+          else if (index == 4)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageFive();
           }
-          else if (_Index == 5)
+          else if (index == 5)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageSix();
           }
-          else if (_Index == 6)
+          else if (index == 6)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageSeven();
           }
-          else if (_Index == 7)
+          else if (index == 7)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageEight();
           }
-          else if (_Index == 8)
+          else if (index == 8)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageNine();
           }
-          else if (_Index == 9)
+          else if (index == 9)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageTen();
           }
-          else if (_Index == 10)
+          else if (index == 10)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStageEleven();
           }
@@ -318,28 +313,28 @@ public sealed class QueryCatalog : IEngine
           // Indices 0 to 3 use the compact builder and 4 to 7 the full builder. Each sets an id
           // from StageFactory.BaseId + 1 to + 8 and updates IntervalPicker's static mode and variant
           // as a side effect.
-          if (_Index == 0)
+          if (index == 0)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967354), StringTable.pw(-515965396));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 1);
             IntervalPicker.SetMode(1);
             IntervalPicker.SetVariant(0);
           }
-          else if (_Index == 1)
+          else if (index == 1)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967259), StringTable.pw(-515965428));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 2);
             IntervalPicker.SetMode(2);
             IntervalPicker.SetVariant(0);
           }
-          else if (_Index == 2)
+          else if (index == 2)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967292), StringTable.pw(-515965332));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 3);
             IntervalPicker.SetMode(3);
             IntervalPicker.SetVariant(0);
           }
-          else if (_Index == 3)
+          else if (index == 3)
           {
             // For this entry and index 7, the same string is passed as both arguments.
             QueryCatalog.CachedResult = this.stageFactory.CreateCompactStage(StringTable.pw(-515967717), StringTable.pw(-515967717));
@@ -347,28 +342,28 @@ public sealed class QueryCatalog : IEngine
             IntervalPicker.SetMode(0);
             IntervalPicker.SetVariant(0);
           }
-          else if (_Index == 4)
+          else if (index == 4)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967621), StringTable.pw(-515965364));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 5);
             IntervalPicker.SetMode(1);
             IntervalPicker.SetVariant(1);
           }
-          else if (_Index == 5)
+          else if (index == 5)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967644), StringTable.pw(-515965266));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 6);
             IntervalPicker.SetMode(2);
             IntervalPicker.SetVariant(1);
           }
-          else if (_Index == 6)
+          else if (index == 6)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967675), StringTable.pw(-515965304));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 7);
             IntervalPicker.SetMode(3);
             IntervalPicker.SetVariant(1);
           }
-          else if (_Index == 7)
+          else if (index == 7)
           {
             QueryCatalog.CachedResult = this.stageFactory.CreateStage(StringTable.pw(-515967578), StringTable.pw(-515967578));
             QueryCatalog.CachedResult.SetLevel(StageFactory.BaseId + 8);
@@ -386,7 +381,7 @@ public sealed class QueryCatalog : IEngine
       this.thresholdHolder = (ThresholdHolder) null;
       // The cache key is set even after an exception, so a failed build (no table) is not retried
       // for this index until the cache is cleared.
-      QueryCatalog.CachedIndex = _Index;
+      QueryCatalog.CachedIndex = index;
     }
     else if (QueryCatalog.parentIndex == 2)
     {
@@ -402,76 +397,76 @@ public sealed class QueryCatalog : IEngine
         {
           if (QueryCatalog.categoryIndex == 0)
           {
-            if (_Index == 0)
+            if (index == 0)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.iw();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet01();
             }
-            else if (_Index == 1)
+            else if (index == 1)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ja();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet05();
             }
-            else if (_Index == 2)
+            else if (index == 2)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.je();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet09();
             }
-            else if (_Index == 3)
+            else if (index == 3)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ix();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet02();
             }
-            else if (_Index == 4)
+            else if (index == 4)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jb();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet06();
             }
-            else if (_Index == 5)
+            else if (index == 5)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jf();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet10();
             }
-            else if (_Index == 6)
+            else if (index == 6)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.iz();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet04();
             }
-            else if (_Index == 7)
+            else if (index == 7)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jd();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet08();
             }
-            else if (_Index == 8)
+            else if (index == 8)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jh();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet12();
             }
-            else if (_Index == 9)
+            else if (index == 9)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.iy();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet03();
             }
-            else if (_Index == 10)
+            else if (index == 10)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jc();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet07();
             }
-            else if (_Index == 11)
+            else if (index == 11)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jg();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet11();
             }
           }
           else if (QueryCatalog.categoryIndex == 1)
           {
-            if (_Index == 0)
+            if (index == 0)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kk();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet41();
             }
-            else if (_Index == 1)
+            else if (index == 1)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kl();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet42();
             }
-            else if (_Index == 2)
+            else if (index == 2)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.km();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet43();
             }
-            else if (_Index == 3)
+            else if (index == 3)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kn();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet44();
             }
-            else if (_Index == 4)
+            else if (index == 4)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ko();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet45();
             }
           }
         }
@@ -479,164 +474,164 @@ public sealed class QueryCatalog : IEngine
         {
           if (QueryCatalog.categoryIndex == 0)
           {
-            if (_Index == 0)
+            if (index == 0)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ji();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet13();
             }
-            else if (_Index == 1)
+            else if (index == 1)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jp();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet20();
             }
-            else if (_Index == 2)
+            else if (index == 2)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jw();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet27();
             }
-            else if (_Index == 3)
+            else if (index == 3)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kd();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet34();
             }
-            else if (_Index == 4)
+            else if (index == 4)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jj();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet14();
             }
-            else if (_Index == 5)
+            else if (index == 5)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jq();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet21();
             }
-            else if (_Index == 6)
+            else if (index == 6)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jx();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet28();
             }
-            else if (_Index == 7)
+            else if (index == 7)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ke();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet35();
             }
-            else if (_Index == 8)
+            else if (index == 8)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jk();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet15();
             }
-            else if (_Index == 9)
+            else if (index == 9)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jr();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet22();
             }
-            else if (_Index == 10)
+            else if (index == 10)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jy();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet29();
             }
-            else if (_Index == 11)
+            else if (index == 11)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kf();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet36();
             }
-            else if (_Index == 12)
+            else if (index == 12)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jl();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet16();
             }
-            else if (_Index == 13)
+            else if (index == 13)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.js();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet23();
             }
-            else if (_Index == 14)
+            else if (index == 14)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jz();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet30();
             }
-            else if (_Index == 15)
+            else if (index == 15)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kg();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet37();
             }
-            else if (_Index == 16)
+            else if (index == 16)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jm();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet17();
             }
-            else if (_Index == 17)
+            else if (index == 17)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jt();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet24();
             }
-            else if (_Index == 18)
+            else if (index == 18)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ka();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet31();
             }
-            else if (_Index == 19)
+            else if (index == 19)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kh();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet38();
             }
-            else if (_Index == 20)
+            else if (index == 20)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jn();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet18();
             }
-            else if (_Index == 21)
+            else if (index == 21)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ju();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet25();
             }
-            else if (_Index == 22)
+            else if (index == 22)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kb();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet32();
             }
-            else if (_Index == 23)
+            else if (index == 23)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ki();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet39();
             }
-            else if (_Index == 24)
+            else if (index == 24)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jo();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet19();
             }
-            else if (_Index == 25)
+            else if (index == 25)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.jv();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet26();
             }
-            else if (_Index == 26)
+            else if (index == 26)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kc();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet33();
             }
-            else if (_Index == 27)
+            else if (index == 27)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kj();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet40();
             }
           }
           else if (QueryCatalog.categoryIndex == 1)
           {
-            if (_Index == 0)
+            if (index == 0)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kp();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet46();
             }
-            else if (_Index == 1)
+            else if (index == 1)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kq();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet47();
             }
-            else if (_Index == 2)
+            else if (index == 2)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kr();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet48();
             }
-            else if (_Index == 3)
+            else if (index == 3)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ks();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet49();
             }
-            else if (_Index == 4)
+            else if (index == 4)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kt();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet50();
             }
-            else if (_Index == 5)
+            else if (index == 5)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ku();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet51();
             }
-            else if (_Index == 6)
+            else if (index == 6)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kv();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet52();
             }
-            else if (_Index == 7)
+            else if (index == 7)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kw();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet53();
             }
-            else if (_Index == 8)
+            else if (index == 8)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kx();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet54();
             }
-            else if (_Index == 9)
+            else if (index == 9)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.ky();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet55();
             }
-            else if (_Index == 10)
+            else if (index == 10)
             {
-              QueryCatalog.CachedResult = this.thresholdHolder.kz();
+              QueryCatalog.CachedResult = this.thresholdHolder.CreateSheet56();
             }
           }
         }
@@ -648,14 +643,14 @@ public sealed class QueryCatalog : IEngine
       }
       this.limitHolder = (LimitHolder) null;
       this.stageFactory = (StageFactory) null;
-      QueryCatalog.CachedIndex = _Index;
+      QueryCatalog.CachedIndex = index;
     }
     return QueryCatalog.CachedResult;
   }
 
-  public Player SelectSection(int _Index)
+  public Player SelectSection(int index)
   {
-    return this.LoadResult(_Index);
+    return this.LoadResult(index);
   }
 
   /// <summary>

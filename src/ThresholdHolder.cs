@@ -1,7 +1,7 @@
 /// <summary>
-/// Parent 2 of QueryCatalog: the N-th method in letter order (iw = 1 .. kz = 56) builds the sheet
-/// whose level is Threshold + N. A method whose exercise source is absent from these sources
-/// throws BoardException, which QueryCatalog catches and logs.
+/// Parent 2 of QueryCatalog: CreateSheetNN builds the sheet whose level is Threshold + NN (01 to
+/// 56). A method whose exercise source is absent from these sources throws BoardException, which
+/// QueryCatalog catches and logs.
 /// </summary>
 public sealed class ThresholdHolder
 {
@@ -11,282 +11,282 @@ public sealed class ThresholdHolder
     {
     }
 
-    public Player iw()
+    public Player CreateSheet01()
     {
-        throw new BoardException("ThresholdHolder.iw: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet01: exercise source absent");
     }
 
-    public Player ix()
+    public Player CreateSheet02()
     {
-        throw new BoardException("ThresholdHolder.ix: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet02: exercise source absent");
     }
 
-    public Player iy()
+    public Player CreateSheet03()
     {
-        throw new BoardException("ThresholdHolder.iy: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet03: exercise source absent");
     }
 
-    public Player iz()
+    public Player CreateSheet04()
     {
-        throw new BoardException("ThresholdHolder.iz: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet04: exercise source absent");
     }
 
-    public Player ja()
+    public Player CreateSheet05()
     {
         return new PrimaryLayoutFactory().BuildPrimaryLayout();
     }
 
-    public Player jb()
+    public Player CreateSheet06()
     {
         return new SecondaryLayoutFactory().BuildSecondaryLayout();
     }
 
-    public Player jc()
+    public Player CreateSheet07()
     {
         return new GridFactoryOne().CreateGridOne();
     }
 
-    public Player jd()
+    public Player CreateSheet08()
     {
         return new GridFactoryThree().CreateGridThree();
     }
 
-    public Player je()
+    public Player CreateSheet09()
     {
         return new GridFactoryTwo().CreateGridTwo();
     }
 
-    public Player jf()
+    public Player CreateSheet10()
     {
         return new GridFactoryFour().CreateGridFour();
     }
 
-    public Player jg()
+    public Player CreateSheet11()
     {
         return new GridFactoryFive().CreateGridFive();
     }
 
-    public Player jh()
+    public Player CreateSheet12()
     {
         return new GridSheetOne().BuildSheetOne();
     }
 
-    public Player ji()
+    public Player CreateSheet13()
     {
         return new GridSheetTwo().BuildSheetTwo();
     }
 
-    public Player jj()
+    public Player CreateSheet14()
     {
         return new GridSheetThree().BuildSheetThree();
     }
 
-    public Player jk()
+    public Player CreateSheet15()
     {
-        throw new BoardException("ThresholdHolder.jk: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet15: exercise source absent");
     }
 
-    public Player jl()
+    public Player CreateSheet16()
     {
-        throw new BoardException("ThresholdHolder.jl: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet16: exercise source absent");
     }
 
-    public Player jm()
+    public Player CreateSheet17()
     {
-        throw new BoardException("ThresholdHolder.jm: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet17: exercise source absent");
     }
 
-    public Player jn()
+    public Player CreateSheet18()
     {
-        throw new BoardException("ThresholdHolder.jn: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet18: exercise source absent");
     }
 
-    public Player jo()
+    public Player CreateSheet19()
     {
         return new LevelOneBuilder().BuildLevelOne();
     }
 
-    public Player jp()
+    public Player CreateSheet20()
     {
         return new LevelTwoBuilder().BuildLevelTwo();
     }
 
-    public Player jq()
+    public Player CreateSheet21()
     {
         return new GridDefinitionFactoryOne().CreateDefinition();
     }
 
-    public Player jr()
+    public Player CreateSheet22()
     {
         return new GridDefinitionFactoryTwo().CreateDefinition();
     }
 
-    public Player js()
+    public Player CreateSheet23()
     {
         return new GridDefinitionFactoryThree().CreateDefinition();
     }
 
-    public Player jt()
+    public Player CreateSheet24()
     {
         return new GridDefinitionFactoryFive().CreateDefinition();
     }
 
-    public Player ju()
+    public Player CreateSheet25()
     {
         return new GridDefinitionFactoryFour().CreateDefinition();
     }
 
-    public Player jv()
+    public Player CreateSheet26()
     {
         return new PrimaryConfigBuilder().BuildPrimaryConfig();
     }
 
-    public Player jw()
+    public Player CreateSheet27()
     {
         return new SecondaryConfigBuilder().BuildSecondaryConfig();
     }
 
-    public Player jx()
+    public Player CreateSheet28()
     {
-        throw new BoardException("ThresholdHolder.jx: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet28: exercise source absent");
     }
 
-    public Player jy()
+    public Player CreateSheet29()
     {
-        throw new BoardException("ThresholdHolder.jy: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet29: exercise source absent");
     }
 
-    public Player jz()
+    public Player CreateSheet30()
     {
         return new PrimaryLayoutBuilder().BuildPrimary();
     }
 
-    public Player ka()
+    public Player CreateSheet31()
     {
-        throw new BoardException("ThresholdHolder.ka: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet31: exercise source absent");
     }
 
-    public Player kb()
+    public Player CreateSheet32()
     {
         return new SecondaryLayoutBuilder().BuildSecondary();
     }
 
-    public Player kc()
+    public Player CreateSheet33()
     {
         return new PrimaryFormBuilder().BuildPrimaryForm();
     }
 
-    public Player kd()
+    public Player CreateSheet34()
     {
         return new SecondaryFormBuilder().BuildSecondaryForm();
     }
 
-    public Player ke()
+    public Player CreateSheet35()
     {
         return new SummaryTableBuilder().CreateSummaryTable();
     }
 
-    public Player kf()
+    public Player CreateSheet36()
     {
         return new DetailTableBuilder().CreateDetailTable();
     }
 
-    public Player kg()
+    public Player CreateSheet37()
     {
         return new PrimaryTemplateBuilder().CreateMainTemplate();
     }
 
-    public Player kh()
+    public Player CreateSheet38()
     {
         return new TertiaryTemplateBuilder().CreateTertiaryTemplate();
     }
 
-    public Player ki()
+    public Player CreateSheet39()
     {
         return new SecondaryTemplateBuilder().CreateSecondaryTemplate();
     }
 
-    public Player kj()
+    public Player CreateSheet40()
     {
         return new GridSheetFive().BuildSheetFive();
     }
 
-    public Player kk()
+    public Player CreateSheet41()
     {
         return new GridSheetFour().BuildSheetFour();
     }
 
-    public Player kl()
+    public Player CreateSheet42()
     {
-        throw new BoardException("ThresholdHolder.kl: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet42: exercise source absent");
     }
 
-    public Player km()
+    public Player CreateSheet43()
     {
-        throw new BoardException("ThresholdHolder.km: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet43: exercise source absent");
     }
 
-    public Player kn()
+    public Player CreateSheet44()
     {
         return new FirstTableFactory().CreateFirstTable();
     }
 
-    public Player ko()
+    public Player CreateSheet45()
     {
         return new SecondTableFactory().CreateSecondTable();
     }
 
-    public Player kp()
+    public Player CreateSheet46()
     {
         return new ThirdTableFactory().CreateThirdTable();
     }
 
-    public Player kq()
+    public Player CreateSheet47()
     {
         return new FifthTableFactory().CreateFifthTable();
     }
 
-    public Player kr()
+    public Player CreateSheet48()
     {
         return new FourthTableFactory().CreateFourthTable();
     }
 
-    public Player ks()
+    public Player CreateSheet49()
     {
         return new SixthTableFactory().CreateSixthTable();
     }
 
-    public Player kt()
+    public Player CreateSheet50()
     {
-        throw new BoardException("ThresholdHolder.kt: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet50: exercise source absent");
     }
 
-    public Player ku()
+    public Player CreateSheet51()
     {
-        throw new BoardException("ThresholdHolder.ku: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet51: exercise source absent");
     }
 
-    public Player kv()
+    public Player CreateSheet52()
     {
-        throw new BoardException("ThresholdHolder.kv: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet52: exercise source absent");
     }
 
-    public Player kw()
+    public Player CreateSheet53()
     {
         return new RuleSetFactory().BuildRuleSet();
     }
 
-    public Player kx()
+    public Player CreateSheet54()
     {
-        throw new BoardException("ThresholdHolder.kx: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet54: exercise source absent");
     }
 
-    public Player ky()
+    public Player CreateSheet55()
     {
-        throw new BoardException("ThresholdHolder.ky: exercise source absent");
+        throw new BoardException("ThresholdHolder.CreateSheet55: exercise source absent");
     }
 
-    public Player kz()
+    public Player CreateSheet56()
     {
         return new SearchBlockFactory().BuildRootNode();
     }

@@ -102,7 +102,7 @@ public class EngineTests
         QueryCatalog.SetParentIndex(2);
         QueryCatalog.SetCategoryIndex(0);
         QueryCatalog.SetVariantIndex(0);
-        Assert.Contains("ThresholdHolder.iw: exercise source absent", Logged(() => Assert.Null(catalog.SelectSection(0))));
+        Assert.Contains("ThresholdHolder.CreateSheet01: exercise source absent", Logged(() => Assert.Null(catalog.SelectSection(0))));
         Assert.Equal(string.Empty, Logged(() => catalog.SelectSection(0)));
 
         // A build that fails after another index was loaded returns no table, not the old one.
