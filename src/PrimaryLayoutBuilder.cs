@@ -83,43 +83,43 @@ public sealed class PrimaryLayoutBuilder
     public Player BuildPrimary()
     {
         // The same string id is used for both the name and the title, so the two stay equal.
-        Player mvr = new Player(StringTable.Get(-515970486), ThresholdHolder.Threshold + 30);
-        mvr.Rank = 1;
+        Player player = new Player(StringTable.Get(-515970486), ThresholdHolder.Threshold + 30);
+        player.Rank = 1;
 
-        mvr.SetTitle(StringTable.Get(-515970486));
-        ItemGroup lo1 = new ItemGroup(string.Empty);
-        lo1.hint = StringTable.Get(-515968114);
-        lo1.caption = string.Empty;
-        lo1.sortOrder = 2;
-        lo1.isLocked = true;
+        player.SetTitle(StringTable.Get(-515970486));
+        ItemGroup group = new ItemGroup(string.Empty);
+        group.hint = StringTable.Get(-515968114);
+        group.caption = string.Empty;
+        group.sortOrder = 2;
+        group.isLocked = true;
 
-        NoteRow lr;
+        NoteRow row;
 
         // Headers must be added first so that progression rows start at index 15. Code that copies
         // rows from a prepared screen skips that many leading items.
         foreach (int id in HeaderIds)
         {
-            lr = new NoteRow();
+            row = new NoteRow();
             // Chord-name rows are shown but cannot be selected.
-            lr.enabled = false;
-            lr.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
-            lo1.AddItem(lr);
+            row.enabled = false;
+            row.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
+            group.AddItem(row);
         }
 
-        foreach (int[] row in ProgressionIds)
+        foreach (int[] ids in ProgressionIds)
         {
-            lr = new NoteRow();
+            row = new NoteRow();
             // Progression rows are added hidden.
-            lr.visible = false;
-            foreach (int id in row)
+            row.visible = false;
+            foreach (int id in ids)
             {
-                lr.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
+                row.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
             }
-            lo1.AddItem(lr);
+            group.AddItem(row);
         }
 
-        mvr.Hand.AddGroup(lo1);
+        player.Hand.AddGroup(group);
 
-        return mvr;
+        return player;
     }
 }

@@ -26,23 +26,23 @@ public sealed class ResultFactory
 		SequenceMatcher matcher = new SequenceMatcher();
 		Player result = null;
 		// Both arguments are 1 here, where FilteredTableFactory passes 2 and 1.
-		int num = 1;
-		int num2 = 1;
+		int expectedShift = 1;
+		int steps = 1;
 		if (index == 0)
 		{
 			// Unlike FilteredTableFactory, no rows are shifted afterwards. The result is only the
 			// output of the limited rule.
-			result = matcher.ApplyRuleToDocumentLimited(source, num, num2, markers, index);
+			result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, markers, index);
 			result.SetLevel(ItemFactory.BaseId + 130);
 		}
 		else if (index == 1)
 		{
-			result = matcher.ApplyRuleToDocumentLimited(source, num, num2, markers, index);
+			result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, markers, index);
 			result.SetLevel(ItemFactory.BaseId + 131);
 		}
 		else if (index == 2)
 		{
-			result = matcher.ApplyRuleToDocumentLimited(source, num, num2, markers, index);
+			result = matcher.ApplyRuleToDocumentLimited(source, expectedShift, steps, markers, index);
 			result.SetLevel(ItemFactory.BaseId + 132);
 		}
 		// Every index shares one name key and one title key, so the level is what tells the three

@@ -21,26 +21,26 @@ public sealed class SecondaryLayoutBuilder
 
     public Player BuildSecondary()
     {
-        Player mvr = new Player(StringTable.Get(-515970396), ThresholdHolder.Threshold + 32);
-        mvr.Rank = 1;
+        Player player = new Player(StringTable.Get(-515970396), ThresholdHolder.Threshold + 32);
+        player.Rank = 1;
 
-        mvr.SetTitle(StringTable.Get(-515970396));
-        ItemGroup lo1 = new ItemGroup(string.Empty);
-        lo1.hint = StringTable.Get(-515968114);
-        lo1.caption = string.Empty;
-        lo1.sortOrder = 2;
-        lo1.isLocked = true;
+        player.SetTitle(StringTable.Get(-515970396));
+        ItemGroup group = new ItemGroup(string.Empty);
+        group.hint = StringTable.Get(-515968114);
+        group.caption = string.Empty;
+        group.sortOrder = 2;
+        group.isLocked = true;
 
-        NoteRow lr;
+        NoteRow row;
         // Must equal HeaderIds.Length and the header count of every source screen.
         int headerCount = 15;
 
         foreach (int id in HeaderIds)
         {
-            lr = new NoteRow();
-            lr.enabled = false;
-            lr.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
-            lo1.AddItem(lr);
+            row = new NoteRow();
+            row.enabled = false;
+            row.AddField(new NoteSymbol(StringTable.Get(id), string.Empty, string.Empty));
+            group.AddItem(row);
         }
 
         TertiaryTemplateBuilder tertiary = new TertiaryTemplateBuilder();
@@ -48,29 +48,29 @@ public sealed class SecondaryLayoutBuilder
 
         // Copies items 15 to the end of card 0. A source with 63 items gives 48 rows, and one with
         // 15 or fewer items adds nothing.
-        for (int ctr = 0; ctr < source.GetCard(0).ItemCount() - headerCount; ctr++)
+        for (int counter = 0; counter < source.GetCard(0).ItemCount() - headerCount; counter++)
         {
-            lo1.AddItem(source.GetCard(0).GetItem(headerCount + ctr));
+            group.AddItem(source.GetCard(0).GetItem(headerCount + counter));
         }
 
         SecondaryTemplateBuilder template = new SecondaryTemplateBuilder();
         source = template.CreateSecondaryTemplate();
 
-        for (int ctr = 0; ctr < source.GetCard(0).ItemCount() - headerCount; ctr++)
+        for (int counter = 0; counter < source.GetCard(0).ItemCount() - headerCount; counter++)
         {
-            lo1.AddItem(source.GetCard(0).GetItem(headerCount + ctr));
+            group.AddItem(source.GetCard(0).GetItem(headerCount + counter));
         }
 
         SecondaryFormBuilder form = new SecondaryFormBuilder();
         source = form.BuildSecondaryForm();
 
-        for (int ctr = 0; ctr < source.GetCard(0).ItemCount() - headerCount; ctr++)
+        for (int counter = 0; counter < source.GetCard(0).ItemCount() - headerCount; counter++)
         {
-            lo1.AddItem(source.GetCard(0).GetItem(headerCount + ctr));
+            group.AddItem(source.GetCard(0).GetItem(headerCount + counter));
         }
 
-        mvr.Hand.AddGroup(lo1);
+        player.Hand.AddGroup(group);
 
-        return mvr;
+        return player;
     }
 }
