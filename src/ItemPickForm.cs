@@ -27,10 +27,10 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
 
         InitializeComponent();
 
-        // The attribute must be set before FillColumnNames so the list is built for this picker.
+        // The attribute must be set before FillEntryNames so the list is built for this picker.
         QueryCatalog.SetParentIndex(1);
         QueryCatalog.SetCategoryIndex(0);
-        QueryCatalog.FillColumnNames();
+        QueryCatalog.FillEntryNames();
 
         PlayerController.ReverseMode = 1;
         PlayerController.DefaultSelection = 0;
@@ -147,9 +147,9 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
     {
         lv_Data.Items.Clear();
 
-        for (int i = 0; i < QueryCatalog.ColumnNames.Count; i++)
+        for (int i = 0; i < QueryCatalog.EntryNames.Count; i++)
         {
-            lv_Data.Items.Add("색인 " + QueryCatalog.ColumnNames[i], 0);
+            lv_Data.Items.Add("색인 " + QueryCatalog.EntryNames[i], 0);
         }
 
         if (lv_Data.Items.Count > 0)
@@ -233,14 +233,14 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
             case 0:
                 {
                     QueryCatalog.SetCategoryIndex(0);
-                    QueryCatalog.FillColumnNames();
+                    QueryCatalog.FillEntryNames();
                     View();
                 }
                 break;
             case 1:
                 {
                     QueryCatalog.SetCategoryIndex(1);
-                    QueryCatalog.FillColumnNames();
+                    QueryCatalog.FillEntryNames();
                     View();
                 }
                 break;

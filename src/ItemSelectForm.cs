@@ -29,11 +29,11 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
 
         InitializeComponent();
 
-        // The catalog settings must be in place before FillColumnNames, because the list built by
-        // View reads ColumnNames.
+        // The catalog settings must be in place before FillEntryNames, because the list built by
+        // View reads EntryNames.
         QueryCatalog.SetParentIndex(2);
         QueryCatalog.SetCategoryIndex(0);
-        QueryCatalog.FillColumnNames();
+        QueryCatalog.FillEntryNames();
 
         PlayerController.ReverseMode = 1;
         PlayerController.DefaultSelection = 0;
@@ -53,9 +53,9 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
     {
         lv_Data.Items.Clear();
 
-        for (int i = 0; i < QueryCatalog.ColumnNames.Count; i++)
+        for (int i = 0; i < QueryCatalog.EntryNames.Count; i++)
         {
-            lv_Data.Items.Add("색인 " + QueryCatalog.ColumnNames[i], 0);
+            lv_Data.Items.Add("색인 " + QueryCatalog.EntryNames[i], 0);
         }
 
         if (lv_Data.Items.Count > 0)
@@ -165,7 +165,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
                 break;
         }
 
-        QueryCatalog.FillColumnNames();
+        QueryCatalog.FillEntryNames();
         View();
     }
 
@@ -188,7 +188,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
                 break;
         }
 
-        QueryCatalog.FillColumnNames();
+        QueryCatalog.FillEntryNames();
         View();
     }
 

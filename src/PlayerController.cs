@@ -118,7 +118,7 @@ public sealed class PlayerController
 			// both must be switched together in SetMode.
 			return SectionProvider.items.Count;
 		}
-		return QueryCatalog.ColumnNames.Count;
+		return QueryCatalog.EntryNames.Count;
 	}
 
 	public Player GetCurrentPage()

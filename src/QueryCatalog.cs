@@ -9,10 +9,10 @@ using System.Windows.Forms;
 public sealed class QueryCatalog : IEngine
 {
   /// <summary>
-  /// This list is shared by every instance and refilled by FillColumnNames. Its capacity of 30
+  /// This list is shared by every instance and refilled by FillEntryNames. Its capacity of 30
   /// covers the largest branch, which holds 28 names.
   /// </summary>
-  public static List<string> ColumnNames = new List<string>(30);
+  public static List<string> EntryNames = new List<string>(30);
   public static Player CachedResult = (Player) null;
   /// <summary>
   /// A value of -1 means nothing is cached. No real index is negative, so the first lookup after a
@@ -68,7 +68,7 @@ public sealed class QueryCatalog : IEngine
   }
 
   /// <summary>
-  /// subIndex is stored and the cache is cleared, but LoadResult and FillColumnNames never read
+  /// subIndex is stored and the cache is cleared, but LoadResult and FillEntryNames never read
   /// this value.
   /// </summary>
   public static void SetSubIndex(int index)
@@ -85,12 +85,12 @@ public sealed class QueryCatalog : IEngine
 
   /// <summary>
   /// The list is cleared first, so parent 0, or any combination with no branch, leaves it empty and
-  /// ColumnCount returns 0. Entries are in row order, and the row indices in LoadResult must follow
+  /// EntryCount returns 0. Entries are in row order, and the row indices in LoadResult must follow
   /// the same order.
   /// </summary>
-  public static void FillColumnNames()
+  public static void FillEntryNames()
   {
-    QueryCatalog.ColumnNames.Clear();
+    QueryCatalog.EntryNames.Clear();
     if (QueryCatalog.parentIndex == 0)
     {
       return;
@@ -101,29 +101,29 @@ public sealed class QueryCatalog : IEngine
     {
       if (QueryCatalog.categoryIndex == 0)
       {
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967033));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967434));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967451));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967468));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967365));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967384));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967395));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967422));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967311));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967328));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967337));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967033));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967434));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967451));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967468));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967365));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967384));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967395));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967422));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967311));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967328));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967337));
         return;
       }
       if (QueryCatalog.categoryIndex == 1)
       {
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967354));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967259));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967292));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967717));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967621));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967644));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967675));
-        QueryCatalog.ColumnNames.Add(StringTable.pw(-515967578));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967354));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967259));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967292));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967717));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967621));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967644));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967675));
+        QueryCatalog.EntryNames.Add(StringTable.pw(-515967578));
         return;
       }
     }
@@ -135,27 +135,27 @@ public sealed class QueryCatalog : IEngine
       {
         if (QueryCatalog.categoryIndex == 0)
         {
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967616));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967509));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967534));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967937));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967966));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967991));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967882));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967907));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967816));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967847));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967865));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967775));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967616));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967509));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967534));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967937));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967966));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967991));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967882));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967907));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967816));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967847));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967865));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967775));
           return;
         }
         if (QueryCatalog.categoryIndex == 1)
         {
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515967807));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966154));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966181));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966208));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966104));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515967807));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966154));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966181));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966208));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966104));
           return;
         }
       }
@@ -163,49 +163,49 @@ public sealed class QueryCatalog : IEngine
       {
         if (QueryCatalog.categoryIndex == 0)
         {
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966126));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966024));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966056));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965960));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965990));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966013));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966418));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966455));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966346));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966369));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966278));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966299));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966334));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966227));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966270));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966681));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966714));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966619));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966530));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966569));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966486));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966506));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966924));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966966));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966870));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966889));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966794));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966827));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966126));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966024));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966056));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965960));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965990));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966013));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966418));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966455));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966346));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966369));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966278));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966299));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966334));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966227));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966270));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966681));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966714));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966619));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966530));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966569));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966486));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966506));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966924));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966966));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966870));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966889));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966794));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966827));
           return;
         }
         if (QueryCatalog.categoryIndex == 1)
         {
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966730));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966754));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515966783));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965151));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965164));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965071));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965098));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515965030));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515964933));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515964958));
-          QueryCatalog.ColumnNames.Add(StringTable.pw(-515964988));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966730));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966754));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515966783));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965151));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965164));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965071));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965098));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515965030));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515964933));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515964958));
+          QueryCatalog.EntryNames.Add(StringTable.pw(-515964988));
         }
       }
     }
@@ -392,7 +392,7 @@ public sealed class QueryCatalog : IEngine
           this.thresholdHolder = new ThresholdHolder();
         }
         // Holder methods are called in an interleaved order, not alphabetically. This mapping is
-        // what ties each index to its row in ColumnNames.
+        // what ties each index to its row in EntryNames.
         if (QueryCatalog.variantIndex == 0)
         {
           if (QueryCatalog.categoryIndex == 0)
@@ -654,15 +654,15 @@ public sealed class QueryCatalog : IEngine
   }
 
   /// <summary>
-  /// Reads the static list, so every instance reports the count from the last FillColumnNames call.
+  /// Reads the static list, so every instance reports the count from the last FillEntryNames call.
   /// </summary>
-  public int ColumnCount()
+  public int EntryCount()
   {
-    return QueryCatalog.ColumnNames.Count;
+    return QueryCatalog.EntryNames.Count;
   }
 
   /// <summary>
-  /// Clears only the cached table. The node indices and ColumnNames stay as they are.
+  /// Clears only the cached table. The node indices and EntryNames stay as they are.
   /// </summary>
   public static void ResetCache()
   {

@@ -79,7 +79,7 @@ public class EngineTests
     }
 
     [Fact]
-    public void FillColumnNamesListsEachParentCategoryAndVariant()
+    public void FillEntryNamesListsEachParentCategoryAndVariant()
     {
         int[,] expected = { { 0, 0, 0, 0 }, { 1, 0, 0, 11 }, { 1, 1, 0, 8 }, { 2, 0, 0, 12 }, { 2, 1, 0, 5 }, { 2, 0, 1, 28 }, { 2, 1, 1, 11 } };
         for (int i = 0; i < expected.GetLength(0); i++)
@@ -87,8 +87,8 @@ public class EngineTests
             QueryCatalog.SetParentIndex(expected[i, 0]);
             QueryCatalog.SetCategoryIndex(expected[i, 1]);
             QueryCatalog.SetVariantIndex(expected[i, 2]);
-            QueryCatalog.FillColumnNames();
-            Assert.Equal(expected[i, 3], new QueryCatalog().ColumnCount());
+            QueryCatalog.FillEntryNames();
+            Assert.Equal(expected[i, 3], new QueryCatalog().EntryCount());
         }
     }
 
