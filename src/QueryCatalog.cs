@@ -13,7 +13,7 @@ public sealed class QueryCatalog : IEngine
   /// covers the largest branch, which holds 28 names.
   /// </summary>
   public static List<string> EntryNames = new List<string>(30);
-  public static Player CachedResult = (Player) null;
+  public static Player CachedResult = null;
   /// <summary>
   /// A value of -1 means nothing is cached. No real index is negative, so the first lookup after a
   /// reset always builds a new table.
@@ -34,7 +34,7 @@ public sealed class QueryCatalog : IEngine
   public static void SetParentIndex(int index)
   {
     QueryCatalog.parentIndex = index;
-    QueryCatalog.CachedResult = (Player) null;
+    QueryCatalog.CachedResult = null;
     QueryCatalog.CachedIndex = -1;
   }
 
@@ -46,7 +46,7 @@ public sealed class QueryCatalog : IEngine
   public static void SetCategoryIndex(int index)
   {
     QueryCatalog.categoryIndex = index;
-    QueryCatalog.CachedResult = (Player) null;
+    QueryCatalog.CachedResult = null;
     QueryCatalog.CachedIndex = -1;
   }
 
@@ -58,7 +58,7 @@ public sealed class QueryCatalog : IEngine
   public static void SetVariantIndex(int index)
   {
     QueryCatalog.variantIndex = index;
-    QueryCatalog.CachedResult = (Player) null;
+    QueryCatalog.CachedResult = null;
     QueryCatalog.CachedIndex = -1;
   }
 
@@ -74,7 +74,7 @@ public sealed class QueryCatalog : IEngine
   public static void SetSubIndex(int index)
   {
     QueryCatalog.subIndex = index;
-    QueryCatalog.CachedResult = (Player) null;
+    QueryCatalog.CachedResult = null;
     QueryCatalog.CachedIndex = -1;
   }
 
@@ -240,8 +240,8 @@ public sealed class QueryCatalog : IEngine
       QueryCatalog.CachedIndex = 0;
       // Only one source object is kept alive at a time. Switching parents drops the other two, so
       // they are built again on next use.
-      this.stageFactory = (StageFactory) null;
-      this.thresholdHolder = (ThresholdHolder) null;
+      this.stageFactory = null;
+      this.thresholdHolder = null;
       // In this mode, four fixed cells lose their natural sign, when a table is there.
       if (PlayerController.ReverseMode == -1 && QueryCatalog.CachedResult != null)
       {
@@ -375,10 +375,10 @@ public sealed class QueryCatalog : IEngine
       catch (BoardException ex)
       {
         Console.WriteLine(ex.Message);
-        QueryCatalog.CachedResult = (Player) null;
+        QueryCatalog.CachedResult = null;
       }
-      this.limitHolder = (LimitHolder) null;
-      this.thresholdHolder = (ThresholdHolder) null;
+      this.limitHolder = null;
+      this.thresholdHolder = null;
       // The cache key is set even after an exception, so a failed build (no table) is not retried
       // for this index until the cache is cleared.
       QueryCatalog.CachedIndex = index;
@@ -639,10 +639,10 @@ public sealed class QueryCatalog : IEngine
       catch (BoardException ex)
       {
         Console.WriteLine(ex.Message);
-        QueryCatalog.CachedResult = (Player) null;
+        QueryCatalog.CachedResult = null;
       }
-      this.limitHolder = (LimitHolder) null;
-      this.stageFactory = (StageFactory) null;
+      this.limitHolder = null;
+      this.stageFactory = null;
       QueryCatalog.CachedIndex = index;
     }
     return QueryCatalog.CachedResult;
@@ -666,7 +666,7 @@ public sealed class QueryCatalog : IEngine
   /// </summary>
   public static void ResetCache()
   {
-    QueryCatalog.CachedResult = (Player) null;
+    QueryCatalog.CachedResult = null;
     QueryCatalog.CachedIndex = -1;
   }
 }
