@@ -10,7 +10,7 @@ public sealed class GameBoard
     /// Indexed [x, y] with x from 0 to 9 and y from 0 to 19; y grows downward, since MoveDown adds
     /// 1.
     /// </summary>
-    private int[,] m_bd = new int[10, 20];
+    private int[,] cells = new int[10, 20];
 
     public GameBoard()
     {
@@ -37,12 +37,12 @@ public sealed class GameBoard
         }
     }
 
-    public void FillPiece(Tetromino scTblock)
+    public void FillPiece(Tetromino piece)
     {
         // The shape type value is written into the piece's cells, so a filled piece reads as a
         // fixed block kind.
-        int iDirection = scTblock.GetShapeType();
-        vcClear(scTblock, iDirection);
+        int shapeType = piece.GetShapeType();
+        SetPieceCells(piece, shapeType);
     }
 
     public bool IsRowFull(int y)
@@ -72,170 +72,170 @@ public sealed class GameBoard
     {
         for (int x = 0; x < 10; x++)
         {
-            int valAct = GetCell(x, yIn);
-            SetCell(x, yIn + yStep, valAct);
+            int value = GetCell(x, yIn);
+            SetCell(x, yIn + yStep, value);
         }
     }
 
     public int GetCell(int x, int y)
     {
-        return m_bd[x, y];
+        return cells[x, y];
     }
 
-    public void SetCell(int x, int y, int valAct)
+    public void SetCell(int x, int y, int value)
     {
-        m_bd[x, y] = valAct;
+        cells[x, y] = value;
     }
 
-    private bool brsInside(int x, int y)
+    private bool IsFree(int x, int y)
     {
-        if (brsXY(x, y))
+        if (IsOnBoard(x, y))
         {
-            int brsValAct = this.GetCell(x, y);
+            int cell = this.GetCell(x, y);
             // Empty cells and the piece's own cells count as free, so a piece can be tested
             // against its own current position.
-            return brsValAct == -1 || brsValAct == -2 || brsValAct == -3;
+            return cell == -1 || cell == -2 || cell == -3;
         }
         return false;
     }
 
-    private bool brsXY(int x, int y)
+    private bool IsOnBoard(int x, int y)
     {
         return x >= 0 && x < 10 && y >= 0 && y < 20;
     }
 
     //	繪出或清除方塊
-    private void vcClear(Tetromino scTblock, int valAct)
+    private void SetPieceCells(Tetromino piece, int value)
     {
         for (int i = 0; i < 4; i++)
         {
-            int x = scTblock.GetCellX(i);
-            int y = scTblock.GetCellY(i);
-            SetCell(x, y, valAct);
+            int x = piece.GetCellX(i);
+            int y = piece.GetCellY(i);
+            SetCell(x, y, value);
         }
     }
 
     /// <summary>
     /// Every one of the four cells must be on the board and free.
     /// </summary>
-    public bool CanPlace(Tetromino scTblock)
+    public bool CanPlace(Tetromino piece)
     {
         for (int i = 0; i < 4; i++)
         {
-            int x = scTblock.GetCellX(i);
-            int y = scTblock.GetCellY(i);
-            if (!brsInside(x, y))
+            int x = piece.GetCellX(i);
+            int y = piece.GetCellY(i);
+            if (!IsFree(x, y))
                 return false;
         }
         return true;
     }
 
-    public void MarkPieceGhost(Tetromino scTblock)
+    public void MarkPieceGhost(Tetromino piece)
     {
-        vcClear(scTblock, -2);
+        SetPieceCells(piece, -2);
     }
 
-    public void LockPiece(Tetromino scTblock)
+    public void LockPiece(Tetromino piece)
     {
-        vcClear(scTblock, -3);
+        SetPieceCells(piece, -3);
     }
 
     //	判斷方塊能否向下位移
-    public bool CanMoveDown(Tetromino scTblock)
+    public bool CanMoveDown(Tetromino piece)
     {
-        return brsMoveHorizontal(scTblock, 0, 1);
+        return CanShift(piece, 0, 1);
     }
 
     //	判斷方塊能否向左位移
-    public bool CanMoveLeft(Tetromino scTblock)
+    public bool CanMoveLeft(Tetromino piece)
     {
-        return brsMoveHorizontal(scTblock, -1, 0);
+        return CanShift(piece, -1, 0);
     }
 
     //	判斷方塊能否向右位移
-    public bool CanMoveRight(Tetromino scTblock)
+    public bool CanMoveRight(Tetromino piece)
     {
-        return brsMoveHorizontal(scTblock, 1, 0);
+        return CanShift(piece, 1, 0);
     }
 
-    private bool brsMoveHorizontal(Tetromino scTblock, int xOffset, int yOffset)
+    private bool CanShift(Tetromino piece, int xOffset, int yOffset)
     {
         for (int i = 0; i < 4; i++)
         {
-            int x = scTblock.GetCellX(i);
-            int y = scTblock.GetCellY(i);
+            int x = piece.GetCellX(i);
+            int y = piece.GetCellY(i);
             x = x + xOffset;
             y = y + yOffset;
-            if (!brsInside(x, y))
+            if (!IsFree(x, y))
                 return false;
         }
         return true;
     }
 
-    public void MoveDown(Tetromino scTblock)
+    public void MoveDown(Tetromino piece)
     {
-        ShiftPiece(scTblock, 0, 1);
+        ShiftPiece(piece, 0, 1);
     }
 
-    public void RestPiece(Tetromino scTblock)
+    public void RestPiece(Tetromino piece)
     {
-        ShiftPiece(scTblock, 0, 0);
+        ShiftPiece(piece, 0, 0);
     }
 
-    public void MoveLeft(Tetromino scTblock)
+    public void MoveLeft(Tetromino piece)
     {
-        ShiftPiece(scTblock, -1, 0);
+        ShiftPiece(piece, -1, 0);
     }
 
-    public void MoveRight(Tetromino scTblock)
+    public void MoveRight(Tetromino piece)
     {
-        ShiftPiece(scTblock, 1, 0);
+        ShiftPiece(piece, 1, 0);
     }
 
     //	方塊位移，不論是向下或水平皆有這一步驟
-    public void ShiftPiece(Tetromino scTblock, int xOffset, int yOffset)
+    public void ShiftPiece(Tetromino piece, int xOffset, int yOffset)
     {
         // The old cells are cleared first, because the new position may overlap the old one and
         // must not be wiped afterwards.
-        vcClear(scTblock, -1);
-        scTblock.Translate(xOffset, yOffset);
+        SetPieceCells(piece, -1);
+        piece.Translate(xOffset, yOffset);
         // Active pieces are drawn as -3, others as -2.
-        if (scTblock.Active)
+        if (piece.Active)
         {
-            vcClear(scTblock, -3);
+            SetPieceCells(piece, -3);
         }
         else
         {
-            vcClear(scTblock, -2);
+            SetPieceCells(piece, -2);
         }
     }
 
-    public bool CanRotateClockwise(Tetromino scTblock)
+    public bool CanRotateClockwise(Tetromino piece)
     {
         // Cell 1 of the piece is the centre of rotation.
-        return brsRotatePlain(scTblock, scTblock.GetCellX(1), scTblock.GetCellY(1), true);
+        return CanRotate(piece, piece.GetCellX(1), piece.GetCellY(1), true);
     }
 
-    public bool CanRotateCounterClockwise(Tetromino scTblock)
+    public bool CanRotateCounterClockwise(Tetromino piece)
     {
-        return brsRotatePlain(scTblock, scTblock.GetCellX(1), scTblock.GetCellY(1), false);
+        return CanRotate(piece, piece.GetCellX(1), piece.GetCellY(1), false);
     }
 
     //	旋轉的判斷，x, y 為旋轉中心
-    private bool brsRotatePlain(Tetromino scTblock, int xCenter, int yCenter,
+    private bool CanRotate(Tetromino piece, int xCenter, int yCenter,
         bool clockwise)
     {
-        // Width 1 never rotates; for width 2 the direction comes from IsFlipped, so the requested
-        // direction is ignored.
-        int kind = scTblock.GetShapeWidth();
+        // Rotation kind 1 never rotates; for kind 2 the direction comes from IsFlipped, so the
+        // requested direction is ignored.
+        int kind = piece.GetRotationKind();
         if (kind == 1)
             return false;
         if (kind == 2)
-            clockwise = scTblock.IsFlipped();
+            clockwise = piece.IsFlipped();
         for (int i = 0; i < 4; i++)
         {
-            int x = scTblock.GetCellX(i);
-            int y = scTblock.GetCellY(i);
+            int x = piece.GetCellX(i);
+            int y = piece.GetCellY(i);
             int yOffset = y - yCenter;
             int xOffset = x - xCenter;
             if (clockwise)
@@ -250,7 +250,7 @@ public sealed class GameBoard
             // (5,5) goes to (4,6).
             int xNew = xCenter + yOffset;
             int yNew = yCenter + xOffset;
-            if (!brsInside(xNew, yNew))
+            if (!IsFree(xNew, yNew))
             {
                 return false;
             }
@@ -258,29 +258,29 @@ public sealed class GameBoard
         return true;
     }
 
-    public void RotateClockwise(Tetromino scTblock)
+    public void RotateClockwise(Tetromino piece)
     {
-        pfRotate(scTblock, scTblock.GetCellX(1), scTblock.GetCellY(1), true);
+        Rotate(piece, piece.GetCellX(1), piece.GetCellY(1), true);
     }
 
-    public void RotateCounterClockwise(Tetromino scTblock)
+    public void RotateCounterClockwise(Tetromino piece)
     {
-        pfRotate(scTblock, scTblock.GetCellX(1), scTblock.GetCellY(1), false);
+        Rotate(piece, piece.GetCellX(1), piece.GetCellY(1), false);
     }
 
-    private void pfRotate(Tetromino scTblock, int xCenter, int yCenter,
+    private void Rotate(Tetromino piece, int xCenter, int yCenter,
         bool clockwise)
     {
         // Clear, rotate and redraw run in the same order as ShiftPiece.
-        vcClear(scTblock, -1);
-        scTblock.Rotate(xCenter, yCenter, clockwise);
-        if (scTblock.Active)
+        SetPieceCells(piece, -1);
+        piece.Rotate(xCenter, yCenter, clockwise);
+        if (piece.Active)
         {
-            vcClear(scTblock, -3);
+            SetPieceCells(piece, -3);
         }
         else
         {
-            vcClear(scTblock, -2);
+            SetPieceCells(piece, -2);
         }
     }
 }

@@ -172,9 +172,10 @@ public sealed class Tetromino
         return ( m_type );
     }
     /// <summary>
-    /// This returns the rotation state set by the shape (1, 2 or 3), not a cell width.
+    /// The rotation kind set by the shape: 1 never turns, 2 toggles between two orientations and 3
+    /// turns freely.
     /// </summary>
-    public int GetShapeWidth()
+    public int GetRotationKind()
     {
         return ( m_rotated );
     }
