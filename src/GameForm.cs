@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// The main window: the falling-blocks board of GameBoard and Tetromino, the next piece in a
-/// StepIndicator and the rows removed in a CounterLabel; beside it the exercise view of the
+/// NextPiecePreview and the rows removed in a CounterLabel; beside it the exercise view of the
 /// controller's current card, and a menu that opens the other windows.
 /// </summary>
 public sealed class GameForm : Form
@@ -27,7 +27,7 @@ public sealed class GameForm : Form
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Timer dropTimer;
     private DoubleBufferedPanel boardPanel;
-    private StepIndicator nextIndicator;
+    private NextPiecePreview nextPreview;
     private CounterLabel rowsCounter;
 
     public PlayerController deck = new PlayerController();
@@ -55,7 +55,7 @@ public sealed class GameForm : Form
         this.deck.AddRoundWon(this.OnRoundWon);
         this.deck.AddRoundLost(this.OnRoundLost);
         this.deck.AddNotificationRaised(this.OnNotification);
-        this.nextIndicator = new StepIndicator(10 * CellSize + 10, 0, 120, 120, Color.Gray.ToArgb(), (int)ArgbColors.DarkSlate, (int)ArgbColors.DarkSlate);
+        this.nextPreview = new NextPiecePreview(10 * CellSize + 10, 0, 120, 120, Color.Gray.ToArgb(), (int)ArgbColors.DarkSlate, (int)ArgbColors.DarkSlate);
         this.rowsCounter = new CounterLabel(10 * CellSize + 10, 130, 120, 60, (int)ArgbColors.DarkSlate, (int)ArgbColors.Black, Color.White.ToArgb(), this.Font, "Rows", 0);
         this.NewGame();
     }
@@ -111,7 +111,7 @@ public sealed class GameForm : Form
         if (disposing && this.components != null)
         {
             this.components.Dispose();
-            this.nextIndicator.Dispose();
+            this.nextPreview.Dispose();
             this.rowsCounter.Dispose();
         }
         base.Dispose(disposing);
@@ -141,7 +141,7 @@ public sealed class GameForm : Form
         this.piece.Active = true;
         this.piece.Spawn(this.nextType, 4, 0);
         this.nextType = this.random.Next(1, 8);
-        this.nextIndicator.SetStep(this.nextType);
+        this.nextPreview.SetShape(this.nextType);
         if (!this.board.CanPlace(this.piece))
         {
             this.gameOver = true;
@@ -275,7 +275,7 @@ public sealed class GameForm : Form
             }
         }
         e.Graphics.DrawRectangle(Pens.Gray, 0, 0, 10 * CellSize, 20 * CellSize);
-        this.nextIndicator.Draw(e.Graphics);
+        this.nextPreview.Draw(e.Graphics);
         this.rowsCounter.Draw(e.Graphics);
         if (this.gameOver)
         {

@@ -1,15 +1,15 @@
 /// <summary>
-/// Preview cell that draws a title and one of seven four-block shapes. The shape is picked by the
-/// current step, 1 to 7; any other step draws only the title.
+/// Preview cell that draws a title and the next piece, one of seven four-block shapes: 1 to 7 as in
+/// Tetromino.Spawn; any other shape draws only the title.
 /// </summary>
-public sealed class StepIndicator : PaintedCell, System.IDisposable
+public sealed class NextPiecePreview : PaintedCell, System.IDisposable
 {
-	private int step;
+	private int shape;
 	private System.Drawing.Font font;
 	private int offsetX;
 	private int blockSize;
 	private System.Drawing.Pen pen;
-	public StepIndicator(int x, int y, int width, int height, int extra1, int extra2, int color) : base(x, y, width, height, extra1, extra2, color)
+	public NextPiecePreview(int x, int y, int width, int height, int extra1, int extra2, int color) : base(x, y, width, height, extra1, extra2, color)
 	{
 		this.pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(color));
 		this.font = new System.Drawing.Font(StringTable.Get(-515976665), 14f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
@@ -24,14 +24,14 @@ public sealed class StepIndicator : PaintedCell, System.IDisposable
 		this.offsetX = this.X + (this.Width - this.blockSize * 6) / 2;
 	}
 	/// <summary>
-	/// Returns true only when the step actually changes, so a caller can skip repainting when
+	/// Returns true only when the shape actually changes, so a caller can skip repainting when
 	/// nothing changed.
 	/// </summary>
-	public bool SetStep(int value)
+	public bool SetShape(int value)
 	{
-		if (this.step != value)
+		if (this.shape != value)
 		{
-			this.step = value;
+			this.shape = value;
 			return true;
 		}
 		return false;
@@ -47,7 +47,7 @@ public sealed class StepIndicator : PaintedCell, System.IDisposable
 		{
 			graphics.DrawString(StringTable.Get(-515984010), this.font, brush, (float)centerX - sizeF.Width / 2f, (float)(this.Y + 5));
 		}
-		switch (this.step)
+		switch (this.shape)
 		{
 		case 1:
 			this.DrawIShape(graphics);
