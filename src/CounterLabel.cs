@@ -8,16 +8,16 @@ public sealed class CounterLabel : PaintedCell, IDisposable
 	private string caption;
 	private int count;
 	private Font font;
-	private Pen backgroundPen;
+	private Pen borderPen;
 	private Pen captionPen;
 	private Pen valuePen;
 
-	public CounterLabel (int x, int y, int width, int height, int backgroundArgb, int borderArgb, int valueArgb, Font font, string caption, int count) : base (x, y, width, height, backgroundArgb, borderArgb, valueArgb)
+	public CounterLabel (int x, int y, int width, int height, int borderArgb, int fillArgb, int valueArgb, Font font, string caption, int count) : base (x, y, width, height, borderArgb, fillArgb, valueArgb)
 	{
 		this.caption = caption;
 		this.font = font;
 		this.count = count;
-		backgroundPen = new Pen (Color.FromArgb (backgroundArgb));
+		borderPen = new Pen (Color.FromArgb (borderArgb));
 		// The caption colour is fixed and does not depend on any constructor argument.
 		captionPen = new Pen (Color.FromArgb (230, 230, 140));
 		valuePen = new Pen (Color.FromArgb (valueArgb));
@@ -62,9 +62,9 @@ public sealed class CounterLabel : PaintedCell, IDisposable
 		// The base cell is disposed first, and then the three pens this class created; each pen is
 		// checked for null before it is disposed.
 		base.Dispose ();
-		if (backgroundPen != null)
+		if (borderPen != null)
 		{
-			backgroundPen.Dispose ();
+			borderPen.Dispose ();
 		}
 		if (captionPen != null)
 		{

@@ -9,7 +9,7 @@ public sealed class NextPiecePreview : PaintedCell, System.IDisposable
 	private int offsetX;
 	private int blockSize;
 	private System.Drawing.Pen pen;
-	public NextPiecePreview(int x, int y, int width, int height, int extra1, int extra2, int color) : base(x, y, width, height, extra1, extra2, color)
+	public NextPiecePreview(int x, int y, int width, int height, int borderColor, int fillColor, int color) : base(x, y, width, height, borderColor, fillColor, color)
 	{
 		this.pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(color));
 		this.font = new System.Drawing.Font(StringTable.Get(-515976665), 14f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);

@@ -15,32 +15,32 @@ public abstract class PaintedCell : IDisposable
     protected int Depth;
     protected int FillColor;
 
-    private Pen m_pen;
-    private Pen m_pen2;
+    private Pen m_fillPen;
+    private Pen m_borderPen;
 
     /// <summary>
-    /// r_color2 fills the cell and r_color draws its border; bg_color is only stored in Depth.
+    /// fillColor fills the cell and borderColor draws its border; depth is only stored in Depth.
     /// </summary>
-    public PaintedCell( int x, int y, int dx, int dy, int r_color, int r_color2, int bg_color )
+    public PaintedCell( int x, int y, int dx, int dy, int borderColor, int fillColor, int depth )
     {
         X = x;
         Y = y;
         Width = dx;
         Height = dy;
-        Depth = bg_color;
+        Depth = depth;
         
-        FillColor = r_color2;
-        BorderColor = r_color;
+        FillColor = fillColor;
+        BorderColor = borderColor;
 
-        m_pen = new Pen( Color.FromArgb( r_color2 ) );
-        m_pen2 = new Pen( Color.FromArgb( r_color ) );
+        m_fillPen = new Pen( Color.FromArgb( fillColor ) );
+        m_borderPen = new Pen( Color.FromArgb( borderColor ) );
     }
 
     public void Draw( Graphics g )
     {
         // The fill goes first so the border stays visible on top, and DrawContent then paints over
         // both. Pen.Brush makes a new brush on each call, so it is released here.
-        using ( Brush fill = m_pen.Brush )
+        using ( Brush fill = m_fillPen.Brush )
         {
             g.FillRectangle( fill, 
                 X, 
@@ -50,7 +50,7 @@ public abstract class PaintedCell : IDisposable
         }
         // DrawRectangle covers Width + 1 by Height + 1 pixels, so the border reaches one pixel
         // past the filled area on the right and bottom.
-        g.DrawRectangle( m_pen2,
+        g.DrawRectangle( m_borderPen,
             X, 
             Y, 
             Width, 
@@ -65,7 +65,7 @@ public abstract class PaintedCell : IDisposable
     /// </summary>
     public virtual void Dispose()
     {
-        if ( m_pen != null ) m_pen.Dispose();
-        if ( m_pen2 != null ) m_pen2.Dispose();
+        if ( m_fillPen != null ) m_fillPen.Dispose();
+        if ( m_borderPen != null ) m_borderPen.Dispose();
     }
 }
