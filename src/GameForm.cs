@@ -87,7 +87,7 @@ public sealed class GameForm : Form
             new ToolStripMenuItem("Instrument", null, (s, e) => this.ShowModal(new ItemPickerForm(PlayerController.device))),
             new ToolStripMenuItem("Cards", null, this.CardsMenuClick),
             new ToolStripMenuItem("Scores", null, (s, e) => this.ShowModal(new ScoreForm(this))),
-            new ToolStripMenuItem("Hint", null, (s, e) => this.ShowModal(new AboutForm2())),
+            new ToolStripMenuItem("Hint", null, (s, e) => this.ShowModal(new HintForm())),
             new ToolStripMenuItem("Quit", null, (s, e) => this.Close())));
         this.ClientSize = new Size(this.exercisePanel.Right + 10, this.boardPanel.Bottom + 10);
         this.Controls.Add(this.boardPanel);

@@ -219,7 +219,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
 
     private void ListMode()
     {
-        MainMenuForm f = new MainMenuForm(par);
+        CatalogMenuForm f = new CatalogMenuForm(par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
         f.Dispose();

@@ -69,14 +69,14 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
     private void bt_Back_Click(object sender, EventArgs e)
     {
         // Closing first and queuing the menu on the parent lets this dialog's modal loop end
-        // before MainMenuForm opens its own.
+        // before CatalogMenuForm opens its own.
         Close();
         par.BeginInvoke(new ShowEditDialogAction(ListMode));
     }
 
     private void ListMode()
     {
-        MainMenuForm f = new MainMenuForm(par);
+        CatalogMenuForm f = new CatalogMenuForm(par);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(par);
         f.Dispose();

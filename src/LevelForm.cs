@@ -80,7 +80,7 @@ public sealed class LevelForm : Form {
    }
 
    private void ShowMenu() {
-      MainMenuForm2 form = new MainMenuForm2(this.gameForm);
+      SectionsMenuForm form = new SectionsMenuForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
       form.ShowDialog(this.gameForm);
       form.Dispose();
@@ -112,7 +112,7 @@ public sealed class LevelForm : Form {
 
    private void InitializeComponent() {
       components = new System.ComponentModel.Container();
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainMenuForm2));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SectionsMenuForm));
       kindBox = NewChoice("kindBox", 48, "Kind 0", "Kind 1", "Kind 2");
       variantBox = NewChoice("variantBox", 48, "First variant", "Second variant");
       sourceBox = new NumericUpDown();

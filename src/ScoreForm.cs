@@ -45,7 +45,7 @@ public sealed class ScoreForm : Form {
 
    private void InitializeComponent() {
       components = new System.ComponentModel.Container();
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainMenuForm2));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SectionsMenuForm));
       titleLabel = new Label();
       resultLabel = new Label();
       mainPanel = new Panel();

@@ -145,14 +145,14 @@ public sealed class TitleForm : Form {
    /// Shown modally with the game form as owner, so CenterParent centers it on that form.
    /// </summary>
    private void ShowSecondMainMenu() {
-      MainMenuForm2 menu = new MainMenuForm2(this.gameForm);
+      SectionsMenuForm menu = new SectionsMenuForm(this.gameForm);
       menu.StartPosition = FormStartPosition.CenterParent;
       menu.ShowDialog(this.gameForm);
       menu.Dispose();
    }
 
    private void ShowMainMenu() {
-      MainMenuForm menu = new MainMenuForm(this.gameForm);
+      CatalogMenuForm menu = new CatalogMenuForm(this.gameForm);
       menu.StartPosition = FormStartPosition.CenterParent;
       menu.ShowDialog(this.gameForm);
       menu.Dispose();

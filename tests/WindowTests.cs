@@ -50,11 +50,11 @@ public class WindowTests
             IntPtr handle = game.Handle;
             Notes.HandIn(Notes.Row("c1", "c2"));
             Func<Form>[] windows = {
-                () => new AboutDialog(game), () => new TitleForm(game), () => new MainMenuForm2(game),
-                () => new MainMenuForm(game), () => new LevelForm(game, true), () => new ScoreForm(game),
+                () => new AboutDialog(game), () => new TitleForm(game), () => new SectionsMenuForm(game),
+                () => new CatalogMenuForm(game), () => new LevelForm(game, true), () => new ScoreForm(game),
                 () => new ItemPickForm(game), () => new ItemSelectForm(game), () => new SettingsForm(game.deck),
                 () => new LevelPickerDialog(PlayerController.device), () => new ItemPickerForm(PlayerController.device),
-                () => new AboutForm2(), () => new ConfirmDialog("title", "message"), () => new WindowHost("message").GetForm() };
+                () => new HintForm(), () => new ConfirmDialog("title", "message"), () => new WindowHost("message").GetForm() };
             foreach (Func<Form> open in windows)
             {
                 using (Form window = open())
@@ -84,14 +84,14 @@ public class WindowTests
                 Find<Button>(title, StringTable.Get(-515978413)).PerformClick();
             }
             Assert.Equal(Choice.Catalog, PlayerController.GetMode());
-            Assert.Contains(typeof(MainMenuForm), RunQueued(game));
+            Assert.Contains(typeof(CatalogMenuForm), RunQueued(game));
             using (TitleForm title = new TitleForm(game))
             {
                 title.Show();
                 Find<Button>(title, StringTable.Get(-515978369)).PerformClick();
             }
             Assert.Equal(Choice.Sections, PlayerController.GetMode());
-            Assert.Contains(typeof(MainMenuForm2), RunQueued(game));
+            Assert.Contains(typeof(SectionsMenuForm), RunQueued(game));
         }
     }
 
@@ -105,7 +105,7 @@ public class WindowTests
             Type[] firstWindows = { typeof(LevelForm), typeof(ScoreForm), typeof(AboutDialog) };
             for (int i = 0; i < firstMode.Length; i++)
             {
-                using (MainMenuForm2 menu = new MainMenuForm2(game))
+                using (SectionsMenuForm menu = new SectionsMenuForm(game))
                 {
                     menu.Show();
                     Find<Button>(menu, firstMode[i]).PerformClick();
@@ -116,7 +116,7 @@ public class WindowTests
             Type[] secondWindows = { typeof(ItemPickForm), typeof(ItemSelectForm) };
             for (int i = 0; i < secondMode.Length; i++)
             {
-                using (MainMenuForm menu = new MainMenuForm(game))
+                using (CatalogMenuForm menu = new CatalogMenuForm(game))
                 {
                     menu.Show();
                     Find<Button>(menu, secondMode[i]).PerformClick();

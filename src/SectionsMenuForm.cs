@@ -3,13 +3,13 @@ using System.Windows.Forms;
 using System.Drawing;
 
 /// <summary>
-/// Menu for the second play mode, the catalog, opening the index picker or the conditional
-/// picker.
+/// Menu for the first play mode, opening the level, scores or credits.
 /// </summary>
-public sealed class MainMenuForm : Form {
+public sealed class SectionsMenuForm : Form {
    private System.ComponentModel.IContainer components;
-   private Button pickButton;
-   private Button selectButton;
+   private Button levelButton;
+   private Button scoreButton;
+   private Button creditsButton;
    private Label titleLabel;
    private Button closeButton;
    private Panel mainPanel;
@@ -20,8 +20,8 @@ public sealed class MainMenuForm : Form {
    /// <summary>
    /// The constructor sets the mode again, so opening this menu by any route selects that mode.
    /// </summary>
-   public MainMenuForm(GameForm gameForm) {
-      PlayerController.SetMode(Choice.Catalog);
+   public SectionsMenuForm(GameForm gameForm) {
+      PlayerController.SetMode(Choice.Sections);
       this.gameForm = gameForm;
       this.InitializeComponent();
    }
@@ -30,42 +30,71 @@ public sealed class MainMenuForm : Form {
       this.Close();
    }
 
-   private void BackButtonClick(object sender, EventArgs e) {
+   /// <summary>
+   /// Closes first and queues the title screen on the game form, so the two dialogs are never shown
+   /// at once.
+   /// </summary>
+   private void BackButtonClick(object sender, System.EventArgs e) {
       this.Close();
-      this.gameForm.BeginInvoke(new MainMenuForm.NavigationAction(this.ShowTitle));
+      this.gameForm.BeginInvoke(new SectionsMenuForm.NavigationAction(this.ShowTitle));
    }
 
+   /// <summary>
+   /// ShowDialog is called with no owner here, unlike the title screen's menus, so CenterParent has
+   /// no explicit owner to center on.
+   /// </summary>
    private void ShowTitle() {
       TitleForm form = new TitleForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
-      form.ShowDialog(this.gameForm);
+      form.ShowDialog();
       form.Dispose();
    }
 
-   private void PickButtonClick(object sender, EventArgs e) {
+   /// <summary>
+   /// Each button closes this menu before the next form is queued, so only one menu-level dialog is
+   /// open at a time.
+   /// </summary>
+   private void LevelButtonClick(object sender, EventArgs e) {
       this.Close();
-      this.gameForm.BeginInvoke(new MainMenuForm.NavigationAction(this.ShowPick));
+      this.gameForm.BeginInvoke(new SectionsMenuForm.NavigationAction(this.ShowLevel));
    }
 
-   private void ShowPick() {
-      ItemPickForm form = new ItemPickForm(this.gameForm);
+   private void ShowLevel() {
+      // The second argument false is passed as is to LevelForm.
+      LevelForm form = new LevelForm(this.gameForm, false);
       form.StartPosition = FormStartPosition.CenterParent;
-      form.ShowDialog(this.gameForm);
+      form.ShowDialog();
       form.Dispose();
    }
 
-   private void SelectButtonClick(object sender, EventArgs e) {
+   private void ScoreButtonClick(object sender, EventArgs e) {
       this.Close();
-      this.gameForm.BeginInvoke(new MainMenuForm.NavigationAction(this.ShowSelect));
+      this.gameForm.BeginInvoke(new SectionsMenuForm.NavigationAction(this.ShowScores));
    }
 
-   private void ShowSelect() {
-      ItemSelectForm form = new ItemSelectForm(this.gameForm);
+   private void ShowScores() {
+      ScoreForm form = new ScoreForm(this.gameForm);
       form.StartPosition = FormStartPosition.CenterParent;
-      form.ShowDialog(this.gameForm);
+      form.ShowDialog();
       form.Dispose();
    }
 
+   private void CreditsButtonClick(object sender, EventArgs e) {
+      this.Close();
+      this.gameForm.BeginInvoke(new SectionsMenuForm.NavigationAction(this.ShowCredits));
+   }
+
+   private void ShowCredits() {
+      AboutDialog form = new AboutDialog(this.gameForm);
+      form.StartPosition = FormStartPosition.CenterParent;
+      form.ShowDialog();
+      form.Dispose();
+   }
+
+   /// <summary>
+   /// Same gradient layout as the title screen, starting from a different top color; the brush is
+   /// made and disposed on every paint.
+   /// </summary>
    private void MainPanelPaint(object sender, PaintEventArgs e) {
       System.Drawing.Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(this.mainPanel.Width / 2, 0, this.mainPanel.Width, this.mainPanel.Height), Color.LightCoral, Color.FromArgb((int)ArgbColors.DarkSlate), 90.0F);
       e.Graphics.FillRectangle(brush, new Rectangle(0, 0, mainPanel.Width, mainPanel.Height));
@@ -80,14 +109,12 @@ public sealed class MainMenuForm : Form {
       base.Dispose(disposing);
    }
 
-   /// <summary>
-   /// Laid out as MainMenuForm2, with its back and close pictures.
-   /// </summary>
    private void InitializeComponent() {
       components = new System.ComponentModel.Container();
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainMenuForm2));
-      pickButton = new Button();
-      selectButton = new Button();
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SectionsMenuForm));
+      levelButton = new Button();
+      scoreButton = new Button();
+      creditsButton = new Button();
       titleLabel = new Label();
       mainPanel = new Panel();
       backButton = new Button();
@@ -95,22 +122,30 @@ public sealed class MainMenuForm : Form {
       toolTip = new ToolTip(components);
       this.mainPanel.SuspendLayout();
       this.SuspendLayout();
-      this.pickButton.Font = new Font(StringTable.Get(-515965515), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 238);
-      this.pickButton.Location = new Point(30, 56);
-      this.pickButton.Name = "pickButton";
-      this.pickButton.Size = new Size(247, 50);
-      this.pickButton.TabIndex = 0;
-      this.pickButton.Text = "Pick an exercise";
-      this.pickButton.UseVisualStyleBackColor = true;
-      this.pickButton.Click += this.PickButtonClick;
-      this.selectButton.Font = new Font(StringTable.Get(-515965515), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 238);
-      this.selectButton.Location = new Point(30, 114);
-      this.selectButton.Name = "selectButton";
-      this.selectButton.Size = new Size(247, 50);
-      this.selectButton.TabIndex = 1;
-      this.selectButton.Text = "Select a chart";
-      this.selectButton.UseVisualStyleBackColor = true;
-      this.selectButton.Click += this.SelectButtonClick;
+      this.levelButton.Font = new Font(StringTable.Get(-515965515), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 238);
+      this.levelButton.Location = new Point(30, 56);
+      this.levelButton.Name = StringTable.Get(-515978351);
+      this.levelButton.Size = new Size(247, 50);
+      this.levelButton.TabIndex = 0;
+      this.levelButton.Text = StringTable.Get(-515975511);
+      this.levelButton.UseVisualStyleBackColor = true;
+      this.levelButton.Click += this.LevelButtonClick;
+      this.scoreButton.Font = new Font(StringTable.Get(-515965515), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 238);
+      this.scoreButton.Location = new Point(30, 114);
+      this.scoreButton.Name = StringTable.Get(-515978363);
+      this.scoreButton.Size = new Size(247, 50);
+      this.scoreButton.TabIndex = 1;
+      this.scoreButton.Text = StringTable.Get(-515978257);
+      this.scoreButton.UseVisualStyleBackColor = true;
+      this.scoreButton.Click += this.ScoreButtonClick;
+      this.creditsButton.Font = new Font(StringTable.Get(-515965515), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 238);
+      this.creditsButton.Location = new Point(30, 172);
+      this.creditsButton.Name = StringTable.Get(-515978282);
+      this.creditsButton.Size = new Size(247, 50);
+      this.creditsButton.TabIndex = 2;
+      this.creditsButton.Text = StringTable.Get(-515975456);
+      this.creditsButton.UseVisualStyleBackColor = true;
+      this.creditsButton.Click += this.CreditsButtonClick;
       this.titleLabel.AutoSize = true;
       this.titleLabel.BackColor = Color.Transparent;
       this.titleLabel.Font = new Font(StringTable.Get(-515975626), 18F, FontStyle.Bold, GraphicsUnit.Point, 238);
@@ -118,17 +153,18 @@ public sealed class MainMenuForm : Form {
       this.titleLabel.Name = StringTable.Get(-515965677);
       this.titleLabel.Size = new Size(133, 26);
       this.titleLabel.TabIndex = 3;
-      this.titleLabel.Text = StringTable.Get(-515975656);
+      this.titleLabel.Text = StringTable.Get(-515978398);
       this.mainPanel.BackColor = Color.FromArgb(171, 190, 231);
       this.mainPanel.BorderStyle = BorderStyle.Fixed3D;
       this.mainPanel.Controls.Add(this.backButton);
       this.mainPanel.Controls.Add(this.titleLabel);
       this.mainPanel.Controls.Add(this.closeButton);
-      this.mainPanel.Controls.Add(this.pickButton);
-      this.mainPanel.Controls.Add(this.selectButton);
+      this.mainPanel.Controls.Add(this.levelButton);
+      this.mainPanel.Controls.Add(this.scoreButton);
+      this.mainPanel.Controls.Add(this.creditsButton);
       this.mainPanel.Location = new Point(2, 2);
       this.mainPanel.Name = StringTable.Get(-515965443);
-      this.mainPanel.Size = new Size(311, 189);
+      this.mainPanel.Size = new Size(311, 247);
       this.mainPanel.TabIndex = 63;
       this.mainPanel.Paint += this.MainPanelPaint;
       this.backButton.BackColor = Color.Transparent;
@@ -156,13 +192,13 @@ public sealed class MainMenuForm : Form {
       this.AutoScaleDimensions = new SizeF(6.0F, 13.0F);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = Color.FromArgb(70, 98, 136);
-      this.ClientSize = new Size(315, 193);
+      this.ClientSize = new Size(315, 251);
       this.Controls.Add(this.mainPanel);
       this.FormBorderStyle = FormBorderStyle.None;
       this.Icon = (Icon)resources.GetObject(StringTable.Get(-515975175));
       this.MaximizeBox = false;
       this.MinimizeBox = false;
-      this.Name = "MainMenuForm";
+      this.Name = StringTable.Get(-515978693);
       this.ShowInTaskbar = false;
       this.Text = StringTable.Get(-515978341);
       this.mainPanel.ResumeLayout(false);
@@ -170,5 +206,8 @@ public sealed class MainMenuForm : Form {
       this.ResumeLayout(false);
    }
 
+   /// <summary>
+   /// Parameterless callback type passed to BeginInvoke for the queued navigation steps.
+   /// </summary>
    private delegate void NavigationAction();
 }

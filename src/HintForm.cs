@@ -6,14 +6,14 @@ using System.ComponentModel;
 /// <summary>
 /// Fixed-size hint dialog with two labels and a close button.
 /// </summary>
-public sealed class AboutForm2 : System.Windows.Forms.Form
+public sealed class HintForm : System.Windows.Forms.Form
 {
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.Label lb_Title01;
     private System.Windows.Forms.Label lb_Title02;
     private System.Windows.Forms.Button bt_Exit;
 
-    public AboutForm2()
+    public HintForm()
     {
         InitializeComponent();
     }
@@ -37,7 +37,7 @@ public sealed class AboutForm2 : System.Windows.Forms.Form
 
     private void InitializeComponent()
     {
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutForm2));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HintForm));
         this.lb_Title01 = new System.Windows.Forms.Label();
         this.lb_Title02 = new System.Windows.Forms.Label();
         this.bt_Exit = new System.Windows.Forms.Button();
@@ -72,7 +72,7 @@ public sealed class AboutForm2 : System.Windows.Forms.Form
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = "AboutForm2";
+        this.Name = "HintForm";
         this.Text = "이스트라 서비스";
         this.ResumeLayout(false);
         this.PerformLayout();
