@@ -19,11 +19,11 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
     private System.Windows.Forms.ComboBox cb_Value;
     private System.Windows.Forms.ImageList il_Appli;
 
-    private GameForm par = null;
+    private GameForm gameForm = null;
 
-    public ItemPickForm(GameForm p)
+    public ItemPickForm(GameForm gameForm)
     {
-        par = p;
+        this.gameForm = gameForm;
 
         InitializeComponent();
 
@@ -176,7 +176,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
                 this.Close();
                 // Deferring through the parent lets this modal dialog close before the card list is
                 // shown over the same owner.
-                par.BeginInvoke(new DeferredAction(SearchModeAll));
+                gameForm.BeginInvoke(new DeferredAction(SearchModeAll));
             }
             else if (cb_Value.SelectedIndex == 1)
             {
@@ -187,10 +187,10 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
 
     private void SearchModeAll()
     {
-        par.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
-        ResultListForm f = new ResultListForm(par.deck, par);
+        gameForm.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
+        ResultListForm f = new ResultListForm(gameForm.deck, gameForm);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        f.ShowDialog(par);
+        f.ShowDialog(gameForm);
         f.Dispose();
     }
 
@@ -199,10 +199,10 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
         int i = lv_Data.SelectedIndices[0];
         if (i >= 0 && i < lv_Data.Items.Count)
         {
-            par.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
+            gameForm.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
             // The form closes before ResetView, so the parent redraws with this dialog gone.
             this.Close();
-            par.ResetView();
+            gameForm.ResetView();
         }
     }
 
@@ -214,14 +214,14 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
     private void bt_Back_Click(object sender, EventArgs e)
     {
         Close();
-        par.BeginInvoke(new DeferredAction(ListMode));
+        gameForm.BeginInvoke(new DeferredAction(ListMode));
     }
 
     private void ListMode()
     {
-        CatalogMenuForm f = new CatalogMenuForm(par);
+        CatalogMenuForm f = new CatalogMenuForm(gameForm);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        f.ShowDialog(par);
+        f.ShowDialog(gameForm);
         f.Dispose();
     }
 

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class ItemSelectForm : System.Windows.Forms.Form
 {
-    private GameForm par = null;
+    private GameForm gameForm = null;
 
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.Panel PN_TOP;
@@ -23,9 +23,9 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
     private System.Windows.Forms.ImageList il_Appli;
     private System.Windows.Forms.ComboBox cb_Condition;
 
-    public ItemSelectForm(GameForm p)
+    public ItemSelectForm(GameForm gameForm)
     {
-        par = p;
+        this.gameForm = gameForm;
 
         InitializeComponent();
 
@@ -71,14 +71,14 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         // Closing first and queuing the menu on the parent lets this dialog's modal loop end
         // before CatalogMenuForm opens its own.
         Close();
-        par.BeginInvoke(new ShowEditDialogAction(ListMode));
+        gameForm.BeginInvoke(new ShowEditDialogAction(ListMode));
     }
 
     private void ListMode()
     {
-        CatalogMenuForm f = new CatalogMenuForm(par);
+        CatalogMenuForm f = new CatalogMenuForm(gameForm);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        f.ShowDialog(par);
+        f.ShowDialog(gameForm);
         f.Dispose();
     }
 
@@ -103,7 +103,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
                 this.Close();
                 // The next dialog is queued on the parent so it opens only after this one has
                 // closed.
-                par.BeginInvoke(new ShowEditDialogAction(SearchModeAll));
+                gameForm.BeginInvoke(new ShowEditDialogAction(SearchModeAll));
             }
             else if (cb_Condition.SelectedIndex == 1)
             {
@@ -117,20 +117,20 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         int i = lv_Data.SelectedIndices[0];
         if (i >= 0 && i < lv_Data.Items.Count)
         {
-            par.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
+            gameForm.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
             // The checkbox is shown only for condition 1, the only path that reads it.
-            par.deck.SetAutoPlay(cb_Click.Checked);
+            gameForm.deck.SetAutoPlay(cb_Click.Checked);
             this.Close();
-            par.ResetView();
+            gameForm.ResetView();
         }
     }
 
     private void SearchModeAll()
     {
-        par.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
-        ResultListForm f = new ResultListForm(par.deck, par);
+        gameForm.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
+        ResultListForm f = new ResultListForm(gameForm.deck, gameForm);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        f.ShowDialog(par);
+        f.ShowDialog(gameForm);
         f.Dispose();
     }
 

@@ -11,8 +11,8 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class ResultListForm : System.Windows.Forms.Form
 {
-    private PlayerController dm;
-    private GameForm pr;
+    private PlayerController controller;
+    private GameForm gameForm;
 
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.ListView lv_Data;
@@ -24,36 +24,36 @@ public sealed class ResultListForm : System.Windows.Forms.Form
     private System.Windows.Forms.ContextMenuStrip cm_Add;
     private System.Windows.Forms.ToolStripMenuItem tsmi_Del;
 
-    public ResultListForm(PlayerController p1, GameForm p2)
+    public ResultListForm(PlayerController controller, GameForm gameForm)
     {
-        dm = p1;
-        pr = p2;
+        this.controller = controller;
+        this.gameForm = gameForm;
 
         InitializeComponent();
 
-        Player rs = p1.GetCurrentPage();
+        Player page = controller.GetCurrentPage();
 
         // One row is added per card in hand order, so a row index equals the card index passed to
         // SetCurrentCursor.
-        for (int i = 0; i < rs.GetHandCount(); i++)
+        for (int i = 0; i < page.GetHandCount(); i++)
         {
-            string s = rs.GetCard(i).GetName();
+            string s = page.GetCard(i).GetName();
 
-            if (rs.GetCard(i).ShortcutKey.Length > 0)
+            if (page.GetCard(i).ShortcutKey.Length > 0)
             {
                 // A key starting with ※ gets a fixed label instead of showing the key. For
                 // example, key "F3" with name "A" and TargetRow "2" gives "[단축명령 F3] A (2행 대상)".
-                if (rs.GetCard(i).ShortcutKey.Substring(0, 1).Equals("※"))
+                if (page.GetCard(i).ShortcutKey.Substring(0, 1).Equals("※"))
                     s = "[학습간편실행] " + s;
                 else
-                    s = "[단축명령 " + rs.GetCard(i).ShortcutKey + "] " + s;
+                    s = "[단축명령 " + page.GetCard(i).ShortcutKey + "] " + s;
             }
 
-            if (rs.GetCard(i).TargetRow.Length > 0)
-                s += " (" + rs.GetCard(i).TargetRow + "행 대상)";
+            if (page.GetCard(i).TargetRow.Length > 0)
+                s += " (" + page.GetCard(i).TargetRow + "행 대상)";
 
-            ListViewItem i1 = new ListViewItem(s, 0);
-            lv_Data.Items.Add(i1);
+            ListViewItem item = new ListViewItem(s, 0);
+            lv_Data.Items.Add(item);
         }
 
         if (lv_Data.Items.Count > 0)
@@ -63,9 +63,9 @@ public sealed class ResultListForm : System.Windows.Forms.Form
             try
             {
                 lv_Data.Focus();
-                lv_Data.Items[rs.GetCurrentIndex()].Selected = true;
-                lv_Data.Items[rs.GetCurrentIndex()].Focused = true;
-                lv_Data.Items[rs.GetCurrentIndex()].EnsureVisible();
+                lv_Data.Items[page.GetCurrentIndex()].Selected = true;
+                lv_Data.Items[page.GetCurrentIndex()].Focused = true;
+                lv_Data.Items[page.GetCurrentIndex()].EnsureVisible();
                 lv_Data.Focus();
             }
             catch
@@ -94,7 +94,7 @@ public sealed class ResultListForm : System.Windows.Forms.Form
                 // actually chosen.
                 DialogResult = DialogResult.OK;
 
-                dm.SetCurrentCursor(i);
+                controller.SetCurrentCursor(i);
 
                 Close();
             }

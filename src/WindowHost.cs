@@ -9,9 +9,9 @@ public sealed partial class WindowHost
   /// The message text is placed in the form's message text box at construction time. The same form
   /// instance is returned on every GetForm call.
   /// </summary>
-  public WindowHost(string f_MsgTxt)
+  public WindowHost(string message)
   {
-    this.hostForm = new WindowHost.HostForm(f_MsgTxt);
+    this.hostForm = new WindowHost.HostForm(message);
   }
 
   public FormStartPosition GetStartPosition()
@@ -19,9 +19,9 @@ public sealed partial class WindowHost
     return this.hostForm.StartPosition;
   }
 
-  public void SetStartPosition(FormStartPosition _FormStartPosition)
+  public void SetStartPosition(FormStartPosition position)
   {
-    this.hostForm.StartPosition = _FormStartPosition;
+    this.hostForm.StartPosition = position;
   }
 
   public Form GetForm()
@@ -40,10 +40,10 @@ public sealed partial class WindowHost
     private Panel buttonPanel;
     private Button secondaryButton;
 
-    public HostForm(string f_MsgTxt)
+    public HostForm(string message)
     {
       this.InitializeComponent();
-      this.messageTextBox.Text = f_MsgTxt;
+      this.messageTextBox.Text = message;
     }
 
     /// <summary>
