@@ -46,7 +46,7 @@ public sealed class GameForm : Form
         this.InitializeComponent();
         try
         {
-            PlayerController.device.tempo = RegistrySettings.GetCounter(PlayerController.device.tempo);
+            PlayerController.device.tempo = RegistrySettings.GetTempo(PlayerController.device.tempo);
         }
         catch (Exception e)
         {
@@ -83,8 +83,8 @@ public sealed class GameForm : Form
         this.menuStrip.Items.Add(new ToolStripMenuItem("Menu", null,
             new ToolStripMenuItem("Title screen", null, (s, e) => this.ShowModal(new TitleForm(this))),
             new ToolStripMenuItem("Settings", null, (s, e) => this.ShowModal(new SettingsForm(this.deck))),
-            new ToolStripMenuItem("Tempo", null, (s, e) => this.ShowModal(new LevelPickerDialog(PlayerController.device))),
-            new ToolStripMenuItem("Instrument", null, (s, e) => this.ShowModal(new ItemPickerForm(PlayerController.device))),
+            new ToolStripMenuItem("Tempo", null, (s, e) => this.ShowModal(new TempoDialog(PlayerController.device))),
+            new ToolStripMenuItem("Instrument", null, (s, e) => this.ShowModal(new InstrumentPickerForm(PlayerController.device))),
             new ToolStripMenuItem("Cards", null, this.CardsMenuClick),
             new ToolStripMenuItem("Scores", null, (s, e) => this.ShowModal(new ScoreForm(this))),
             new ToolStripMenuItem("Hint", null, (s, e) => this.ShowModal(new HintForm())),
@@ -556,7 +556,7 @@ public sealed class GameForm : Form
     {
         if (this.CurrentCard() != null)
         {
-            this.ShowModal(new ResultListForm(this.deck, this));
+            this.ShowModal(new CardListForm(this.deck, this));
             this.ResetView();
         }
     }

@@ -188,7 +188,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
     private void SearchModeAll()
     {
         gameForm.deck.SetCurrentIndex(lv_Data.SelectedItems[0].Index);
-        ResultListForm f = new ResultListForm(gameForm.deck, gameForm);
+        CardListForm f = new CardListForm(gameForm.deck, gameForm);
         f.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         f.ShowDialog(gameForm);
         f.Dispose();

@@ -41,7 +41,7 @@ public class MidiTests
         string[] log = LogOf(device =>
         {
             device.Open();
-            using (ItemPickerForm instruments = new ItemPickerForm(device))
+            using (InstrumentPickerForm instruments = new InstrumentPickerForm(device))
             {
                 instruments.Show();
                 ((ListView)instruments.Controls.Find(StringTable.Get(-515975772), true)[0]).Items[40].Selected = true;

@@ -53,7 +53,7 @@ public class WindowTests
                 () => new AboutDialog(game), () => new TitleForm(game), () => new SectionsMenuForm(game),
                 () => new CatalogMenuForm(game), () => new LevelForm(game, true), () => new ScoreForm(game),
                 () => new ItemPickForm(game), () => new ItemSelectForm(game), () => new SettingsForm(game.deck),
-                () => new LevelPickerDialog(PlayerController.device), () => new ItemPickerForm(PlayerController.device),
+                () => new TempoDialog(PlayerController.device), () => new InstrumentPickerForm(PlayerController.device),
                 () => new HintForm(), () => new ConfirmDialog("title", "message"), () => new WindowHost("message").GetForm() };
             foreach (Func<Form> open in windows)
             {
@@ -64,7 +64,7 @@ public class WindowTests
                 }
             }
             Notes.HandIn(Notes.Row("c1", "c2"));
-            using (Form cards = new ResultListForm(game.deck, game))
+            using (Form cards = new CardListForm(game.deck, game))
             {
                 cards.Show();
                 cards.Close();
@@ -147,13 +147,13 @@ public class WindowTests
     }
 
     [Fact]
-    public void TempoChosenInLevelPickerIsSavedAndReadAtStart()
+    public void TempoChosenInTempoDialogIsSavedAndReadAtStart()
     {
         int saved = PlayerController.device.tempo;
         try
         {
             PlayerController.device.tempo = 4;
-            using (LevelPickerDialog dialog = new LevelPickerDialog(PlayerController.device))
+            using (TempoDialog dialog = new TempoDialog(PlayerController.device))
             {
                 dialog.Show();
                 Find<Button>(dialog, StringTable.pw(-515974524)).PerformClick();
@@ -167,7 +167,7 @@ public class WindowTests
         }
         finally
         {
-            RegistrySettings.SetCounter(saved);
+            RegistrySettings.SetTempo(saved);
             PlayerController.device.tempo = saved;
         }
     }

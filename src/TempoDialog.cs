@@ -6,9 +6,9 @@ using System.Windows.Forms;
 /// <summary>
 /// Picks a value from 1 to 15, writes it to midiOut.tempo and tries to save it.
 /// </summary>
-public sealed class LevelPickerDialog : Form
+public sealed class TempoDialog : Form
 {
-	public LevelPickerDialog(MidiOutDevice midiOut)
+	public TempoDialog(MidiOutDevice midiOut)
 	{
 		this.midiOut = midiOut;
 		InitializeComponent();
@@ -31,7 +31,7 @@ public sealed class LevelPickerDialog : Form
 		midiOut.tempo = selectedValue;
 		try
 		{
-			RegistrySettings.SetCounter(selectedValue);
+			RegistrySettings.SetTempo(selectedValue);
 		}
 		catch
 		{
@@ -85,7 +85,7 @@ public sealed class LevelPickerDialog : Form
 
 	private void InitializeComponent()
 	{
-		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(LevelPickerDialog));
+		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(TempoDialog));
 		trackBar = new TrackBar();
 		valueLabel = new Label();
 		okButton = new Button();

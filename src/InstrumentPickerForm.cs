@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Dialog that lists every entry of MidiOutDevice.instruments, in groups of eight, and applies
 /// the chosen one to the device passed in.
 /// </summary>
-public sealed class ItemPickerForm : Form
+public sealed class InstrumentPickerForm : Form
 {
 	private MidiOutDevice device;
     private IContainer components;
@@ -16,7 +16,7 @@ public sealed class ItemPickerForm : Form
     private ListView listView;
     private ColumnHeader columnHeader;
 
-	public ItemPickerForm(MidiOutDevice device)
+	public InstrumentPickerForm(MidiOutDevice device)
 	{
 		this.device = device;
 		this.InitializeComponent();
@@ -114,7 +114,7 @@ public sealed class ItemPickerForm : Form
 
 	private void InitializeComponent()
 	{
-		ComponentResourceManager resources = new ComponentResourceManager(typeof(ItemPickerForm));
+		ComponentResourceManager resources = new ComponentResourceManager(typeof(InstrumentPickerForm));
 		this.label = new Label();
 		this.okButton = new Button();
 		this.listView = new ListView();

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// Shows the cards of the current page as runnable shortcut commands. Picking a row moves the
 /// controller cursor to it and returns OK.
 /// </summary>
-public sealed class ResultListForm : System.Windows.Forms.Form
+public sealed class CardListForm : System.Windows.Forms.Form
 {
     private PlayerController controller;
     private GameForm gameForm;
@@ -24,7 +24,7 @@ public sealed class ResultListForm : System.Windows.Forms.Form
     private System.Windows.Forms.ContextMenuStrip cm_Add;
     private System.Windows.Forms.ToolStripMenuItem tsmi_Del;
 
-    public ResultListForm(PlayerController controller, GameForm gameForm)
+    public CardListForm(PlayerController controller, GameForm gameForm)
     {
         this.controller = controller;
         this.gameForm = gameForm;
@@ -159,7 +159,7 @@ public sealed class ResultListForm : System.Windows.Forms.Form
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ResultListForm));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CardListForm));
         this.lv_Data = new System.Windows.Forms.ListView();
         this.colum00 = new System.Windows.Forms.ColumnHeader();
         this.il_Appli = new System.Windows.Forms.ImageList(this.components);
@@ -237,7 +237,7 @@ public sealed class ResultListForm : System.Windows.Forms.Form
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = "ResultListForm";
+        this.Name = "CardListForm";
         this.ShowInTaskbar = false;
         this.Text = "단축 명령 목록";
         this.pn_Con.ResumeLayout(false);
