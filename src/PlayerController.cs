@@ -13,7 +13,7 @@ public sealed class PlayerController
 
 	private Thread workerThread;
 
-	private int restartCount;
+	private int finishedRoundCount;
 
 	private volatile int selectedIndex;
 
@@ -236,9 +236,9 @@ public sealed class PlayerController
 		device.SilenceLastNote();
 	}
 
-	public int GetRestartCount()
+	public int GetFinishedRoundCount()
 	{
-		return restartCount;
+		return finishedRoundCount;
 	}
 
 	/// <summary>
@@ -247,7 +247,7 @@ public sealed class PlayerController
 	/// </summary>
 	public void ResetState()
 	{
-		restartCount = 0;
+		finishedRoundCount = 0;
 		busy = false;
 		selectedIndex = -1;
 		started = false;
@@ -1067,7 +1067,7 @@ public sealed class PlayerController
 			{
 				return;
 			}
-			this.restartCount++;
+			this.finishedRoundCount++;
 			Thread.Sleep(100);
 			completedEntries.Clear();
 			started = false;
@@ -1109,7 +1109,7 @@ public sealed class PlayerController
 			{
 				return;
 			}
-			this.restartCount++;
+			this.finishedRoundCount++;
 			Thread.Sleep(100);
 			if (roundLost != null)
 			{
@@ -1133,12 +1133,12 @@ public sealed class PlayerController
 		}
 	}
 
-	public int GetDeviceRate()
+	public int GetTempo()
 	{
 		return device.tempo;
 	}
 
-	public void SetDeviceRate(int tempo)
+	public void SetTempo(int tempo)
 	{
 		device.tempo = tempo;
 	}

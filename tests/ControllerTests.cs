@@ -35,7 +35,7 @@ public class ControllerTests
         Assert.Equal(1, right);
         Assert.Equal(0, wrong);
         Assert.False(deck.IsStarted());
-        Assert.Equal(1, deck.GetRestartCount());
+        Assert.Equal(1, deck.GetFinishedRoundCount());
 
         StartRound(deck);
         asked = NodeHelpers.AreNodesEqual(deck.GetActiveEntries()[0], page.GetCard(0).GetItem(0)) ? 0 : 1;
