@@ -33,7 +33,7 @@ public sealed class ItemPickForm : System.Windows.Forms.Form
         QueryCatalog.FillEntryNames();
 
         PlayerController.ReverseMode = 1;
-        PlayerController.DefaultSelection = 0;
+        PlayerController.OctaveSelection = 0;
 
         // This raises SelectedIndexChanged, which fills the list once before the View call below.
         cb_Value.SelectedIndex = 0;

@@ -36,7 +36,7 @@ public sealed class ItemSelectForm : System.Windows.Forms.Form
         QueryCatalog.FillEntryNames();
 
         PlayerController.ReverseMode = 1;
-        PlayerController.DefaultSelection = 0;
+        PlayerController.OctaveSelection = 0;
 
         // Setting the index from -1 to 0 raises SelectedIndexChanged, which refills the list.
         // While that runs, cb_Condition is still -1, so its switch matches nothing and the filter

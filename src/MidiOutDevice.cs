@@ -924,8 +924,8 @@ public sealed class MidiOutDevice : IDisposable
                 notePitch += shift;
         }
 
-        // Selection 1 drops the result by one octave. Semitone 0 becomes 36 instead of 48.
-        if (PlayerController.DefaultSelection == 1)
+        // Octave selection 1 drops the result by one octave. Semitone 0 becomes 36 instead of 48.
+        if (PlayerController.OctaveSelection == 1)
             notePitch -= 12;
         return notePitch;
     }

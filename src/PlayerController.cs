@@ -53,7 +53,7 @@ public sealed class PlayerController
 
 	public static int ReverseMode = 1;
 
-	public static int DefaultSelection;
+	public static int OctaveSelection;
 
 	private static Choice mode = Choice.Sections;
 
