@@ -558,8 +558,8 @@ public sealed class MidiOutDevice : IDisposable
         bMsg[29] = 0;
         bMsg[30] = 0;
         bMsg[31] = 0;
-        // Tempo meta event (FF 51): microseconds per quarter note, stored in 3 big-endian bytes. For example, 500000 becomes 07 A1 20. Values of 2^24 or more lose
-        // their high bits.
+        // Tempo meta event (FF 51): microseconds per quarter note, stored in 3 big-endian bytes.
+        // For example, 500000 becomes 07 A1 20. Values of 2^24 or more lose their high bits.
         bMsg[32] = 255;
         bMsg[33] = (byte)0x51;
         bMsg[34] = 3;
